@@ -1,0 +1,7 @@
+namespace CSeries {
+
+   /// <summary>
+   /// Office applications the certification system works with.
+   /// </summary>
+   public enum OfficeComponent { Word, Excel, PowerPoint, Outlook }
+}

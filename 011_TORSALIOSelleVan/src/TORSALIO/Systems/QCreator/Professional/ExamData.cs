@@ -1,0 +1,83 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.Serialization;
+
+
+namespace TORSALIO.Systems.QCreator.Professional
+{
+    [Serializable]
+    public class ExamData
+    {
+        public string ExamName = "";
+        public string ExamId = "";
+        public List<Question> lsQuestion = new List<Question>();
+        public List<StepFile> lsAttachment = new List<StepFile>();              // 整份考試共用的附件。
+        public List<StepFile> lsImages = new List<StepFile>();                  // 整份考試共用的圖檔。
+
+        public ExamData()
+        {
+        }
+    }
+
+    [Serializable]
+    public class Question
+    {
+        public string QuestionName = "";
+        public List<Category> lsCategory = new List<Category>();
+    }
+
+    [Serializable]
+    public class Category
+    {
+        public string Base64MainDesc = "";
+        public string CategoryName = "";
+        public List<Step> lsSteps = new List<Step>();
+    }
+
+    [Serializable]
+    public class Step
+    {
+        public string StepId = "";
+        public string StepName = "";
+        public List<string> lsFileName = new List<string>();
+        public string HTMLDesc = "";
+        public List<string> lsImages = new List<string>();
+        public List<StepFile> lsAttachmentMaterial = new List<StepFile>();           // 會被消耗掉的檔案，只每 step 第一個有用。
+    }
+
+    [Serializable]
+    public class StepFile
+    {
+        public string FileName = "";
+        public string ExtName = "";
+        public string Base64Data = "";
+    }
+
+    public class ListItem
+    {
+        private string _Text = "";
+        private string _Id = "";
+
+        public ListItem(string Id, string Text)
+        {
+            _Id = Id;
+            _Text = Text;
+        }
+
+        public string Text
+        {
+            get
+            {
+                return _Text;
+            }
+        }
+
+        public string Id
+        {
+            get
+            {
+                return _Id;
+            }
+        }
+    }
+}
