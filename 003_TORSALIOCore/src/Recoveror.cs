@@ -124,7 +124,17 @@ namespace TORSALIO.Core
     {
         Correct = 0,//正確
         Wrong = 1,//出錯
-        NotFinish = 2//未完成
+        NotFinish = 2,//未完成
+        // 各模組題目列使用的狀態
+        NoAnswer,
+        Error,
+        Perfect,
+        Empty,
+        Full,
+        Partial,
+        Normal,
+        Overtime,
+        Focussed
     }
     
 }
