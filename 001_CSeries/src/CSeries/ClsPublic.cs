@@ -9,7 +9,7 @@ namespace CSeries
 {
     class ClsPublic
     {
-        public static string globalServerUrl = "http://exam-server.example/Api/";
+        public static string globalServerUrl = TORSALIO.Core.ServerAddress.Of("http://exam-server.example/Api/");
 
         static Random rnd = new Random();
         public static int GetRandomInt(int min, int max)

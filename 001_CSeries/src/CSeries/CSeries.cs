@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using TORSALIO.Core;
+using _1CSeries.Properties;
+
+namespace CSeries
+{
+    // 認證系統主畫面：列出 subjects.xml 中的科目，檢查 Office 版本後載入該科目的模組，
+    // 以 Start(Form, params object[]) 開始測驗，再顯示模組傳回的成績。
+    public class CSeries : Form
+    {
+        private readonly List<SubjectData> lsSubject = new List<SubjectData>();
+        internal ListBox lbSubject = new ListBox();
+        internal Button btnStart = new Button();
+        internal Label lbResult = new Label();
+        internal PictureBox pbStamp = new PictureBox();
+        internal bool InternetOK;
+
+        public CSeries()
+        {
+            Text = "認證系統";
+            Icon = Resources._1C_IMT_GTC;
+            BackgroundImage = Resources._02_bg;
+            ClientSize = new Size(640, 420);
+            lbSubject.SetBounds(20, 20, 380, 300);
+            btnStart.SetBounds(420, 20, 180, 40);
+            btnStart.Text = "開始測驗";
+            btnStart.Click += (s, e) => { if (lbSubject.SelectedIndex >= 0) StartSubject(lbSubject.SelectedIndex); };
+            pbStamp.SetBounds(420, 80, 180, 180);
+            pbStamp.SizeMode = PictureBoxSizeMode.Zoom;
+            lbResult.SetBounds(20, 330, 600, 80);
+            Controls.AddRange(new Control[] { lbSubject, btnStart, pbStamp, lbResult });
+            Load += CSeries_Load;
+        }
+
+        private void CSeries_Load(object sender, EventArgs e)
+        {
+            InternetOK = ClsPublic.CheckInternet();
+            XmlDocument xd = new XmlDocument();
+            xd.Load(Path.Combine(Application.StartupPath, "subjects.xml"));
+            foreach (XmlElement s in xd.SelectNodes("//subject"))
+            {
+                lsSubject.Add(new SubjectData(s.GetAttribute("id"), s.GetAttribute("name"), s.GetAttribute("args"),
+                    s.GetAttribute("module"), s.GetAttribute("instance"), s.GetAttribute("guid")));
+                lbSubject.Items.Add(s.GetAttribute("id") + "  " + s.GetAttribute("name"));
+            }
+        }
+
+        // 開始指定科目的測驗，傳回模組的結果
+        internal string StartSubject(int index)
+        {
+            SubjectData sd = lsSubject[index];
+            CheckOfficeVersion cov = new CheckOfficeVersion();
+            if (!cov.CheckVersion(sd.getSubjectID()))
+            {
+                MessageBox.Show("您的 Office 版本" + cov.YourVersion + "與本科目的版本" + cov.SubjectVersion + "不符，無法進行測驗。");
+                return "";
+            }
+            Assembly asm = Assembly.LoadFrom(Path.Combine(Application.StartupPath, sd.getModuleFileName()));
+            object module = asm.CreateInstance(sd.getInstanceName());
+            List<object> args = new List<object> { sd.getGUID() };
+            args.AddRange(sd.getSampleData().Split('|'));
+            MethodInfo start = module.GetType().GetMethod("Start", new Type[] { typeof(Form), typeof(object[]) });
+            string result = (string)start.Invoke(module, new object[] { this, args.ToArray() });
+            ShowResult(result);
+            return result;
+        }
+
+        private void ShowResult(string result)
+        {
+            lbResult.Text = result;
+        }
+    }
+}
