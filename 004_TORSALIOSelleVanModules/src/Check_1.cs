@@ -79,6 +79,18 @@ namespace TORSALIO.SelleVan.Modules
             }
         }
 
+        /// <summary>
+        /// 編輯器中的文件：存檔、另存一份到 tmp、關閉，再照檔案路徑的方式複製與解壓
+        /// </summary>
+        public void checkBeforeClose(string StepId, AxEDOffice EDOffice)
+        {
+            EDOffice.Save();
+            string path = System.Windows.Forms.Application.StartupPath + "\\tmp\\" + Guid.NewGuid().ToString() + ".docx";
+            EDOffice.SaveAs(path);
+            EDOffice.CloseDoc();
+            checkBeforeClose(StepId, path);
+        }
+
 
 			/// <summary>
 			/// Stamps question id on every result whose QuestionId is still empty and leaves

@@ -6,14 +6,10 @@ using System.Net;
 using System.Reflection;
 
 using Microsoft.Office.Interop.Word;
-using TORSALIO.Systems.Vocational;
 using TORSALIO.Applications;
 
-using OfficeDocApi;
-using TableDefinition;
 using TORSALIO.Security;
 using TORSALIO.Systems;
-using TORSALIO.Layers;
 using AxEDOfficeLib;
 namespace TORSALIO.SelleVan.Modules
 {
@@ -27,7 +23,7 @@ namespace TORSALIO.SelleVan.Modules
         /// replaces it with each checker's own list.
         /// </summary>
         private static List<ResultInfo> lsRI = new List<ResultInfo>();
-        private static frmOnLoading m_progressForm = null;
+        private static frmOnloading m_progressForm = null;
         /// <summary>
         /// Holds the per-step results that getResultXml reads. LoadExam clears and rebuilds it, so
         /// the report reflects only the last load.
@@ -48,7 +44,7 @@ namespace TORSALIO.SelleVan.Modules
         /// StepId is a letter, a two-digit question number, then "C" and a check number, e.g.
         /// "W05C03". The QuestionNum argument is recomputed from it.
         /// </summary>
-        public static void CheckExam(frmOnLoading progressForm, int QuestionNum, String StepId, AxEDOffice EDOffice)
+        public static void CheckExam(frmOnloading progressForm, int QuestionNum, String StepId, AxEDOffice EDOffice)
         {
             m_progressForm = progressForm;
             lsRI.Clear();

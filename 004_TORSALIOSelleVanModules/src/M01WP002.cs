@@ -8,7 +8,6 @@ using TORSALIO;
 using TORSALIO.Tools;
 using TORSALIO.Buffer;
 using TORSALIO.Systems.QCreator.Professional;
-using T201010;
 using TORSALIO.Security;
 namespace TORSALIO.SelleVan.Modules
 {

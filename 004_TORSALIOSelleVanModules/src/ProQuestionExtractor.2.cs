@@ -10,7 +10,7 @@ namespace TORSALIO.SelleVan.Modules
     /// tasks come in three families: M (mail-merge labels), W (formatted document with table and
     /// picture) and A (table-of-contents document).
     /// </summary>
-    public class ProQuestionExtractor
+    partial class ProQuestionExtractor
     {
         /// <summary>
         /// StepId must not be null, because ToUpper is called on it and would throw a

@@ -16,7 +16,7 @@ namespace TORSALIO.SelleVan.Modules
     /// Reads a decrypted exam package in one forward pass; each child element attaches to the most
     /// recently read question, category or step, so element order in the XML defines ownership.
     /// </summary>
-    public class ProQuestionExtractor
+    internal partial class ProQuestionExtractor
     {
         /// <summary>
         /// 解密與解譯檔案，將檔案內容讀取出來

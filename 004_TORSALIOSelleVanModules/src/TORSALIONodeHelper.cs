@@ -1301,7 +1301,7 @@ namespace TORSALIO.SelleVan.Modules
         /// 檢查圖片尺寸
         /// </summary>
         /// <returns></returns>
-        public static ResultInfo checkImageSize(TORSALIONode rootNode, PageDirection pd, SizeType st, int Value, int scores) {
+        public static ResultInfo checkImageSize(TORSALIONode rootNode, PageDirection pd, SizeType st, float Value, int scores) {
 
             ResultInfo ret = new ResultInfo();
             string errMsg = "";
@@ -1926,7 +1926,7 @@ namespace TORSALIO.SelleVan.Modules
             return ret;
         }
 
-        public static ResultInfo checkParagraphFont(TORSALIONode rootNode, string paraText, string ce, string fontName, int fontSize, int scores) {
+        public static ResultInfo checkParagraphFont(TORSALIONode rootNode, string paraText, string ce, string fontName, int fontSize, int scores = BufferDefine.PENALTY_10) {
 
             ResultInfo ret = new ResultInfo();
             string[] texts = spliter(paraText, 15);

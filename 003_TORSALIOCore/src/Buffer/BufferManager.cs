@@ -7,6 +7,7 @@ namespace TORSALIO.Buffer
     public class BufferManager
     {
         private readonly string directory;
+        private readonly string guid;
 
         public BufferManager() : this("")
         {
@@ -14,10 +15,17 @@ namespace TORSALIO.Buffer
 
         public BufferManager(string moduleId)
         {
+            guid = moduleId;
             directory = Path.Combine(Application.StartupPath, "tmp");
             if (!string.IsNullOrEmpty(moduleId))
                 directory = Path.Combine(directory, moduleId);
             directory += Path.DirectorySeparatorChar;
+        }
+
+        // 模組編號（未指定時為空字串）
+        public string getGUID()
+        {
+            return guid;
         }
 
         public string getModuleTmpDirectory()

@@ -177,8 +177,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             List<ResultInfo> result = new List<ResultInfo>();
 
             // Only a w:pgSz node with w:orient="landscape" somewhere under the document is looked
-            // for. The paper size values are not compared. This message is built without a
-            // deduction amount.
+            // for. The paper size values are not compared. Built with the message alone,
+            // it deducts the default 10.
             TORSALIONode pageNode = TORSALIONodeHelper.SearchNodeByAttrVal(rootNode, "w:pgSz", "w:orient", "landscape");
             if (pageNode == null)
             {
@@ -376,7 +376,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             }
 
             // Cells 3, 5 and 7 of row 9 must be empty after the merge. A cell that does not exist
-            // counts as a pass, and these messages carry no deduction amount.
+            // counts as a pass, and each message deducts the default 10.
             TORSALIONode node = TORSALIONodeHelper.getTableCell(table, 9, 3);
             if (node != null)
             {
@@ -649,8 +649,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                     return result;
                 }
                 else {
-                    // The header text must use 新細明體 or 細明體 at size 10. This message carries no
-                    // deduction amount.
+                    // The header text must use 新細明體 or 細明體 at size 10. The message alone
+                    // deducts the default 10.
                     if (!TORSALIONodeHelper.CheckFont(pcode, "w:eastAsia", "細明體&新細明體", 10))
                     {
                         result.Add(new ResultInfo("頁首須用10點字型大小顯示「您的座號」及「您的姓名」"));

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Xml.XPath;
 using System.IO;
 using TORSALIO.Core;
-using TORSALIO.SelleVan.Modules.SampleProvider;
 
 namespace TORSALIO.SelleVan.Modules.Check_01_05
 {

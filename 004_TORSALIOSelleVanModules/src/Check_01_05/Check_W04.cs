@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TORSALIO.Core;
-using TORSALIO.SelleVan.Modules.BaseClass;
 using System.IO;
-using TORSALIO.SelleVan.Modules.AttendScore;
 
 namespace TORSALIO.SelleVan.Modules.Check_01_05
 {

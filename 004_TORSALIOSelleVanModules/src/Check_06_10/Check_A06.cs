@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using TORSALIO.Core;
-using TORSALIO.SelleVan.Module;
 
 using System.Drawing.Printing;
 using TORSALIO.Buffer;

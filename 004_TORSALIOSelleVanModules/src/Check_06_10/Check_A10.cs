@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using TORSALIO.Common;
-using TORSALIO.SelleVan.Modules.Core;
 using TORSALIO.Core;
-using TORSALIO.SelleVan.M01Core;
 using System.Web;
 using TORSALIO.Buffer;
 using System.Drawing.Printing;
@@ -445,7 +442,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 {
                     List<TORSALIONode> sameNodes = TORSALIONodeHelper.SearchNodesByName(rNodes[i], "w:rFonts");
                     List<TORSALIONode> sameNodes2 = TORSALIONodeHelper.SearchNodesByName(rNodes[i], "w:caps");
-                    List<TORSALIONode> sameNodes3 = TORSALIONodeHelper.SearchNodesByName(rNodes[i], "w:smallCaps");
+                    List<TORSALIONode> smallCapsNodes = TORSALIONodeHelper.SearchNodesByName(rNodes[i], "w:smallCaps");
 
                     if (label == true)
                     {
@@ -459,7 +456,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                                 sameNodesCount++;
                             }
                         }
-                        if (sameNodes2.Count > 0 || sameNodes3.Count > 0 || sameNodesCount != 0)
+                        if (sameNodes2.Count > 0 || smallCapsNodes.Count > 0 || sameNodesCount != 0)
                         {
                             // A caps or smallCaps element whose val is "0" means the effect is
                             // explicitly switched off, so it is not counted as a violation.
@@ -504,7 +501,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                     }
                     else
                     {
-                        if (sameNodes2.Count > 0 || sameNodes3.Count > 0)
+                        if (sameNodes2.Count > 0 || smallCapsNodes.Count > 0)
                         {
                             if (TORSALIONodeHelper.SearchNodeByAttrVal(rNodes[i], "w:caps", "w:val", "0") != null || TORSALIONodeHelper.SearchNodeByAttrVal(rNodes[i], "w:smallCaps", "w:val", "0") != null)
                             {

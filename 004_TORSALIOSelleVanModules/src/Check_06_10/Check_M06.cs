@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using globalData;
-using UtilityHelper;
 using TORSALIO.Core;
 using System.IO;
 using System.Drawing.Printing;

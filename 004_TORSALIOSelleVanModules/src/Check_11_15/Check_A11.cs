@@ -850,7 +850,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             //檢查目錄第一層編號
             int count4 = 0;
 
-            List<TORSALIONode> nds = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");
+            nds = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");
 
             bool f1 = false;
             bool f2 = false;

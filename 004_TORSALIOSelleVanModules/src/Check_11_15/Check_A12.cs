@@ -1,7 +1,5 @@
 using TORSALIO.Buffer;
 using TORSALIO.Core;
-using TORSALIO.SelleVan.Layout;
-using TORSALIO.SelleVan.Utility;
 using TORSALIO.Security;
 using System;
 using System.Collections.Generic;

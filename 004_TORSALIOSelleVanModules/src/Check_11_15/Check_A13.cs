@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Drawing.Printing;
-using TORSALIO.SelleVan.Modules.Common;
 using TORSALIO.Core;
 using TORSALIO.Buffer;
 using TORSALIO.Security;

@@ -6,7 +6,6 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.IO;
 using TORSALIO.Core;
-using TORSALIO.SelleVan.Modules.TORSALIOScript;
 
 namespace TORSALIO.SelleVan.Modules.Check_11_15
 {

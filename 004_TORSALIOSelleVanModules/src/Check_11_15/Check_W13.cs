@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using TORSALIO.Core;
 using System.Web;
-using TORSALIO.Core.Helper;
 using System.Security.Cryptography;
 using System.IO;
 using System.Drawing;
 using System.Windows.Forms;
-using TORSALIO.DBUtility;
 using TORSALIO.Security;
-using TORSALIO.Common;
 
 namespace TORSALIO.SelleVan.Modules.Check_11_15
 {
