@@ -20,23 +20,23 @@ namespace TORSALIO.SelleVan.M04PP160
             {
                 case Company.CALRONEX:
                     {
-                        return "http://member.portal-a.example/TORSALIOWebService/1LMemberState.aspx";
+                        return TORSALIO.Core.ServerAddress.Of("http://member.portal-a.example/TORSALIOWebService/1LMemberState.aspx");
                     }
                 case Company.ZENDETRO:
                     {
-                        return "http://www.portal-b.example/ZENDETROWebService/1SLMemberState.aspx";
+                        return TORSALIO.Core.ServerAddress.Of("http://www.portal-b.example/ZENDETROWebService/1SLMemberState.aspx");
                     }
                 case Company.ITM:
                     {
-                        return "http://www.portal-b.example/ZENDETROWebService/1SLMemberState.aspx";
+                        return TORSALIO.Core.ServerAddress.Of("http://www.portal-b.example/ZENDETROWebService/1SLMemberState.aspx");
                     }
                 case Company.GLAD:
                     {
-                        return "http://portal-c.example/TORSALIOWebService/1LBAPMemberState.aspx";
+                        return TORSALIO.Core.ServerAddress.Of("http://portal-c.example/TORSALIOWebService/1LBAPMemberState.aspx");
                     }
                 default:
                     {
-                        return "http://portal-c.example/TORSALIOWebService/1LBAPMemberState.aspx";
+                        return TORSALIO.Core.ServerAddress.Of("http://portal-c.example/TORSALIOWebService/1LBAPMemberState.aspx");
                     }
             }
         }
@@ -64,7 +64,7 @@ namespace TORSALIO.SelleVan.M04PP160
         }
         public static string EncryptedPassword = "ENCRYPTED_PASSWORD_PLACEHOLDER";
 
-        static string torsalioWeb = "http://portal-c.example/";
+        static string torsalioWeb = TORSALIO.Core.ServerAddress.Of("http://portal-c.example/");
         public static WebProxy SwebProxy = null;
 
         public enum Company

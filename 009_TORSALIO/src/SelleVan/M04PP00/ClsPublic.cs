@@ -167,7 +167,7 @@ namespace TORSALIO.SelleVan.M04PP00
 
         #region 检测本地是否能连接到互联网
         //当程序还第一次启动时，应该是检查自动判断；以后就采用相应的缓存结果来决定用何方法来 进行web Http连接，下面的代码都是在第一次使用是检查
-        private static string torsalioWeb = "http://connectivity-check.example/";//用于检测互联网用的URL;
+        private static string torsalioWeb = ServerAddress.Of("http://connectivity-check.example/");//用于检测互联网用的URL;
         public static Boolean CheckInternet()
         {
             try

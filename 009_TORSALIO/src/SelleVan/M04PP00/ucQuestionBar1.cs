@@ -89,7 +89,7 @@ namespace TORSALIO.SelleVan.M04PP00
                 this.mode = "learn";
             }
 
-            if (this.mode == "learn")
+            if (this.mode == "learn" || this.mode == "ln")
             {
                 userid = parameters[0];
                 QuestionStatus = new List<Status>();
@@ -977,7 +977,7 @@ namespace TORSALIO.SelleVan.M04PP00
                 List<string> lst = panel.LoadState(userid.Split('*').GetValue(1).ToString());
                 if (lst != null)
                 {
-                    if (lst.Count > 3)
+                    if (lst.Count > 4)
                     {
                         userid = "L*" + lst[1];
                         MemberPicture = lst[2];
@@ -1384,11 +1384,10 @@ namespace TORSALIO.SelleVan.M04PP00
             for (int i = 0; i < System.Windows.Forms.Application.OpenForms.Count; i++)
             {
                 string oName = System.Windows.Forms.Application.OpenForms[i].Name;
-                if (oName == "frmOnLoading" || oName== "frmShowResult")
+                if (oName == "frmOnloading" || oName== "frmShowResult")
                 {
                     
-                    System.Windows.Forms.Application.OpenForms[i].Close();
-                    i--;
+                    System.Windows.Forms.Application.OpenForms[i].Hide();
                 }
             }
             switch (ClsPublic.system_type)
@@ -1426,7 +1425,7 @@ namespace TORSALIO.SelleVan.M04PP00
             {
                 if (rv.CategoryIndex != -1 && rv.QuestionIndex!=-1)
                 {
-                    if (QuestionIndex != rv.QuestionIndex && CategoryIndex != rv.CategoryIndex) cmd.Restore();
+                    if (QuestionIndex != rv.QuestionIndex || CategoryIndex != rv.CategoryIndex) cmd.Restore();
                     CategoryIndex = rv.CategoryIndex;
                     QuestionIndex = rv.QuestionIndex;
                     ExamName = ed.lsQuestion[CategoryIndex].QuestionName;
@@ -1786,14 +1785,14 @@ namespace TORSALIO.SelleVan.M04PP00
                         switch (ClsPublic.system_type)
                         {
                             case ClsPublic.Company.CALRONEX:
-                                target = "http://member.publisher-one.example/WebService/1LMemberState.aspx";
+                                target = ServerAddress.Of("http://member.publisher-one.example/WebService/1LMemberState.aspx");
                                 break;
                             case ClsPublic.Company.ZENDETRO:
-                                target = "http://www.publisher-two.example/WebService/1SLMemberState.aspx";
+                                target = ServerAddress.Of("http://www.publisher-two.example/WebService/1SLMemberState.aspx");
                                 break;
                             case ClsPublic.Company.Null:
                             case ClsPublic.Company.GLAD:  
-                                target = "http://learn.vendor.example/WebService/1LBAPMemberState.aspx";
+                                target = ServerAddress.Of("http://learn.vendor.example/WebService/1LBAPMemberState.aspx");
                                 break;
                         }
                         

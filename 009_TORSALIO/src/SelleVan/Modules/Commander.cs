@@ -313,9 +313,9 @@ namespace TORSALIO.SelleVan.Modules
 
                     if (bRestore)
                     {
-                        _RestoreSetting += "Set Registry [HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders] Personal [" + oShellFolders + "]\r";
-                        _RestoreSetting += "Set RegistryExpandString [HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\User Shell Folders] Personal [%USERPROFILE%\\My Documents]\\r";
-                        _RestoreSetting += "Set Registry [HKEY_LOCAL_MACHINE\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\DocFolderPaths] [" + Environment.UserName + "] [" + oDocFolderPaths + "]\r";
+                        _RestoreSetting += "Set Registry [HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders] Personal [" + oShellFolders + "]\r\n";
+                        _RestoreSetting += "Set RegistryExpandString [HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\User Shell Folders] Personal [%USERPROFILE%\\My Documents]\r\n";
+                        _RestoreSetting += "Set Registry [HKEY_LOCAL_MACHINE\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\DocFolderPaths] [" + Environment.UserName + "] [" + oDocFolderPaths + "]\r\n";
                     }
                     return true;
 
@@ -331,8 +331,8 @@ namespace TORSALIO.SelleVan.Modules
 
                     if (bRestore)
                     {
-                        _RestoreSetting += "Set Registry [HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders] [My Pictures] [" + oMyPicturesShellFolders + "]\r";
-                        _RestoreSetting += "Set RegistryExpandString [HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\User Shell Folders] [My Pictures] [" + oMyPicturesUserShellFolders + "]\r";
+                        _RestoreSetting += "Set Registry [HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders] [My Pictures] [" + oMyPicturesShellFolders + "]\r\n";
+                        _RestoreSetting += "Set RegistryExpandString [HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\User Shell Folders] [My Pictures] [" + oMyPicturesUserShellFolders + "]\r\n";
                     }
                     return true;
             }

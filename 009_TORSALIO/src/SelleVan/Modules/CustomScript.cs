@@ -2306,9 +2306,9 @@ namespace TORSALIO.SelleVan.Modules
                         break;
                     case "m02-9":
                         Dictionary<int, TORSALIONode> dict_q04c01b17_1 = getSlideNode(rootNode, 2);
-                        TORSALIONode node_q04c01b17_1 = dict_q04c01b17_1[0];
+                        TORSALIONode node_q04c01b17_9 = dict_q04c01b17_1[0];
 
-                        TORSALIONode node_q04c01b17_1_1 = getButtonAction(node_q04c01b17_1, "動作按鈕", "終點");
+                        TORSALIONode node_q04c01b17_1_1 = getButtonAction(node_q04c01b17_9, "動作按鈕", "終點");
 
                         if (node_q04c01b17_1_1 == null)
                         {
@@ -3771,10 +3771,10 @@ namespace TORSALIO.SelleVan.Modules
                                             returnNode.Add(4, TORSALIONodeHelper.getNode(ai.value.Replace("..", "ppt"), "p:sldMaster"));
 
                                             string[] target4Split = ai.value.Split(new char[] { '/' });
-                                            if (target2Split.Length == 3)
+                                            if (target4Split.Length == 3)
                                             {
                                                 TORSALIONode ndRels2 = TORSALIONodeHelper.getNode(string.Format("ppt\\{0}\\_rels\\{1}.rels", target4Split[1], target4Split[2]), "Relationships");
-                                                returnNode.Add(5, ndRels);
+                                                returnNode.Add(5, ndRels2);
                                                 TORSALIONode ndST = TORSALIONodeHelper.SearchNodeByAttrVal(ndRels2, "Relationship", "Type", "http://schemas.openxmlformats.org/officeDocument/2006/relationships/theme");
                                                 if (ndST != null)
                                                 {
