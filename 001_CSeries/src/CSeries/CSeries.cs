@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using TORSALIO.Core;
@@ -15,11 +16,9 @@ namespace CSeries
     public class CSeries : Form
     {
         private readonly List<SubjectData> lsSubject = new List<SubjectData>();
-        internal ListBox lbSubject = new ListBox();
-        internal Button btnStart = new Button();
-        internal Label lbResult = new Label();
-        internal PictureBox pbStamp = new PictureBox();
-        internal bool InternetOK;
+        public ListBox lbSubject = new ListBox();
+        public Button btnStart = new Button();
+        public Label lbResult = new Label();
 
         public CSeries()
         {
@@ -31,16 +30,14 @@ namespace CSeries
             btnStart.SetBounds(420, 20, 180, 40);
             btnStart.Text = "開始測驗";
             btnStart.Click += (s, e) => { if (lbSubject.SelectedIndex >= 0) StartSubject(lbSubject.SelectedIndex); };
-            pbStamp.SetBounds(420, 80, 180, 180);
-            pbStamp.SizeMode = PictureBoxSizeMode.Zoom;
             lbResult.SetBounds(20, 330, 600, 80);
-            Controls.AddRange(new Control[] { lbSubject, btnStart, pbStamp, lbResult });
+            Controls.AddRange(new Control[] { lbSubject, btnStart, lbResult });
             Load += CSeries_Load;
         }
 
         private void CSeries_Load(object sender, EventArgs e)
         {
-            InternetOK = ClsPublic.CheckInternet();
+            ClsPublic.CheckInternet();
             XmlDocument xd = new XmlDocument();
             xd.Load(Path.Combine(Application.StartupPath, "subjects.xml"));
             foreach (XmlElement s in xd.SelectNodes("//subject"))
@@ -67,13 +64,23 @@ namespace CSeries
             args.AddRange(sd.getSampleData().Split('|'));
             MethodInfo start = module.GetType().GetMethod("Start", new Type[] { typeof(Form), typeof(object[]) });
             string result = (string)start.Invoke(module, new object[] { this, args.ToArray() });
-            ShowResult(result);
+            if (result.StartsWith("ERROR") || result.StartsWith("errormsg"))
+                MessageBox.Show(result);
+            else if (result != "")
+                ShowResult(result);
             return result;
         }
 
+        // 顯示模組傳回的結果 XML (可能以 base64 傳回)：科目與成績
         private void ShowResult(string result)
         {
-            lbResult.Text = result;
+            if (!result.TrimStart().StartsWith("<"))
+                result = Encoding.UTF8.GetString(Convert.FromBase64String(result));
+            XmlDocument xd = new XmlDocument();
+            xd.LoadXml(result);
+            XmlElement root = xd.DocumentElement;
+            lbResult.Image = Resources.rpt_01_bg_ScoreReport;
+            lbResult.Text = root.GetAttribute("subjectname") + " " + root.GetAttribute("subjectid") + "  成績：" + root.GetAttribute("totalscores");
         }
     }
 }

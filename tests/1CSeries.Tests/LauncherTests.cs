@@ -1,0 +1,80 @@
+using System;
+using System.CodeDom.Compiler;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+namespace _1CSeries.Tests
+{
+    public class LauncherTests
+    {
+        private static readonly Assembly Launcher = typeof(CSeries.CSeries).Assembly;
+
+        // 啟動程式從 subjects.xml 的科目記錄載入 M04PP00，交卷後顯示模組傳回的成績
+        [Fact]
+        public void StartsAModuleFromItsSubjectRecordAndShowsItsResult()
+        {
+            // 啟動程式在程式資料夾找 subjects.xml、模組與題庫；測試時程式資料夾是測試主機的資料夾
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string f in Directory.GetFiles(bin, "*.*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(Application.StartupPath, f.Substring(bin.Length).TrimStart('/'));
+                if (target.Contains("Tests") || target.Contains("xunit")) continue;
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                if (!File.Exists(target) || Path.GetExtension(f) != ".dll") File.Copy(f, target, true);
+            }
+            using (CSeries.CSeries launcher = new CSeries.CSeries())
+            {
+                launcher.Show();
+                Assert.Contains(launcher.lbSubject.Items.Cast<string>(), s => s.StartsWith("PF001"));
+
+                Timer candidate = new Timer { Interval = 300 };
+                candidate.Tick += (s, e) =>
+                {
+                    // 考生直接交卷：找到模組的測驗視窗，按下題目列的 CHECK
+                    Form panel = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "mainPanel" && f.Visible);
+                    if (panel == null) return;
+                    candidate.Stop();
+                    SplitContainer split = (SplitContainer)panel.GetType().GetField("splitContainer1").GetValue(panel);
+                    Control bar = split.Panel2.Controls[0];
+                    bar.GetType().GetMethod("doCheckYo").Invoke(bar, null);
+                };
+                candidate.Start();
+                launcher.lbSubject.SelectedIndex = launcher.lbSubject.Items.Cast<string>().ToList().FindIndex(s => s.StartsWith("PF001"));
+                launcher.btnStart.PerformClick();
+
+                Assert.EndsWith("GTCPFA001  成績：0", launcher.lbResult.Text);
+            }
+        }
+
+        // CheckVersion：科目年份與安裝的 Office 年份都已知且不同時才不通過
+        [Theory]
+        [InlineData("D031", 14, false, "(2010)")]
+        [InlineData("D001", 14, true, "(2010)")]
+        [InlineData("D061", 14, true, "(2010)")]
+        [InlineData("T101", 14, true, "")]
+        public void CheckVersionFailsOnlyWhenBothYearsAreKnownAndDiffer(string subject, int wordMajor, bool expected, string yourVersion)
+        {
+            string word = Path.Combine(Path.GetTempPath(), "winword" + wordMajor + ".dll");
+            CompilerResults cr = CodeDomProvider.CreateProvider("CSharp").CompileAssemblyFromSource(
+                new CompilerParameters { OutputAssembly = word },
+                "[assembly: System.Reflection.AssemblyFileVersion(\"" + wordMajor + ".0.0.0\")] class W {}");
+            Assert.Empty(cr.Errors);
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\App Paths\winword.exe"))
+                key.SetValue("", word);
+            try
+            {
+                object check = Activator.CreateInstance(Launcher.GetType("CSeries.CheckOfficeVersion"));
+                Assert.Equal(expected, (bool)check.GetType().GetMethod("CheckVersion").Invoke(check, new object[] { subject }));
+                Assert.Equal(yourVersion, (string)check.GetType().GetField("YourVersion").GetValue(check));
+            }
+            finally
+            {
+                Registry.CurrentUser.DeleteSubKeyTree(@"Software\Microsoft\Windows\CurrentVersion\App Paths\winword.exe");
+            }
+        }
+    }
+}
