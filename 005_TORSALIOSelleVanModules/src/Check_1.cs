@@ -16,7 +16,7 @@ namespace TORSALIO.SelleVan.Modules
     /// scores each sub-item of a step and adds the findings to lsRI, and getResultInfoList hands
     /// that list back.
     /// </summary>
-    public class Check_1 : TORSALIO.Core.TORSALIOObject, ICheckEntry
+    public class Check_1 : TORSALIOObject, ICheckEntry
     {
         BufferManager bm = new BufferManager();
         /// <summary>
@@ -65,6 +65,18 @@ namespace TORSALIO.SelleVan.Modules
 
 
 
+        }
+        /// <summary>
+        /// 線上檢查：先存檔，另存一份到 tmp 後關閉編輯器中的文件，再以那份檔案解壓（同上）。
+        /// 試算表步驟（含 s 或 e）存成 .xlsx，其餘存成 .docx。
+        /// </summary>
+        public void checkBeforeClose(string StepId, AxEDOfficeLib.AxEDOffice EDOffice)
+        {
+            EDOffice.Save();
+            string path = Application.StartupPath + "\\tmp\\" + Guid.NewGuid().ToString() + ((StepId.ToLower().Contains("s") || StepId.ToLower().Contains("e")) ? ".xlsx" : ".docx");
+            EDOffice.SaveAs(path);
+            EDOffice.CloseDoc();
+            checkBeforeClose(StepId, path);
         }
         /// <summary>
         /// Tags results that have no question id yet with the given id. Results that already carry

@@ -1,4 +1,3 @@
-using TORSALIO.BaseObject;
 using TORSALIO.Buffer;
 using TORSALIO.Core;
 using TORSALIO.SelleVan.Modules.Check3;

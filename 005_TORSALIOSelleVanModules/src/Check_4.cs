@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using TORSALIO.Core;
 using TORSALIO.Buffer;
-using TORSALIO.Buffer.DataRecord;
 using TORSALIO.Security;
 using TORSALIO.Systems.QCreator.Professional;
 using TORSALIO.SelleVan.Modules.Check4;

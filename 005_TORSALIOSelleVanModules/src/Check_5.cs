@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace TORSALIO.SelleVan.Modules
 {
-    public class Check_5 : TORSALIO.TORSALIOObject, ICheckEntry
+    public class Check_5 : TORSALIOObject, ICheckEntry
     {
         public void checkBeforeClose(string StepId, AxEDOfficeLib.AxEDOffice EDOffice)
         {
@@ -136,7 +136,7 @@ namespace TORSALIO.SelleVan.Modules
             {
                 // The question ids listed for this step decide which checks run. Ids that no case
                 // matches add nothing.
-                List<TORSALIO.Systems.QCreator.Professional.ListItem> qlist = TORSALIO.Systems.QCreator.Professional.ProQuestionExtractor.getfullScriptId(StepId);
+                List<TORSALIO.Systems.QCreator.Professional.ListItem> qlist = ProQuestionExtractor.getfullScriptId(StepId);
                 if (StepId.ToLower().Contains("s") || StepId.ToLower().Contains("e"))
                 {
                     Core.TORSALIONode workbook = TORSALIONodeHelper.getNode("xl\\workbook.xml", "workbook");
@@ -941,7 +941,7 @@ namespace TORSALIO.SelleVan.Modules
                                                 // header1.xml is read from the file DocFileName was
                                                 // last set to, which is the file of the current loop
                                                 // pass.
-                                                Core.TORSALIONode headNode = TORSALIO.TORSALIONodeHelper.getNode("word\\header1.xml", "w:hdr");
+                                                Core.TORSALIONode headNode = TORSALIONodeHelper.getNode("word\\header1.xml", "w:hdr");
 
                                                 List<Core.TORSALIONode> tab = SearchNodesByName(headNode, "w:r");
                                                 if (tab.Count == 0)
@@ -1139,7 +1139,7 @@ namespace TORSALIO.SelleVan.Modules
                                             }
                                             if (wNode != null && wNode.subnodes.Count > 0)
                                             {
-                                                Core.TORSALIONode headNode_t5101_18 = TORSALIO.TORSALIONodeHelper.getNode("word\\header1.xml", "w:hdr");
+                                                Core.TORSALIONode headNode_t5101_18 = TORSALIONodeHelper.getNode("word\\header1.xml", "w:hdr");
                                                 List<Core.TORSALIONode> tab = SearchNodesByName(headNode_t5101_18, "w:r");
                                                 if (tab.Count == 0)
                                                 {
@@ -1317,7 +1317,7 @@ namespace TORSALIO.SelleVan.Modules
                                             }
                                             if (wNode != null && wNode.subnodes.Count > 0)
                                             {
-                                                Core.TORSALIONode footNode_t5101_19 = TORSALIO.TORSALIONodeHelper.getNode("word\\footer1.xml", "w:ftr");
+                                                Core.TORSALIONode footNode_t5101_19 = TORSALIONodeHelper.getNode("word\\footer1.xml", "w:ftr");
                                                 List<Core.TORSALIONode> list_t5101_19_tab = SearchNodesByName(footNode_t5101_19, "w:r");
                                                 if (list_t5101_19_tab.Count == 0)
                                                 {
@@ -2041,7 +2041,7 @@ namespace TORSALIO.SelleVan.Modules
                                     case "d5401_12":
                                     case "d5501_14":
                                         #region 頁碼
-                                        Core.TORSALIONode headNode_t5101_18 = TORSALIO.TORSALIONodeHelper.getNode("word\\header1.xml", "w:hdr");
+                                        Core.TORSALIONode headNode_t5101_18 = TORSALIONodeHelper.getNode("word\\header1.xml", "w:hdr");
                                         List<Core.TORSALIONode> tab = SearchNodesByName(headNode_t5101_18, "w:r");
                                         if (tab.Count == 0)
                                         {
@@ -2118,7 +2118,7 @@ namespace TORSALIO.SelleVan.Modules
                                     case "d5401_13":
                                     case "d5501_15":
                                         #region 版面配置(頁尾准考證號碼)
-                                        Core.TORSALIONode footNode_t5101_19 = TORSALIO.TORSALIONodeHelper.getNode("word\\footer1.xml", "w:ftr");
+                                        Core.TORSALIONode footNode_t5101_19 = TORSALIONodeHelper.getNode("word\\footer1.xml", "w:ftr");
                                         List<Core.TORSALIONode> list_t5101_19_tab = SearchNodesByName(footNode_t5101_19, "w:r");
                                         if (list_t5101_19_tab.Count == 0)
                                         {

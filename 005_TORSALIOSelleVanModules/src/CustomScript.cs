@@ -19,7 +19,7 @@ namespace TORSALIO.SelleVan.Modules
         /// This is static state shared by every grading run, so runs must not overlap.
         /// </summary>
         static List<ResultInfo> lsRI = new List<ResultInfo>();
-        private static frmOnLoading m_progressForm = null;
+        private static frmOnloading m_progressForm = null;
         public static string OfflineResult = "";
         public static List<StepResult> lsSR = new List<StepResult>();
 
@@ -34,7 +34,7 @@ namespace TORSALIO.SelleVan.Modules
             }
         }
 
-        public static void CheckExam(frmOnLoading progressForm, int QuestionNum, string StepId, AxEDOfficeLib.AxEDOffice EDOffice)
+        public static void CheckExam(frmOnloading progressForm, int QuestionNum, string StepId, AxEDOfficeLib.AxEDOffice EDOffice)
         {
             m_progressForm = progressForm;
             lsRI.Clear();
@@ -58,6 +58,7 @@ namespace TORSALIO.SelleVan.Modules
         {
             string sNotice = "";
             lsSR.Clear();
+            OfflineResult = "";
 
             for (int i = 0; i < LoadFiles.Count; i++)
             {

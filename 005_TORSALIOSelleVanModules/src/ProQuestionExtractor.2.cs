@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace TORSALIO.SelleVan.Modules
 {
-    public class ProQuestionExtractor
+    public partial class ProQuestionExtractor
     {
         public static List<TORSALIO.Systems.QCreator.Professional.ListItem> getfullScriptId(string StepId)
         {

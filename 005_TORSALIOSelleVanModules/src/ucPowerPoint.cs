@@ -41,6 +41,7 @@ namespace TORSALIO.SelleVan.Modules
             parent.splitContainer2.Panel1.Controls.Add(this.axEDOffice1);
             this.axEDOffice1.LicenseCode = "YOUR-EDOFFICE-LICENSE-CODE";
             this.axEDOffice1.LicenseName = "YOUR-EDOFFICE-LICENSE-NAME";
+            this.axEDOffice1.BeforeDocumentOpened += new System.EventHandler(this.axEDOffice1_BeforeDocumentOpened);
             bm.clearBuffer();
         }
 

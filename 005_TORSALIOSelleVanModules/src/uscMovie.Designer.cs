@@ -19,6 +19,7 @@ namespace TORSALIO.SelleVan.Modules
             this.lbTitle.TabIndex = 0;
             this.lbTitle.Text = "影片名稱";
             this.lbTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lbTitle.Click += new System.EventHandler(this.lbTitle_Click);
             // 
             // uscMovie
             // 

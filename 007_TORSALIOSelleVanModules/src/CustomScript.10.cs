@@ -275,7 +275,6 @@ public partial class CustomScript
     #endregion f05
 
     #region 進大門
-    private static int CategoryIndex = -1;
     #endregion 進大門
     }
 }

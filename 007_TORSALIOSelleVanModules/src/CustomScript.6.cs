@@ -4,23 +4,11 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 
 using System.Management;
-using Gigaware.Lib;
-using Microsoft.Reporting.WinForms;
 
-using TORSALIO.Store;
-using TORSALIO.DbAccess;
 using TORSALIO.Core;
-using TORSALIO.ClientSocket;
-using TORSALIO.Security60;
-using TORSALIO.Config;
 using TORSALIO.Buffer;
-using TORSALIO.Lib;
 
-using TORSALIO.SelleVan.Control;
 using TORSALIO.SelleVan.Modules;
-using TORSALIO.Common;
-using TORSALIO.Common60;
-using TORSALIO.Report60;
 
 namespace TORSALIO.SelleVan.Modules
 {

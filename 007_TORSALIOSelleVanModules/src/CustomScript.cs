@@ -79,6 +79,18 @@ namespace TORSALIO.SelleVan.Modules
             switch (id)
             {
 
+                case "e11":
+                    return e11(fullScriptId);
+                case "e12":
+                    return e12(fullScriptId);
+                case "e21":
+                    return e21(fullScriptId);
+                case "e22":
+                    return e22(fullScriptId);
+                case "e31":
+                    return e31(fullScriptId);
+                case "e32":
+                    return e32(fullScriptId);
                 case "q01":
                     return q01(fullScriptId);
                 case "q02":
@@ -87,6 +99,12 @@ namespace TORSALIO.SelleVan.Modules
                     return f01(fullScriptId);
                 case "f02":
                     return f02(fullScriptId);
+                case "f03":
+                    return f03(fullScriptId);
+                case "f04":
+                    return f04(fullScriptId);
+                case "f05":
+                    return f05(fullScriptId);
                 case "c01":
                     return c01(fullScriptId);
                 case "c02":

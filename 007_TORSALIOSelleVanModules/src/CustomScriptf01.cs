@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using TORSALIO.Core;
-using TORSALIO.SelleVan.GlobalMethods;
 
 namespace TORSALIO.SelleVan.Modules
 {

@@ -7,7 +7,7 @@ using TORSALIO.Systems.QCreator.Professional;
 
 namespace TORSALIO.SelleVan.Modules
 {
-    public class ProQuestionExtractor
+    internal class ProQuestionExtractor
     {
         /// <summary>
         /// Decrypts the whole file as UTF-8 XML and reads it forward only. Nesting is not taken

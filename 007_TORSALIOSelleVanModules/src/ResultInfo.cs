@@ -4,7 +4,7 @@ namespace TORSALIO.SelleVan.Modules
     /// Grading result. The parameterless constructor leaves an empty message, a zero score and an
     /// empty location.
     /// </summary>
-    public class ResultInfo
+    internal class ResultInfo
     {
         public string ErrMsg = "";
         public int TotalScores = 0;

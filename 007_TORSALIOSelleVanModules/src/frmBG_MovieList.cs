@@ -1,8 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using TORSALIO.SelleVan.M04EP00;
-using Properties = TORSALIO.SelleVan.M04EP00.Properties;
+using TORSALIO.SelleVan.M04EP160;
+using Properties = TORSALIO.SelleVan.M04EP160.Properties;
 
 namespace TORSALIO.SelleVan.Modules
 {
@@ -10,7 +10,7 @@ namespace TORSALIO.SelleVan.Modules
     /// Full-screen backdrop at 70% opacity, shown behind the movie list dialog. It closes itself
     /// once that dialog returns.
     /// </summary>
-    public class frmBG_MovieList : Form
+    internal class frmBG_MovieList : Form
     {
         int QuestionIndex = 0;
         string ExamName = "";

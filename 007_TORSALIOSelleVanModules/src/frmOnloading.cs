@@ -1,15 +1,15 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using TORSALIO.SelleVan.M04EP00;
-using Properties = TORSALIO.SelleVan.M04EP00.Properties;
+using TORSALIO.SelleVan.M04EP160;
+using Properties = TORSALIO.SelleVan.M04EP160.Properties;
 
 namespace TORSALIO.SelleVan.Modules
 {
     /// <summary>
     /// Borderless loading screen covering the primary screen, coloured and branded per system_type.
     /// </summary>
-    public class frmOnloading : Form
+    internal class frmOnloading : Form
     {
         private PictureBox pbWaitLogo;
         private Timer timer1;

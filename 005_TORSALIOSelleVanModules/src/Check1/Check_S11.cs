@@ -4,7 +4,6 @@ using System.Linq;
 
 using TORSALIO.Core;
 
-using TP;
 
 
 
@@ -1749,7 +1748,7 @@ namespace TORSALIO.SelleVan.Modules.Check1
             }
 
             else
-                resultinfos.Add(new ResultInfo("找不到【6-1-OK】之工作表", -10, ""));
+                resultinfos.Add(new ResultInfo("找不到【1-1-OK】之工作表", -10, ""));
 
 
             return resultinfos;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using TORSALIO.Core;
-using TORSALIO.SelleVan.Modules.Check;
 
 
 
@@ -1211,7 +1210,7 @@ namespace TORSALIO.SelleVan.Modules.Check2
                     R.Add(new ResultInfo("找不到任何欄位", -10, ""));
             }
             else
-                R.Add(new ResultInfo("找不到【6-1-OK】之工作表", -10, ""));
+                R.Add(new ResultInfo("找不到【2-1-OK】之工作表", -10, ""));
             return R;
         }
 

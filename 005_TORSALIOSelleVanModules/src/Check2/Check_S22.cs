@@ -671,7 +671,7 @@ namespace TORSALIO.SelleVan.Modules.Check2
                                                                      "楊銘哲"};
                         #endregion
                         //搜尋有「姓名欄位的A」的儲存格
-                        List<TORSALIONode> dataNodes = TORSALIONodeHelper.SearchNodesByName(StartNode, "c");
+                        dataNodes = TORSALIONodeHelper.SearchNodesByName(StartNode, "c");
                         for (int i = 0; i < dataNodes.Count; i++)
                         {
                             TORSALIOAttribute A = dataNodes[i].attributes.Find(dataNodes[i].ByAttrName("r"));

@@ -4,22 +4,13 @@ using System.Linq;
 using System.Xml.Linq;
 using System.Security.Cryptography;
 
-using TORSALIO.SelleVan.Core;
-using TORSALIO.SelleVan.Core.Helper;
-using TORSALIO.SelleVan.Core.Exception;
-using TORSALIO.SelleVan.Core.Data;
-using TORSALIO.SelleVan.Core.Editor;
 
 using System.Media;
-using TORSALIO.SelleVan.Core.Doc;
 using TORSALIO.Core;
 
-using TORSALIO.SelleVan.Core.SecureBufferXML;
-using TORSALIO.SelleVan.Core.Networker;
 using TORSALIO.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
-using System.Windows.Forms.DataVisualization.Charting;
 
 namespace TORSALIO.SelleVan.Modules.Check2
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using TORSALIO.Buffer;
 using TORSALIO.Core;
 using System.Text.RegularExpressions;
-using TORSALIO.SelleVan.Scripts;
 
 namespace TORSALIO.SelleVan.Modules.Check2
 {

@@ -1,7 +1,6 @@
 using TORSALIO.Core;
 using TORSALIO.SelleVan;
 using TORSALIO.SelleVan.Modules;
-using TORSALIO.SelleVan.Modules.Check;
 using TORSALIO.SelleVan.Modules.Check3;
 using System;
 using System.Collections.Generic;

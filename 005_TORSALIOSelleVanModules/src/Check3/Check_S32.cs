@@ -1,5 +1,4 @@
 using TORSALIO.Core;
-using TORSALIO.Core.Office.excel;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.XPath;
 using TORSALIO.Core;
-using TORSALIO.Core.GACTAXClien;
 
 namespace TORSALIO.SelleVan.Modules.Check3
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TORSALIO.Core;
-using TORSALIO.SelleVan.WordUtility;
-using TORSALIO.SelleVan.Security;
 using TORSALIO;
 namespace TORSALIO.SelleVan.Modules.Check3
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using TORSALIO.SelleVan.Base;
 using TORSALIO.Core;
 
 namespace TORSALIO.SelleVan.Modules.Check4

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ReportIssues;
 
 namespace TORSALIO.SelleVan.Modules.Check4
 {
@@ -98,7 +97,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
             List<ResultInfo> listResult = new List<ResultInfo>();
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
-                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
                 int iErr = 0;
                 // The cursor iArrDepartment walks through these four names in order. It stops at
                 // the last index, so the later test for 3 passes once the cursor has reached the
@@ -125,14 +124,14 @@ namespace TORSALIO.SelleVan.Modules.Check4
 
                 for (int t = 0; t < listtr.Count; t++)
                 {
-                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listtr[t], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIONodeHelper.SearchNodesByName(listtr[t], "w:tc");
                     // Only rows with at least four cells are read, because columns 0 to 2 are read
                     // directly. Header, title and blank spacer rows with fewer cells are skipped.
                     if (tdlist.Count > 3)
                     {
-                        string sDepartment = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[0]);
-                        string sSalesman = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[1]);
-                        string sBu = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[2]);
+                        string sDepartment = TORSALIONodeHelper.getNodeText(tdlist[0]);
+                        string sSalesman = TORSALIONodeHelper.getNodeText(tdlist[1]);
+                        string sBu = TORSALIONodeHelper.getNodeText(tdlist[2]);
                         if (sDepartment != "")
                         {
                             // A department that appears at the cursor position advances the
@@ -146,7 +145,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                                 {
                                     if (t1 != 0)
                                     {
-                                        string s1 = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[t1]);
+                                        string s1 = TORSALIONodeHelper.getNodeText(tdlist[t1]);
                                         if (s1.Length > 0)
                                             listResult.Add(new ResultInfo("部門名稱【" + sDepartment + "】右方應為空白", -50, "table=1_" + (t + 1) + "_" + (t1 + 1)));
                                     }
@@ -180,7 +179,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                                     {
                                         if (tdIndex != 1)
                                         {
-                                            string notEmptyStr = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[tdIndex]);
+                                            string notEmptyStr = TORSALIONodeHelper.getNodeText(tdlist[tdIndex]);
                                             if (notEmptyStr.Length > 0)
                                                 listResult.Add(new ResultInfo("主管姓名【" + sSalesman + "】左右方應為空白，需清除" + notEmptyStr + "內容", -50, "table=1_" + (t + 1) + "_" + (tdIndex + 1)));
                                         }
@@ -202,7 +201,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                                 {
                                     if (SalesmanIndex == 0 || SalesmanIndex == 2)
                                     {
-                                        string notEmptyStr = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[SalesmanIndex]);
+                                        string notEmptyStr = TORSALIONodeHelper.getNodeText(tdlist[SalesmanIndex]);
                                         if (notEmptyStr.Length > 0)
                                             listResult.Add(new ResultInfo("主管姓名【" + sSalesman + "】左右方應為空白，需清除" + notEmptyStr + "內容", -50, "table=1_" + (t + 1) + "_" + (SalesmanIndex + 1)));
                                     }
@@ -324,7 +323,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
             List<ResultInfo> listResult = new List<ResultInfo>();
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
-                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
 
                 // The expected strings are compared exactly after spaces are removed. Thousands
                 // separators or any other formatting make a value fail.
@@ -333,18 +332,18 @@ namespace TORSALIO.SelleVan.Modules.Check4
                 int iEachCount = 0;
                 for (int i = 0; i < listtr.Count; i++)
                 {
-                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
                     if (tdlist.Count > 4)
                     {
 
                         string val = "";
-                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tdlist[4], "w:t");
-                        string str = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[4]);
+                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIONodeHelper.SearchNodesByName(tdlist[4], "w:t");
+                        string str = TORSALIONodeHelper.getNodeText(tdlist[4]);
                         val = str.Replace(" ", "");
 
                         string val2 = "";
-                        texts = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tdlist[2], "w:t");
-                        str = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[2]);
+                        texts = TORSALIONodeHelper.SearchNodesByName(tdlist[2], "w:t");
+                        str = TORSALIONodeHelper.getNodeText(tdlist[2]);
                         val2 = str.Replace(" ", "");
 
                         // A row counts as a staff row only if its achieved cell holds more than
@@ -388,16 +387,16 @@ namespace TORSALIO.SelleVan.Modules.Check4
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
                 int iTrCount = 0;
-                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
                 for (int i = 0; i < listtr.Count; i++)
                 {
-                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
                     if (tdlist.Count > 4)
                     {
                         iTrCount += 1;
                         string val = "";
-                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tdlist[4], "w:t");
-                        string str = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[4]);
+                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIONodeHelper.SearchNodesByName(tdlist[4], "w:t");
+                        string str = TORSALIONodeHelper.getNodeText(tdlist[4]);
                         val = str.Replace(" ", "");
 
                         if (val == "0")
@@ -423,24 +422,24 @@ namespace TORSALIO.SelleVan.Modules.Check4
             List<ResultInfo> listResult = new List<ResultInfo>();
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
-                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
 
                 string[] a_val = new string[] { "68.3%", "88.7%", "80.7%", "47.4%", "36.7%", "86.3%", "88.4%"
                     , "81.9%", "101.4%", "55.5%", "49.5%", "103.9%", "77.5%", "91.0%", "93.1%", "62.2%" };
                 int iEachCount = 0;
                 for (int i = 0; i < listtr.Count; i++)
                 {
-                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
                     if (tdlist.Count > 5)
                     {
                         string val = "";
-                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tdlist[5], "w:t");
-                        string str = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[5]);
+                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIONodeHelper.SearchNodesByName(tdlist[5], "w:t");
+                        string str = TORSALIONodeHelper.getNodeText(tdlist[5]);
                         val = str.Replace(" ", "");
 
                         string val2 = "";
-                        texts = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tdlist[2], "w:t");
-                        str = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[2]);
+                        texts = TORSALIONodeHelper.SearchNodesByName(tdlist[2], "w:t");
+                        str = TORSALIONodeHelper.getNodeText(tdlist[2]);
                         val2 = str.Replace(" ", "");
 
                         // The length limit is only greater than one here, because rates such as
@@ -476,24 +475,24 @@ namespace TORSALIO.SelleVan.Modules.Check4
             List<ResultInfo> listResult = new List<ResultInfo>();
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
-                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
                 string[] a_val = new string[] { "25514060", "33170560", "30170840", "17737890", "11832440", "27814650", "28476860"
                     , "26383670", "43594490", "23854150", "21266930", "44666610", "29679270", "34869930", "35674760", "23826550" };
                 int iEachCount = 0;
                 for (int i = 0; i < listtr.Count; i++)
                 {
-                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
                     if (tdlist.Count > 6)
                     {
 
                         string val = "";
-                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tdlist[6], "w:t");
-                        string str = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[6]);
+                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIONodeHelper.SearchNodesByName(tdlist[6], "w:t");
+                        string str = TORSALIONodeHelper.getNodeText(tdlist[6]);
                         val = str.Replace(" ", "");
 
                         string val2 = "";
-                        texts = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tdlist[2], "w:t");
-                        str = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[2]);
+                        texts = TORSALIONodeHelper.SearchNodesByName(tdlist[2], "w:t");
+                        str = TORSALIONodeHelper.getNodeText(tdlist[2]);
                         val2 = str.Replace(" ", "");
 
                         if (val != "" && val != "毛利" && val.Length > 6 && val2 != "")
@@ -526,16 +525,16 @@ namespace TORSALIO.SelleVan.Modules.Check4
 
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
-                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
                 int iEachCount = 0;
                 for (int i = 0; i < listtr.Count; i++)
                 {
-                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
                     if (tdlist.Count > 1)
                     {
                         string val = "";
-                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tdlist[1], "w:t");
-                        string str = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[1]);
+                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIONodeHelper.SearchNodesByName(tdlist[1], "w:t");
+                        string str = TORSALIONodeHelper.getNodeText(tdlist[1]);
                         val = str.Replace(" ", "");
 
                         if (val == "部門總和")
@@ -563,26 +562,26 @@ namespace TORSALIO.SelleVan.Modules.Check4
             List<ResultInfo> listResult = new List<ResultInfo>();
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
-                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
 
                 string[] a_val = new string[] { "347680000", "299720000", "400000000", "356400000" };
                 int iEachCount = 0;
                 for (int i = 0; i < listtr.Count; i++)
                 {
-                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
                     // At least five cells are required even though only index 3 is read. A shorter
                     // total row is skipped and counts as missing.
                     if (tdlist.Count > 4)
                     {
 
                         string val = "";
-                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tdlist[3], "w:t");
-                        string str = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[3]);
+                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIONodeHelper.SearchNodesByName(tdlist[3], "w:t");
+                        string str = TORSALIONodeHelper.getNodeText(tdlist[3]);
                         val = str.Replace(" ", "");
 
                         string val2 = "";
-                        texts = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tdlist[1], "w:t");
-                        str = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[1]);
+                        texts = TORSALIONodeHelper.SearchNodesByName(tdlist[1], "w:t");
+                        str = TORSALIONodeHelper.getNodeText(tdlist[1]);
                         val2 = str.Replace(" ", "");
 
                         // The expected totals are matched to department-total rows in document
@@ -619,24 +618,24 @@ namespace TORSALIO.SelleVan.Modules.Check4
             List<ResultInfo> listResult = new List<ResultInfo>();
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
-                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
 
                 string[] a_val = new string[] { "247867390", "219769732", "310152340", "288444890" };
                 int iEachCount = 0;
                 for (int i = 0; i < listtr.Count; i++)
                 {
-                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
                     if (tdlist.Count > 5)
                     {
 
                         string val = "";
-                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tdlist[4], "w:t");
-                        string str = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[4]);
+                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIONodeHelper.SearchNodesByName(tdlist[4], "w:t");
+                        string str = TORSALIONodeHelper.getNodeText(tdlist[4]);
                         val = str.Replace(" ", "");
 
                         string val2 = "";
-                        texts = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tdlist[1], "w:t");
-                        str = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[1]);
+                        texts = TORSALIONodeHelper.SearchNodesByName(tdlist[1], "w:t");
+                        str = TORSALIONodeHelper.getNodeText(tdlist[1]);
                         val2 = str.Replace(" ", "");
 
                         if (val != "" && val != "達成業績" && val.Length > 6 && val2 == "部門總和")
@@ -668,26 +667,26 @@ namespace TORSALIO.SelleVan.Modules.Check4
             List<ResultInfo> listResult = new List<ResultInfo>();
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
-                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
 
                 string[] a_val = new string[] { "71.3%", "73.3%", "77.5%", "80.9%" };
                 int iEachCount = 0;
                 for (int i = 0; i < listtr.Count; i++)
                 {
-                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
                     // Seven cells are required here, one more than the column read, so a total row
                     // without a profit cell is skipped.
                     if (tdlist.Count > 6)
                     {
 
                         string val = "";
-                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tdlist[5], "w:t");
-                        string str = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[5]);
+                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIONodeHelper.SearchNodesByName(tdlist[5], "w:t");
+                        string str = TORSALIONodeHelper.getNodeText(tdlist[5]);
                         val = str.Replace(" ", "");
 
                         string val2 = "";
-                        texts = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tdlist[1], "w:t");
-                        str = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[1]);
+                        texts = TORSALIONodeHelper.SearchNodesByName(tdlist[1], "w:t");
+                        str = TORSALIONodeHelper.getNodeText(tdlist[1]);
                         val2 = str.Replace(" ", "");
 
                         if (val != "" && val != "業績達成率" && val.Length > 1 && val2 == "部門總和")
@@ -720,24 +719,24 @@ namespace TORSALIO.SelleVan.Modules.Check4
             List<ResultInfo> listResult = new List<ResultInfo>();
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
-                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
 
                 string[] a_val = new string[] { "106593350", "94507620", "133382180", "124050510" };
                 int iEachCount = 0;
                 for (int i = 0; i < listtr.Count; i++)
                 {
-                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
                     if (tdlist.Count > 6)
                     {
 
                         string val = "";
-                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tdlist[6], "w:t");
-                        string str = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[6]);
+                        List<TORSALIO.Core.TORSALIONode> texts = TORSALIONodeHelper.SearchNodesByName(tdlist[6], "w:t");
+                        string str = TORSALIONodeHelper.getNodeText(tdlist[6]);
                         val = str.Replace(" ", "");
 
                         string val2 = "";
-                        texts = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tdlist[1], "w:t");
-                        str = TORSALIO.Core.TORSALIONodeHelper.getNodeText(tdlist[1]);
+                        texts = TORSALIONodeHelper.SearchNodesByName(tdlist[1], "w:t");
+                        str = TORSALIONodeHelper.getNodeText(tdlist[1]);
                         val2 = str.Replace(" ", "");
 
                         if (val != "" && val != "毛利" && val.Length > 6 && val2 == "部門總和")
@@ -768,19 +767,19 @@ namespace TORSALIO.SelleVan.Modules.Check4
             List<ResultInfo> listResult = new List<ResultInfo>();
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
-                List<TORSALIO.Core.TORSALIONode> listTR = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listTR = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
                 if (listTR.Count > 0)
                 {
                     // The last row of the whole document is taken as the company total row. Any
                     // table row after it would be checked instead.
-                    List<TORSALIO.Core.TORSALIONode> listTD = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listTR[listTR.Count - 1], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> listTD = TORSALIONodeHelper.SearchNodesByName(listTR[listTR.Count - 1], "w:tc");
                     if (listTD.Count > 0)
                     {
-                        TORSALIO.Core.TORSALIONode tbl = TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(StartNode, "w:tbl");
+                        TORSALIO.Core.TORSALIONode tbl = TORSALIONodeHelper.SearchNodeByName(StartNode, "w:tbl");
                         // checkTableCell uses 1-based row and column numbers, so listTR.Count
                         // addresses the last row.
-                        TORSALIO.Core.TORSALIONodeHelper.mergeResultList(listResult,
-                            TORSALIO.Core.TORSALIONodeHelper.checkTableCell(tbl, listTR.Count, 1, -20, new string[] { "text=公司年度總和" })
+                        TORSALIONodeHelper.mergeResultList(listResult,
+                            TORSALIONodeHelper.checkTableCell(tbl, listTR.Count, 1, -20, new string[] { "text=公司年度總和" })
                            );
                     }
                     else
@@ -804,16 +803,16 @@ namespace TORSALIO.SelleVan.Modules.Check4
             List<ResultInfo> listResult = new List<ResultInfo>();
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
-                List<TORSALIO.Core.TORSALIONode> listTR = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listTR = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
                 if (listTR.Count > 0)
                 {
-                    List<TORSALIO.Core.TORSALIONode> listTD = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listTR[listTR.Count - 1], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> listTD = TORSALIONodeHelper.SearchNodesByName(listTR[listTR.Count - 1], "w:tc");
                     if (listTD.Count > 4)
                     {
                         // Index Count-4 is the 0-based position, and the reported column Count-3
                         // is the same cell counted from 1. For example, with 7 cells this reads
                         // index 3 and reports column 4.
-                        string sVal = TORSALIO.Core.TORSALIONodeHelper.getNodeText(listTD[listTD.Count - 4]);
+                        string sVal = TORSALIONodeHelper.getNodeText(listTD[listTD.Count - 4]);
                         if (sVal != "1403800000")
                             listResult.Add(new ResultInfo("找不到【公司年度總和-業績目標】：1403800000", -50, "table=1_" + listTR.Count + "_" + (listTD.Count - 3)));
 
@@ -838,13 +837,13 @@ namespace TORSALIO.SelleVan.Modules.Check4
             List<ResultInfo> listResult = new List<ResultInfo>();
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
-                List<TORSALIO.Core.TORSALIONode> listTR = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listTR = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
                 if (listTR.Count > 0)
                 {
-                    List<TORSALIO.Core.TORSALIONode> listTD = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listTR[listTR.Count - 1], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> listTD = TORSALIONodeHelper.SearchNodesByName(listTR[listTR.Count - 1], "w:tc");
                     if (listTD.Count > 4)
                     {
-                        string sVal = TORSALIO.Core.TORSALIONodeHelper.getNodeText(listTD[listTD.Count - 3]);
+                        string sVal = TORSALIONodeHelper.getNodeText(listTD[listTD.Count - 3]);
                         if (sVal != "1066234352")
                             listResult.Add(new ResultInfo("找不到【公司年度總和-達成業績】：1066234352", -50, "table=1_" + listTR.Count + "_" + (listTD.Count - 2)));
                     }
@@ -868,13 +867,13 @@ namespace TORSALIO.SelleVan.Modules.Check4
             List<ResultInfo> listResult = new List<ResultInfo>();
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
-                List<TORSALIO.Core.TORSALIONode> listTR = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listTR = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
                 if (listTR.Count > 0)
                 {
-                    List<TORSALIO.Core.TORSALIONode> listTD = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listTR[listTR.Count - 1], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> listTD = TORSALIONodeHelper.SearchNodesByName(listTR[listTR.Count - 1], "w:tc");
                     if (listTD.Count > 4)
                     {
-                        string sVal = TORSALIO.Core.TORSALIONodeHelper.getNodeText(listTD[listTD.Count - 2]);
+                        string sVal = TORSALIONodeHelper.getNodeText(listTD[listTD.Count - 2]);
                         if (sVal != "76.0%")
                             listResult.Add(new ResultInfo("找不到【公司年度總和-業績達成率】：76.0%", -50, "table=1_" + listTR.Count + "_" + (listTD.Count - 1)));
 
@@ -899,13 +898,13 @@ namespace TORSALIO.SelleVan.Modules.Check4
             List<ResultInfo> listResult = new List<ResultInfo>();
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
-                List<TORSALIO.Core.TORSALIONode> listTR = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listTR = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
                 if (listTR.Count > 0)
                 {
-                    List<TORSALIO.Core.TORSALIONode> listTD = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listTR[listTR.Count - 1], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> listTD = TORSALIONodeHelper.SearchNodesByName(listTR[listTR.Count - 1], "w:tc");
                     if (listTD.Count > 4)
                     {
-                        string sVal = TORSALIO.Core.TORSALIONodeHelper.getNodeText(listTD[listTD.Count - 1]);
+                        string sVal = TORSALIONodeHelper.getNodeText(listTD[listTD.Count - 1]);
                         if (sVal != "458533660")
                             listResult.Add(new ResultInfo("找不到【公司年度總和-毛利】：458533660", -50, "table=1_" + listTR.Count + "_" + listTD.Count));
                     }
@@ -928,15 +927,15 @@ namespace TORSALIO.SelleVan.Modules.Check4
         {
             List<ResultInfo> listResult = new List<ResultInfo>();
 
-            TORSALIO.Core.TORSALIONode tbl = TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(StartNode, "w:tbl");
+            TORSALIO.Core.TORSALIONode tbl = TORSALIONodeHelper.SearchNodeByName(StartNode, "w:tbl");
             if (tbl == null)
             {
                 ResultInfo resulterror = new ResultInfo("找不到表格第一列，遺失14個字", -280, "");
                 listResult.Add(resulterror);
             }
             else
-                TORSALIO.Core.TORSALIONodeHelper.mergeResultList(listResult
-                    , TORSALIO.Core.TORSALIONodeHelper.checkTableCell(tbl, 1, 1, -20, new string[] { "text=90年公司各部門業績統計報表" })
+                TORSALIONodeHelper.mergeResultList(listResult
+                    , TORSALIONodeHelper.checkTableCell(tbl, 1, 1, -20, new string[] { "text=90年公司各部門業績統計報表" })
             );
 
             return listResult;
@@ -951,10 +950,10 @@ namespace TORSALIO.SelleVan.Modules.Check4
         static List<ResultInfo> d4101_18(TORSALIO.Core.TORSALIONode StartNode)
         {
             List<ResultInfo> listResult = new List<ResultInfo>();
-            TORSALIO.Core.TORSALIONode tbl = TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(StartNode, "w:tbl");
+            TORSALIO.Core.TORSALIONode tbl = TORSALIONodeHelper.SearchNodeByName(StartNode, "w:tbl");
             if (StartNode != null && StartNode.subnodes.Count > 0 && tbl != null)
             {
-                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
 
                 bool binHeader = false;
                 for (int tri = 0; tri < listtr.Count; tri++)
@@ -964,8 +963,8 @@ namespace TORSALIO.SelleVan.Modules.Check4
                     if (tri >= 3)
                         break;
 
-                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listtr[tri], "w:tc");
-                    string val = TORSALIO.Core.TORSALIONodeHelper.getNodeText(listtr[tri]).Replace(" ", "");
+                    List<TORSALIO.Core.TORSALIONode> tdlist = TORSALIONodeHelper.SearchNodesByName(listtr[tri], "w:tc");
+                    string val = TORSALIONodeHelper.getNodeText(listtr[tri]).Replace(" ", "");
                     // A row is taken as the header if it has text, more than five cells and none
                     // of the digits 9, 2, 1 or 0. The digit test leaves out the title row, which
                     // contains a year, and the figure rows. A row containing "姓名" also qualifies,
@@ -976,26 +975,26 @@ namespace TORSALIO.SelleVan.Modules.Check4
                     {
                         binHeader = true;
 
-                        TORSALIO.Core.TORSALIONodeHelper.mergeResultList(listResult
-                            , TORSALIO.Core.TORSALIONodeHelper.checkTableCell(tbl, tri + 1, 1, -20, new string[] { "text=部門名稱" })
+                        TORSALIONodeHelper.mergeResultList(listResult
+                            , TORSALIONodeHelper.checkTableCell(tbl, tri + 1, 1, -20, new string[] { "text=部門名稱" })
                         );
-                        TORSALIO.Core.TORSALIONodeHelper.mergeResultList(listResult
-                            , TORSALIO.Core.TORSALIONodeHelper.checkTableCell(tbl, tri + 1, 2, -20, new string[] { "text=主管姓名" })
+                        TORSALIONodeHelper.mergeResultList(listResult
+                            , TORSALIONodeHelper.checkTableCell(tbl, tri + 1, 2, -20, new string[] { "text=主管姓名" })
                         );
-                        TORSALIO.Core.TORSALIONodeHelper.mergeResultList(listResult
-                            , TORSALIO.Core.TORSALIONodeHelper.checkTableCell(tbl, tri + 1, 3, -20, new string[] { "text=業務員姓名" })
+                        TORSALIONodeHelper.mergeResultList(listResult
+                            , TORSALIONodeHelper.checkTableCell(tbl, tri + 1, 3, -20, new string[] { "text=業務員姓名" })
                         );
-                        TORSALIO.Core.TORSALIONodeHelper.mergeResultList(listResult
-                            , TORSALIO.Core.TORSALIONodeHelper.checkTableCell(tbl, tri + 1, 4, -20, new string[] { "text=業績目標" })
+                        TORSALIONodeHelper.mergeResultList(listResult
+                            , TORSALIONodeHelper.checkTableCell(tbl, tri + 1, 4, -20, new string[] { "text=業績目標" })
                         );
-                        TORSALIO.Core.TORSALIONodeHelper.mergeResultList(listResult
-                            , TORSALIO.Core.TORSALIONodeHelper.checkTableCell(tbl, tri + 1, 5, -20, new string[] { "text=達成業績" })
+                        TORSALIONodeHelper.mergeResultList(listResult
+                            , TORSALIONodeHelper.checkTableCell(tbl, tri + 1, 5, -20, new string[] { "text=達成業績" })
                         );
-                        TORSALIO.Core.TORSALIONodeHelper.mergeResultList(listResult
-                            , TORSALIO.Core.TORSALIONodeHelper.checkTableCell(tbl, tri + 1, 6, -20, new string[] { "text=業績達成率" })
+                        TORSALIONodeHelper.mergeResultList(listResult
+                            , TORSALIONodeHelper.checkTableCell(tbl, tri + 1, 6, -20, new string[] { "text=業績達成率" })
                         );
-                        TORSALIO.Core.TORSALIONodeHelper.mergeResultList(listResult
-                            , TORSALIO.Core.TORSALIONodeHelper.checkTableCell(tbl, tri + 1, 7, -20, new string[] { "text=毛利" })
+                        TORSALIONodeHelper.mergeResultList(listResult
+                            , TORSALIONodeHelper.checkTableCell(tbl, tri + 1, 7, -20, new string[] { "text=毛利" })
                         );
 
                         // Only the first qualifying row is checked, so a later row cannot add a
@@ -1025,7 +1024,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
         static List<ResultInfo> d4101_19(TORSALIO.Core.TORSALIONode StartNode)
         {
             List<ResultInfo> listResult = new List<ResultInfo>();
-            TORSALIO.Core.TORSALIONode tbl = TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(StartNode, "w:tbl");
+            TORSALIO.Core.TORSALIONode tbl = TORSALIONodeHelper.SearchNodeByName(StartNode, "w:tbl");
 
             if (tbl == null)
             {
@@ -1037,7 +1036,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
             {
                 // Looks for the title paragraph by its text inside the table, not by its position.
                 // If it is not found, all three format checks fail together.
-                TORSALIO.Core.TORSALIONode para = TORSALIO.Core.TORSALIONodeHelper.SearchParagraph(tbl, new string[] { "90年公司各部門業績統計報表" });
+                TORSALIO.Core.TORSALIONode para = TORSALIONodeHelper.SearchParagraph(tbl, new string[] { "90年公司各部門業績統計報表" });
                 if (para == null)
                 {
                     listResult.Add(new ResultInfo("找不到【90年公司各部門業績統計報表】，標題應設定為18 點", -10, "table=1_1_0"));
@@ -1048,17 +1047,17 @@ namespace TORSALIO.SelleVan.Modules.Check4
                 {
                     // w:sz is measured in half-points, so 36 means 18 points. Any run in the
                     // paragraph with this size satisfies the check.
-                    if (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(para, "w:sz", "w:val", "36") == null)
+                    if (TORSALIONodeHelper.SearchNodeByAttrVal(para, "w:sz", "w:val", "36") == null)
                         listResult.Add(new ResultInfo("標題應設定為18 點", -10, "table=1_1_0"));
-                    if (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(para, "w:jc", "w:val", "center") == null)
+                    if (TORSALIONodeHelper.SearchNodeByAttrVal(para, "w:jc", "w:val", "center") == null)
                         listResult.Add(new ResultInfo("標題應置中對齊", -10, "table=1_1_0"));
-                    if (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(para, "w:u", "w:val", "single") == null)
+                    if (TORSALIONodeHelper.SearchNodeByAttrVal(para, "w:u", "w:val", "single") == null)
                         listResult.Add(new ResultInfo("標題應加單線底線", -10, "table=1_1_0"));
                 }
 
                 // Each repeating header row has its own w:tblHeader, so fewer than three marks
                 // means the first three rows are not all set to repeat.
-                if (tbl == null || TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tbl, "w:tblHeader").Count < 3)
+                if (tbl == null || TORSALIONodeHelper.SearchNodesByName(tbl, "w:tblHeader").Count < 3)
                     listResult.Add(new ResultInfo("表格應設定重複標題列為前三列", -10, ""));
             }
             return listResult;
@@ -1072,10 +1071,10 @@ namespace TORSALIO.SelleVan.Modules.Check4
         {
             List<ResultInfo> listResult = new List<ResultInfo>();
 
-            TORSALIO.Core.TORSALIONode tbl = TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(StartNode, "w:tbl");
+            TORSALIO.Core.TORSALIONode tbl = TORSALIONodeHelper.SearchNodeByName(StartNode, "w:tbl");
             if (tbl != null)
             {
-                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(tbl, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listtr = TORSALIONodeHelper.SearchNodesByName(tbl, "w:tr");
                 int iErr = 0;
                 if (listtr.Count < 3)
                     listResult.Add(new ResultInfo("找不到資料內容", -10, ""));
@@ -1083,13 +1082,13 @@ namespace TORSALIO.SelleVan.Modules.Check4
                 {
                     int iRowCount = listtr.Count;
 
-                    List<TORSALIO.Core.TORSALIONode> hertd = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listtr[2], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> hertd = TORSALIONodeHelper.SearchNodesByName(listtr[2], "w:tc");
                     for (int i = 0; i < hertd.Count; i++)
                     {
                         // A cell is flagged for size only if it sets a size and that size is not
                         // 24 half-points, which is 12 points. Cells that inherit their size pass.
-                        if (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(hertd[i], "w:sz") != null)
-                            if (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(hertd[i], "w:sz", "w:val", "24") == null)
+                        if (TORSALIONodeHelper.SearchNodeByName(hertd[i], "w:sz") != null)
+                            if (TORSALIONodeHelper.SearchNodeByAttrVal(hertd[i], "w:sz", "w:val", "24") == null)
                                 listResult.Add(new ResultInfo("第3列第" + (i + 1) + "欄 應為12點字型", -10, "table=1_3_" + (i + 1)));
 
                         // A left or right border passes if it is absent or set to nil. Top and
@@ -1097,17 +1096,17 @@ namespace TORSALIO.SelleVan.Modules.Check4
                         // point, so 18 is 2.25 points. One combined deduction is made per failing
                         // cell.
                         if (
-                            (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(hertd[i], "w:right", "w:val", "nil") == null
-                            && TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(hertd[i], "w:right") != null)
+                            (TORSALIONodeHelper.SearchNodeByAttrVal(hertd[i], "w:right", "w:val", "nil") == null
+                            && TORSALIONodeHelper.SearchNodeByName(hertd[i], "w:right") != null)
 
-                            || (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(hertd[i], "w:bottom", "w:val", "single") == null
-                            || TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(hertd[i], "w:bottom", "w:sz", "18") == null)
+                            || (TORSALIONodeHelper.SearchNodeByAttrVal(hertd[i], "w:bottom", "w:val", "single") == null
+                            || TORSALIONodeHelper.SearchNodeByAttrVal(hertd[i], "w:bottom", "w:sz", "18") == null)
 
-                            || (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(hertd[i], "w:left", "w:val", "nil") == null
-                            && TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(hertd[i], "w:left") != null)
+                            || (TORSALIONodeHelper.SearchNodeByAttrVal(hertd[i], "w:left", "w:val", "nil") == null
+                            && TORSALIONodeHelper.SearchNodeByName(hertd[i], "w:left") != null)
 
-                            || TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(hertd[i], "w:top", "w:val", "single") == null
-                            || TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(hertd[i], "w:top", "w:sz", "18") == null
+                            || TORSALIONodeHelper.SearchNodeByAttrVal(hertd[i], "w:top", "w:val", "single") == null
+                            || TORSALIONodeHelper.SearchNodeByAttrVal(hertd[i], "w:top", "w:sz", "18") == null
                             )
                         {
                             iErr += 1;
@@ -1132,7 +1131,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
             List<ResultInfo> listResult = new List<ResultInfo>();
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
-                List<TORSALIO.Core.TORSALIONode> listTr = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listTr = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
 
 
                 int div_total_count = 0;
@@ -1140,16 +1139,16 @@ namespace TORSALIO.SelleVan.Modules.Check4
                 for (int i = 0; i < listTr.Count; i++)
                 {
 
-                    List<TORSALIO.Core.TORSALIONode> listTd = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listTr[i], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> listTd = TORSALIONodeHelper.SearchNodesByName(listTr[i], "w:tc");
                     if (listTd.Count > 2)
                     {
                         // The neighbouring rows are read as whole-row text with spaces removed. An
                         // empty string stands for a blank row and also for a position past either
                         // end.
-                        string supLine = (i - 1 < 0 ? "" : TORSALIO.Core.TORSALIONodeHelper.getNodeText(listTr[i - 1]).Replace(" ", ""));
-                        string sLine = TORSALIO.Core.TORSALIONodeHelper.getNodeText(listTr[i]).Replace(" ", "");
-                        string nextLine = (i + 1 >= listTr.Count ? "" : TORSALIO.Core.TORSALIONodeHelper.getNodeText(listTr[i + 1]).Replace(" ", ""));
-                        string tdStr = TORSALIO.Core.TORSALIONodeHelper.getNodeText(listTd[1]).Replace(" ", "");
+                        string supLine = (i - 1 < 0 ? "" : TORSALIONodeHelper.getNodeText(listTr[i - 1]).Replace(" ", ""));
+                        string sLine = TORSALIONodeHelper.getNodeText(listTr[i]).Replace(" ", "");
+                        string nextLine = (i + 1 >= listTr.Count ? "" : TORSALIONodeHelper.getNodeText(listTr[i + 1]).Replace(" ", ""));
+                        string tdStr = TORSALIONodeHelper.getNodeText(listTd[1]).Replace(" ", "");
                         if (tdStr == "部門總和")
                         {
                             div_total_count += 1;
@@ -1161,32 +1160,32 @@ namespace TORSALIO.SelleVan.Modules.Check4
                                 if (h == 0)
                                 {
                                     //框線設定(左右上下)  left & right & bottom & top
-                                    if (!((TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:right", "w:val", "nil") != null
-                                    || TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:right") == null
-                                    ) && (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:bottom", "w:val", "nil") != null
-                                    || TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:bottom") == null
+                                    if (!((TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:right", "w:val", "nil") != null
+                                    || TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:right") == null
+                                    ) && (TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:bottom", "w:val", "nil") != null
+                                    || TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:bottom") == null
 
-                                    ) && (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:left", "w:val", "nil") != null
-                                    || TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:left") == null
+                                    ) && (TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:left", "w:val", "nil") != null
+                                    || TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:left") == null
 
-                                    ) && (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:top", "w:val", "nil") != null
-                                    || TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:top") == null))
+                                    ) && (TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:top", "w:val", "nil") != null
+                                    || TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:top") == null))
                                     )
                                         listResult.Add(new ResultInfo("第" + (i + 1) + "列第" + (h + 1) + "欄 框線設定錯誤", -10, "table=1_" + (i + 1) + "_" + (h + 1)));
                                 }
                                 else
                                 {
                                     //框線設定(左右上下)  left & right & bottom & top
-                                    if (!((TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:right", "w:val", "nil") != null
-                                    || TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:right") == null
-                                    ) && (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:bottom", "w:val", "nil") != null
-                                    || TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:bottom") == null
+                                    if (!((TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:right", "w:val", "nil") != null
+                                    || TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:right") == null
+                                    ) && (TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:bottom", "w:val", "nil") != null
+                                    || TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:bottom") == null
 
-                                    ) && (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:left", "w:val", "nil") != null
-                                    || TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:left") == null
+                                    ) && (TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:left", "w:val", "nil") != null
+                                    || TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:left") == null
 
-                                    ) && (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:top", "w:val", "single") != null
-                                    && TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:top", "w:sz", "8") != null))
+                                    ) && (TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:top", "w:val", "single") != null
+                                    && TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:top", "w:sz", "8") != null))
                                     )
                                         listResult.Add(new ResultInfo("第" + (i + 1) + "列第" + (h + 1) + "欄 框線設定錯誤", -10, "table=1_" + (i + 1) + "_" + (h + 1)));
                                 }
@@ -1197,7 +1196,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                             // must not be blank. This gives exactly one spacer row.
                             if (i + 1 < listTr.Count)
                             {
-                                string nxStr = TORSALIO.Core.TORSALIONodeHelper.getNodeText(listTr[i + 1]).Replace(" ", "");
+                                string nxStr = TORSALIONodeHelper.getNodeText(listTr[i + 1]).Replace(" ", "");
                                 if (nxStr.Length > 0)
                                 {
                                     listResult.Add(new ResultInfo("第" + (i + 1) + "列部門總和後 應與下一個部門間以一空白列相間隔", -10, "table=1_" + (i + 1) + "_0"));
@@ -1208,7 +1207,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                                 // There the company total's two-row gap applies instead.
                                 if (i + 3 < listTr.Count - 1)
                                 {
-                                    string nx2Str = TORSALIO.Core.TORSALIONodeHelper.getNodeText(listTr[i + 2]).Replace(" ", "");
+                                    string nx2Str = TORSALIONodeHelper.getNodeText(listTr[i + 2]).Replace(" ", "");
                                     if (nx2Str.Length == 0)
                                         listResult.Add(new ResultInfo("第" + (i + 1) + "列部門總和後 與下一個部門間 僅需以一空白列相間隔", -10, "table=1_" + (i + 3) + "_0"));
                                 }
@@ -1219,16 +1218,16 @@ namespace TORSALIO.SelleVan.Modules.Check4
                             for (int h = 0; h < listTd.Count; h++)
                             {
                                 //框線設定(左右上下)  left & right & bottom & top
-                                if (!((TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:right", "w:val", "nil") != null
-                                || TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:right") == null
-                                ) && (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:bottom", "w:val", "nil") != null
-                                || TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:bottom") == null
+                                if (!((TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:right", "w:val", "nil") != null
+                                || TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:right") == null
+                                ) && (TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:bottom", "w:val", "nil") != null
+                                || TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:bottom") == null
 
-                                ) && (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:left", "w:val", "nil") != null
-                                || TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:left") == null
+                                ) && (TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:left", "w:val", "nil") != null
+                                || TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:left") == null
 
-                                ) && (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:top", "w:val", "nil") != null
-                                || TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:top") == null))
+                                ) && (TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:top", "w:val", "nil") != null
+                                || TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:top") == null))
                                 )
                                     listResult.Add(new ResultInfo("第" + (i + 1) + "列第" + (h + 1) + "欄 框線設定錯誤", -10, "table=1_" + (i + 1) + "_" + (h + 1)));
                             }
@@ -1241,9 +1240,9 @@ namespace TORSALIO.SelleVan.Modules.Check4
                         {
                             if (i - 3 > 0)
                             {
-                                string r1 = TORSALIO.Core.TORSALIONodeHelper.getNodeText(listTr[i - 1]).Replace(" ", "");
-                                string r2 = TORSALIO.Core.TORSALIONodeHelper.getNodeText(listTr[i - 2]).Replace(" ", "");
-                                string r3 = TORSALIO.Core.TORSALIONodeHelper.getNodeText(listTr[i - 3]).Replace(" ", "");
+                                string r1 = TORSALIONodeHelper.getNodeText(listTr[i - 1]).Replace(" ", "");
+                                string r2 = TORSALIONodeHelper.getNodeText(listTr[i - 2]).Replace(" ", "");
+                                string r3 = TORSALIONodeHelper.getNodeText(listTr[i - 3]).Replace(" ", "");
                                 if (r1.Length > 0 || r2.Length > 0)
                                     listResult.Add(new ResultInfo("最後一列公司年度總和應以二空白列相間隔", -10, "table=1_" + (i + 1) + "_0"));
 
@@ -1274,14 +1273,14 @@ namespace TORSALIO.SelleVan.Modules.Check4
             List<ResultInfo> listResult = new List<ResultInfo>();
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
-                List<TORSALIO.Core.TORSALIONode> listTr = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listTr = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
                 if (listTr.Count < 3)
                     listResult.Add(new ResultInfo("找不到資料內容", -10, ""));
                 else
                 {
                     for (int t = 2; t < listTr.Count; t++)
                     {
-                        List<TORSALIO.Core.TORSALIONode> listTd = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listTr[t], "w:tc");
+                        List<TORSALIO.Core.TORSALIONode> listTd = TORSALIONodeHelper.SearchNodesByName(listTr[t], "w:tc");
                         // The last row is the company total. Only its first cell is text; every
                         // later cell is a figure and must be right-aligned.
                         if (t == listTr.Count - 1)
@@ -1293,18 +1292,18 @@ namespace TORSALIO.SelleVan.Modules.Check4
                                     // Left alignment passes if the cell has no w:jc at all, or if
                                     // it is left or both (justified). Inherited default alignment
                                     // is therefore accepted.
-                                    if (TORSALIO.Core.TORSALIONodeHelper.getNodeText(listTd[h]).Length > 0)
-                                        if (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:jc", "w:val", "left") == null
-                                            && TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:jc", "w:val", "both") == null
-                                            && TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:jc") != null)
+                                    if (TORSALIONodeHelper.getNodeText(listTd[h]).Length > 0)
+                                        if (TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:jc", "w:val", "left") == null
+                                            && TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:jc", "w:val", "both") == null
+                                            && TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:jc") != null)
                                             listResult.Add(new ResultInfo("第" + (t + 1) + "列第" + (h + 1) + "欄內容應靠左對齊", -10, "table=1_" + (t + 1) + "_" + (h + 1)));
                                 }
                                 else
                                 {
                                     // Right alignment must be set explicitly. A cell with no w:jc
                                     // fails.
-                                    if (TORSALIO.Core.TORSALIONodeHelper.getNodeText(listTd[h]).Length > 0)
-                                        if (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:jc", "w:val", "right") == null)
+                                    if (TORSALIONodeHelper.getNodeText(listTd[h]).Length > 0)
+                                        if (TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:jc", "w:val", "right") == null)
                                             listResult.Add(new ResultInfo("第" + (t + 1) + "列第" + (h + 1) + "欄內容應靠右對齊", -10, "table=1_" + (t + 1) + "_" + (h + 1)));
                                 }
                             }
@@ -1315,16 +1314,16 @@ namespace TORSALIO.SelleVan.Modules.Check4
                             {
                                 if (h == 0 || h == 1 || h == 2)
                                 {
-                                    if (TORSALIO.Core.TORSALIONodeHelper.getNodeText(listTd[h]).Length > 0)
-                                        if (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:jc", "w:val", "left") == null
-                                            && TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:jc", "w:val", "both") == null
-                                            && TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:jc") != null)
+                                    if (TORSALIONodeHelper.getNodeText(listTd[h]).Length > 0)
+                                        if (TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:jc", "w:val", "left") == null
+                                            && TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:jc", "w:val", "both") == null
+                                            && TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:jc") != null)
                                             listResult.Add(new ResultInfo("第" + (t + 1) + "列第" + (h + 1) + "欄內容應靠左對齊", -10, "table=1_" + (t + 1) + "_" + (h + 1)));
                                 }
                                 else
                                 {
-                                    if (TORSALIO.Core.TORSALIONodeHelper.getNodeText(listTd[h]).Length > 0)
-                                        if (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:jc", "w:val", "right") == null)
+                                    if (TORSALIONodeHelper.getNodeText(listTd[h]).Length > 0)
+                                        if (TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:jc", "w:val", "right") == null)
                                             listResult.Add(new ResultInfo("第" + (t + 1) + "列第" + (h + 1) + "欄內容應靠右對齊", -10, "table=1_" + (t + 1) + "_" + (h + 1)));
                                 }
                             }
@@ -1347,24 +1346,24 @@ namespace TORSALIO.SelleVan.Modules.Check4
             List<ResultInfo> listResult = new List<ResultInfo>();
             if (StartNode != null && StartNode.subnodes.Count > 0)
             {
-                List<TORSALIO.Core.TORSALIONode> listTr = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
+                List<TORSALIO.Core.TORSALIONode> listTr = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
                 if (listTr.Count > 3)
                 {
-                    List<TORSALIO.Core.TORSALIONode> listTd = TORSALIO.Core.TORSALIONodeHelper.SearchNodesByName(listTr[listTr.Count - 1], "w:tc");
+                    List<TORSALIO.Core.TORSALIONode> listTd = TORSALIONodeHelper.SearchNodesByName(listTr[listTr.Count - 1], "w:tc");
                     for (int h = 0; h < listTd.Count; h++)
                     {
 
-                        if ((TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:right", "w:val", "nil") == null
-                                && TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:right") != null)
+                        if ((TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:right", "w:val", "nil") == null
+                                && TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:right") != null)
 
-                                || (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:top", "w:val", "nil") == null
-                                && TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:top") != null)
+                                || (TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:top", "w:val", "nil") == null
+                                && TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:top") != null)
 
-                                || (TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:left", "w:val", "nil") == null
-                                && TORSALIO.Core.TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:left") != null)
+                                || (TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:left", "w:val", "nil") == null
+                                && TORSALIONodeHelper.SearchNodeByName(listTd[h], "w:left") != null)
 
-                                || TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:bottom", "w:val", "single") == null
-                                || TORSALIO.Core.TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:bottom", "w:sz", "18") == null)
+                                || TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:bottom", "w:val", "single") == null
+                                || TORSALIONodeHelper.SearchNodeByAttrVal(listTd[h], "w:bottom", "w:sz", "18") == null)
                         {
                             listResult.Add(new ResultInfo("第" + (listTr.Count) + "列第" + (h + 1) + "欄 框線設定錯誤", -10, "table=1_" + (listTr.Count) + "_" + (h + 1)));
                         }

@@ -1,9 +1,5 @@
 using Microsoft.VisualBasic;
 using TORSALIO.Core;
-using TORSALIO.DataHelper;
-using TORSALIO.Excel;
-using TORSALIO.Word;
-using TORSALIO.XML;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TORSALIO.Core;
-using TORSALIO.SelleVan.Modules.WP001;
 
 namespace TORSALIO.SelleVan.Modules.Check5
 {

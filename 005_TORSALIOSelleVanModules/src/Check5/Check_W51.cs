@@ -2,7 +2,6 @@ using System.Linq;
 using System.Collections.Generic;
 using TORSALIO.Core;
 using System;
-using TORSALIO.Common;
 
 namespace TORSALIO.SelleVan.Modules.Check5
 {

@@ -2,8 +2,6 @@ using System;
 using TORSALIO.Core;
 using System.Collections.Generic;
 using System.Linq;
-using TORSALIO.Utility;
-using TORSALIO.SelleVan.WP001;
 
 namespace TORSALIO.SelleVan.Modules.Check5
 {

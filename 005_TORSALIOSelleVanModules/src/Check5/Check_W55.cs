@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using TORSALIO.Core;
-using TORSALIO.Doc.Core;
-using TORSALIO.Doc.File;
-using TORSALIO.Doc.Center;
 
 namespace TORSALIO.SelleVan.Modules.Check5
 {

@@ -1,7 +1,4 @@
 using TORSALIO.Core;
-using TORSALIO.Entity.CaseTaskDef;
-using TORSALIO.Core.IO;
-using TORSALIO.SelleVan.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;

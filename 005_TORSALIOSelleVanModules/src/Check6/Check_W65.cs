@@ -399,7 +399,7 @@ namespace TORSALIO.SelleVan.Modules.Check6
                     && !paperContext.Contains("各種文字資料")))
                     || paperContext.Contains("不堪應付"))
                 {
-                    myResults.Add(new ResultInfo("圖片位置於第二欄中央，對齊欄高，且左右各有七行資料", -50, "picutre=1"));
+                    myResults.Add(new ResultInfo("圖片位置於第二欄中央，對齊欄高，且左右各有七行資料", -50, "picture=1"));
                 }
             }
 

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
-using TORSALIO.SelleVan.ePrjM.WebService;
 using System.Windows.Forms;
 using System.IO;
-using TORSALIO.SelleVan.Common;
 
 namespace TORSALIO.SelleVan.M04EP160
 {
@@ -20,6 +18,9 @@ namespace TORSALIO.SelleVan.M04EP160
             GLAD,
             ZENDETRO,
             QUALEFEN,
+            ITM = QUALEFEN,
+            JYIC,
+            MOSME,
         }
         /// <summary>
         /// This choice drives getMemberStateUrl; any value not listed there falls through to the
@@ -27,7 +28,7 @@ namespace TORSALIO.SelleVan.M04EP160
         /// </summary>
         public static Company system_type = Company.GLAD;
 
-        private static string torsalioWeb = "http://portal.example/";
+        private static string torsalioWeb = TORSALIO.Core.ServerAddress.Of("http://portal.example/");
 
 
         /// <summary>
@@ -43,19 +44,19 @@ namespace TORSALIO.SelleVan.M04EP160
             switch (ClsPublic.system_type)
             {
                 case ClsPublic.Company.CALRONEX:
-                    return "http://member.customer-one.example/TORSALIOWebService/1LMemberState.aspx";
+                    return TORSALIO.Core.ServerAddress.Of("http://member.customer-one.example/TORSALIOWebService/1LMemberState.aspx");
                     
                 case ClsPublic.Company.ZENDETRO:
-                    return "http://www.customer-two.example/ZENDETROWebService/1SLMemberState.aspx";
+                    return TORSALIO.Core.ServerAddress.Of("http://www.customer-two.example/ZENDETROWebService/1SLMemberState.aspx");
                     
                 case ClsPublic.Company.QUALEFEN:
-                    return "http://www.customer-two.example/ZENDETROWebService/1SLMemberState.aspx";
+                    return TORSALIO.Core.ServerAddress.Of("http://www.customer-two.example/ZENDETROWebService/1SLMemberState.aspx");
                    
                 case ClsPublic.Company.Null:
-                    return "http://portal.example/TORSALIOWebService/1LBAPMemberState.aspx";
+                    return TORSALIO.Core.ServerAddress.Of("http://portal.example/TORSALIOWebService/1LBAPMemberState.aspx");
                     
                 default:
-                    return "http://portal.example/TORSALIOWebService/1LBAPMemberState.aspx";
+                    return TORSALIO.Core.ServerAddress.Of("http://portal.example/TORSALIOWebService/1LBAPMemberState.aspx");
                     
             }
         }

@@ -473,9 +473,9 @@ namespace TORSALIO.SelleVan.M04EP160
                     Category c = q.lsCategory[l];
                     // The status class drives both the border and header colours in the style
                     // sheet and the result filter. The filter looks for 'green', 'red' and 'gray'
-                    // inside the class attribute. Any status other than Perfect or Wrong is shown
+                    // inside the class attribute. Any status other than Correct or Error is shown
                     // as not done.
-                    string clsstr = QuestionStatus[qnum] == Status.Perfect ? "green" : QuestionStatus[qnum] == Status.Wrong ? "red" : "gray";
+                    string clsstr = QuestionStatus[qnum] == Status.Correct ? "green" : QuestionStatus[qnum] == Status.Error ? "red" : "gray";
                     string cgroup = c.lsSteps[0].StepId.Split('_').GetValue(0).ToString();
                     string qnumstr = c.lsSteps[0].StepId;
                     string titlestr = c.CategoryName + "【" + c.lsSteps[0].StepName + "】";

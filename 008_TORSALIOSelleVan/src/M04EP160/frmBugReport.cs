@@ -98,7 +98,7 @@ namespace TORSALIO.SelleVan.M04EP160
 
             client.Headers.Add("User-Agent", "Mozilla/5.0 (Windows; U; Windows NT 5.2; zh-TW; " + "rv:1.9.1.5) Gecko/20091102 Firefox/3.5.5");
             client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-            string strResult = Encoding.UTF8.GetString(client.UploadData("http://bugreport.example/WebService/BugReport.aspx", "POST", Encoding.UTF8.GetBytes(qString)));
+            string strResult = Encoding.UTF8.GetString(client.UploadData(TORSALIO.Core.ServerAddress.Of("http://bugreport.example/WebService/BugReport.aspx"), "POST", Encoding.UTF8.GetBytes(qString)));
 
             List<string> lsRetInfo = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(strResult), DataCryptor.getSHA256(EncodePwd)));
 

@@ -18,17 +18,17 @@ namespace TORSALIO.SelleVan.M04EP160
             switch (ClsPublic.system_type)
             {
                 case ClsPublic.Company.CALRONEX:
-                    this.Icon = M04EP160.Properties.Resources.Ico_Model_CALRONEX;
+                    this.Icon = Properties.Resources.Ico_Model_CALRONEX;
                     break;
                 case ClsPublic.Company.ZENDETRO:
-                    this.Icon = M04EP160.Properties.Resources.Ico_Model_ZENDETRO;
+                    this.Icon = Properties.Resources.Ico_Model_ZENDETRO;
                     break;
                 case ClsPublic.Company.Null:
                 case ClsPublic.Company.GLAD:
-                    this.Icon = M04EP160.Properties.Resources.Ico_Model_GLAD;
+                    this.Icon = Properties.Resources.Ico_Model_GLAD;
                     break;
                 case ClsPublic.Company.QUALEFEN:
-                    this.Icon = M04EP160.Properties.Resources.Ico_Model_ZENDETRO;
+                    this.Icon = Properties.Resources.Ico_Model_ZENDETRO;
                     break;
             }
         }

@@ -85,7 +85,7 @@ namespace TORSALIO.SelleVan.M04EP160
             }
 
 
-            if (this.mode == "learn")
+            if (this.mode == "learn" || this.mode == "ln")
             {
                 userid = parameters[0];
 
@@ -344,7 +344,7 @@ namespace TORSALIO.SelleVan.M04EP160
                 }
 
                 innerItem = strItemFormat.Replace("%ID%", ec.lsQR[x].unitId);
-                innerItem = innerItem.Replace("%TEXTDESC%", getTextDesc(ec.lsQR[x].unitId));
+                innerItem = innerItem.Replace("%TEXTDESC%", WebUtility.HtmlEncode(getTextDesc(ec.lsQR[x].unitId)));
                 innerItem = innerItem.Replace("%ERRMSG%", strErrMsg);
                 innerItem = innerItem.Replace("%SCORES%", strErrMsg == "" ? _singleScore.ToString() : "0");
 
@@ -818,7 +818,7 @@ namespace TORSALIO.SelleVan.M04EP160
                                     try
                                     {
                                         string para = "";
-                                        switch (loc.GetValue(1).ToString().ToLower())
+                                        switch (loc.Length > 2 && (loc.GetValue(2).ToString().ToLower() == "multi" || loc.GetValue(2).ToString().ToLower() == "type.missing") ? loc.GetValue(2).ToString().ToLower() : loc.GetValue(1).ToString().ToLower())
                                         {
                                             case "range":
                                                 
@@ -1062,7 +1062,7 @@ namespace TORSALIO.SelleVan.M04EP160
                 DateTime _memberDate = DateTime.Parse("2000/01/01");
                 List<string> ls = panel.LoadState(userid.Split(new char[] { '*' }).GetValue(1).ToString());
 
-                if (ls != null && ls.Count > 3)
+                if (ls != null && ls.Count > 4)
                 {
                     userid = "L*" + ls[1];
                     MemberPicture = ls[2];
@@ -1497,7 +1497,7 @@ namespace TORSALIO.SelleVan.M04EP160
             {
                 string formName = Application.OpenForms[i].Name;
 
-                if (formName == "frmOnLoading" || formName == "frmShowResult")
+                if (formName == "frmOnloading" || formName == "ResultForm")
                 {
                     Application.OpenForms[i].Close();
                     i--;
@@ -1551,7 +1551,7 @@ namespace TORSALIO.SelleVan.M04EP160
             }
             else if (frmReviewExam.CategoryIndex != -1 && frmReviewExam.QuestionIndex != -1)
             {
-                if (QuestionIndex != frmReviewExam.QuestionIndex && CategoryIndex != frmReviewExam.CategoryIndex)
+                if (QuestionIndex != frmReviewExam.QuestionIndex || CategoryIndex != frmReviewExam.CategoryIndex)
                     cmd.Restore();
 
                 CategoryIndex = frmReviewExam.CategoryIndex;

@@ -1,5 +1,3 @@
-using TORSALIO.SelleVan.Common;
-using TORSALIO.SelleVan.Interface;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,6 +5,7 @@ using TORSALIO.Buffer;
 using TORSALIO.Systems.QCreator.Professional;
 using TORSALIO.Tools;
 using TORSALIO.SelleVan.Modules;
+using TORSALIO.SelleVan.M04EP160;
 
 namespace TORSALIO.SelleVan.M04EP00
 {
@@ -162,6 +163,12 @@ namespace TORSALIO.SelleVan.M04EP00
                                     break;
                                 case "glad":
                                     ClsPublic.system_type = ClsPublic.Company.GLAD;
+                                    break;
+                                case "calronex":
+                                    ClsPublic.system_type = ClsPublic.Company.CALRONEX;
+                                    break;
+                                case "zendetro":
+                                    ClsPublic.system_type = ClsPublic.Company.ZENDETRO;
                                     break;
                                 case "itm":
                                     ClsPublic.system_type = ClsPublic.Company.ITM;

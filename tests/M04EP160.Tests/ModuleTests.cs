@@ -1,0 +1,118 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using TORSALIO.SelleVan.M04EP160;
+using TORSALIO.SelleVan.Modules;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace M04EP160.Tests
+{
+    public class GraderTests
+    {
+        // ExamChecker 解壓活頁簿後，e 系列交給 008 的評分，q/f/c 系列交給 007 的評分（同一個 CustomScript）。
+        [Theory]
+        [InlineData("e11", "e1101", "訂單付款狀態", "FF0070C0", "E1=金額結清", true)]
+        [InlineData("e11", "e1101", "工作表1", null, "E1=金額結清", false)]
+        [InlineData("q01", "q01-1", "員工體檢資料", null, "B1=員工編號", true)]
+        [InlineData("q01", "q01-1", "工作表1", null, "B1=員工編號", false)]
+        public void GradesUnitOfSeries(string series, string unitId, string sheet, string tabColor, string cell, bool right)
+        {
+            string file = Xlsx.Write(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx"), sheet, tabColor, cell);
+            ExamChecker ec = new ExamChecker(file);
+            ec.ComputeScores(series);
+
+            QuestionResult unit = ec.lsQR.Find(QuestionResult.byUnitIt(unitId));
+            Assert.Equal(right, unit.ri.Count == 0);
+            if (!right) Assert.Contains(unit.ri, r => r.ErrMsg.Contains("命名") && r.TotalScores == -10);
+        }
+
+        [Fact]
+        public void UnreachableFormulaSeriesIsGraded()
+        {
+            // f03-f05 were routed nowhere; a blank workbook now gets their deductions.
+            string file = Xlsx.Write(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx"), "工作表1", null, "A1=x");
+            ExamChecker ec = new ExamChecker(file);
+            ec.ComputeScores("f03");
+            Assert.Equal(10, ec.lsQR.Count);
+            Assert.Contains(ec.lsQR, q => q.ri.Count > 0);
+        }
+    }
+
+    public class StartTests
+    {
+        const string Guid160 = "3f09e32d-1691-460b-9b52-d56f09ea84a9";
+        const string Guid00 = "d852aeac-a0ea-4352-99a6-bd261081c02c";
+
+        // 1CSeries 以反射載入模組組件、建立類別並呼叫 Start(Form, object[])；模組編號不符時拒絕。
+        [Theory]
+        [InlineData("M04EP160.dll", "TORSALIO.SelleVan.M04EP160.M04EP160")]
+        [InlineData("M04EP00.dll", "TORSALIO.SelleVan.M04EP00.M04EP00")]
+        public void WrongModuleIdIsRefused(string file, string instance)
+        {
+            var asm = System.Reflection.Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file));
+            object module = asm.CreateInstance(instance);
+            var start = module.GetType().GetMethod("Start", new[] { typeof(Form), typeof(object[]) });
+            object[] args = { "00000000-0000-0000-0000-000000000000", "T*1", "", "mode=test,c=0,q=0" };
+            Assert.Equal("ERROR=模組編號錯誤", (string)start.Invoke(module, new object[] { null, args }));
+        }
+
+        // 測驗模式：開啟題目與附件，考生完成後按完成，結果 XML 以 base64 傳回。
+        // c、q 選擇類別與題組，檢查的單元與 subjectid 隨之改變。
+        [Theory]
+        [InlineData("M04EP160", 0, 0, "SGA061", "e1101")]
+        [InlineData("M04EP160", 1, 1, "SGB061", "e2201")]
+        [InlineData("M04EP00", 0, 1, "SGA061", "e1201")]
+        public void TestModeReturnsResultXml(string module, int c, int q, string subject, string firstUnit)
+        {
+            string opened = null;
+            Func<Form, object[], string> start = (f, a) => module == "M04EP160" ? new TORSALIO.SelleVan.M04EP160.M04EP160().Start(f, a) : new TORSALIO.SelleVan.M04EP00.M04EP00().Start(f, a);
+            string result = ModuleRun.Start(start,
+                new object[] { module == "M04EP160" ? Guid160 : Guid00, "T*s01", "", "mode=test,c=" + c + ",q=" + q + ",time=3600" },
+                panel =>
+                {
+                    if (panel == null || panel.oExcel.ActiveWorkbook == null || panel.isDoingSize) return false;
+                    opened = panel.oExcel.ActiveWorkbook.FullName;
+                    ModuleRun.Bar(panel).doCheckYo();
+                    return true;
+                });
+
+            Assert.NotNull(opened);
+            Assert.Equal(".xlsx", Path.GetExtension(opened));
+            XElement x = XElement.Parse(ModuleRun.Decode(result));
+            Assert.Equal(subject, (string)x.Attribute("subjectid"));
+            var items = x.Descendants("item").ToList();
+            Assert.Equal(10, items.Count);
+            Assert.Equal(firstUnit, (string)items[0].Attribute("id"));
+            // 總分 = 每個沒有錯誤的單元 10 分
+            int passed = items.Count(i => !i.Elements("errmsg").Any());
+            Assert.Equal(passed * 10, (int)x.Attribute("totalscores"));
+            Assert.True(passed < 10);
+            Assert.NotEqual("", (string)items[0].Element("textdesc").Attribute("text"));
+        }
+
+        [Fact]
+        public void RightWorkbookScoresItsUnit()
+        {
+            string result = ModuleRun.Start((f, a) => new TORSALIO.SelleVan.M04EP160.M04EP160().Start(f, a),
+                new object[] { Guid160, "T*s01", "", "mode=test,c=0,q=0,time=3600,company=zendetro" },
+                panel =>
+                {
+                    if (panel == null || panel.oExcel.ActiveWorkbook == null || panel.isDoingSize) return false;
+                    // 考生作答：以正確的活頁簿取代開啟中的檔案
+                    Xlsx.Write(panel.oExcel.ActiveWorkbook.FullName, "訂單付款狀態", "FF0070C0", "E1=金額結清");
+                    ModuleRun.Bar(panel).doCheckYo();
+                    return true;
+                });
+
+            XElement x = XElement.Parse(ModuleRun.Decode(result));
+            XElement e1101 = x.Descendants("item").First(i => (string)i.Attribute("id") == "e1101");
+            Assert.Equal("10", (string)e1101.Attribute("scores"));
+            Assert.Equal("1", (string)e1101.Parent.Attribute("OKQty"));
+            Assert.Equal(TORSALIO.SelleVan.M04EP160.ClsPublic.Company.ZENDETRO, TORSALIO.SelleVan.M04EP160.ClsPublic.system_type);
+        }
+    }
+}
