@@ -12,6 +12,7 @@ using System.Threading;
 using TORSALIO.Security;
 using TORSALIO.Utilities;
 using TaskbarHide;
+using TORSALIO.SelleVan.Modules;
 using System.Linq;
 
 namespace _1TSeries
@@ -69,7 +70,7 @@ namespace _1TSeries
         /// <summary>
         /// 學號預設值
         /// </summary>
-        string sStuIdInfo = "";
+        string sStuIdInfo = "座號/學號";
 
         /// <summary>
         /// Office執行檢查
@@ -125,9 +126,9 @@ namespace _1TSeries
         {
             InitializeComponent();
 
-            if (File.Exists("tab.md"))
+            if (File.Exists(Application.StartupPath + "\\tab.md"))
             {
-                var frames = File.ReadAllText("tab.md").ToLower().Split(new[] { "\n" }, StringSplitOptions.None).ToList();
+                var frames = File.ReadAllText(Application.StartupPath + "\\tab.md").ToLower().Split(new[] { "\n" }, StringSplitOptions.None).ToList();
                 if (frames.Count > 0)
                 {
                     if (frames[0].Contains("offline"))
@@ -247,7 +248,7 @@ namespace _1TSeries
         {
             try
             {
-                if (File.Exists("new.md"))
+                if (File.Exists(Application.StartupPath + "\\new.md"))
                 {
                     InvokeDisplayStatus(true);
                     var update = new TORSALIO.SelleVan.Modules.UPBAP001();
@@ -255,8 +256,8 @@ namespace _1TSeries
                     if (!update.IsNewVersionAvailable())
                     {
                         InvokeDisplayStatus(false);
-                        if (File.Exists("new.md"))
-                            File.Delete("new.md");
+                        if (File.Exists(Application.StartupPath + "\\new.md"))
+                            File.Delete(Application.StartupPath + "\\new.md");
                     }
                 }
                 else
@@ -265,7 +266,7 @@ namespace _1TSeries
 
                     if (update.IsNewVersionAvailable())
                     {
-                        File.WriteAllText("new.md", "");
+                        File.WriteAllText(Application.StartupPath + "\\new.md", "");
                         InvokeDisplayStatus(true);
                     }
                 }
@@ -396,6 +397,7 @@ namespace _1TSeries
                 {
                     ThrowUserData();
                     Thread t = new Thread(new ThreadStart(GetServerData));
+                    t.SetApartmentState(ApartmentState.STA);
                     t.Start();
                 }
             }
@@ -434,7 +436,7 @@ namespace _1TSeries
             try
             {
                 String data = "";
-                while (String.IsNullOrEmpty(data))
+                while (data == "")
                 {
                     Application.DoEvents();
                     data = reader.ReadLine();
@@ -543,7 +545,7 @@ namespace _1TSeries
                                     reader = new StreamReader(tcpClient.GetStream());
 
                                     data = "";
-                                    while (String.IsNullOrEmpty(data))
+                                    while (data == "")
                                     {
                                         Application.DoEvents();
                                         data = reader.ReadLine();
@@ -851,6 +853,7 @@ namespace _1TSeries
                                 ExamRule = ClsPublic.getSplitVal(s);
                         }
 
+                        sSubjectId = sSubId;
                         //非術科，不開啟舊版考試系統
                         if (!sSubId.Contains("T00"))
                         {
@@ -873,6 +876,34 @@ namespace _1TSeries
             }
             this.Invoke(UpdateStatus, new object[] { "" });
             this.Invoke(LoginEnable);
+        }
+
+        /// <summary>
+        /// 登入成功：依科目開啟丙級(T0001)或乙級(T0011)選單，並設定成績上傳所需的資訊
+        /// </summary>
+        /// <param name="oExamRule">測驗規則</param>
+        private void LoadModule(object oExamRule)
+        {
+            string ExamRule = oExamRule.ToString();
+
+            ClsPublicTT.Username = "memberid=" + ClsPublic.sMemberID;
+            ClsPublicTT.Userpwd = tbPassword.Text;
+            ClsPublicTT.Password = tbPassword.Text;
+            ClsPublicTT.GroupCode = tbGroupCode.Text;
+            ClsPublicTT.StudentId = ClsPublic.sStudentId;
+
+            Hide();
+            if (sSubjectId.Contains("T0001"))
+            {
+                frmTestMenuC frmC = new frmTestMenuC(ExamRule, tbUsername.Text, tbPassword.Text, tbGroupCode.Text, ClsPublic.sStudentId);
+                frmC.ShowDialog();
+            }
+            else if (sSubjectId.Contains("T0011"))
+            {
+                frmTestMenuB frmB = new frmTestMenuB(tbUsername.Text + "*" + tbPassword.Text, ExamRule);
+                frmB.ShowDialog();
+            }
+            Show();
         }
 
         /// <summary>
@@ -1020,8 +1051,15 @@ namespace _1TSeries
                 drive = drive.Substring(0, drive.Length - 2);
             }
 
-            //取得硬碟使用序號
-            VolumeSerial = getVolumeSerial(drive);
+            //取得硬碟使用序號 (無 WMI 的平台同 CPU ID 改用預設值)
+            try
+            {
+                VolumeSerial = getVolumeSerial(drive);
+            }
+            catch (Exception)
+            {
+                VolumeSerial = "00000000";
+            }
 
             cpuId = "";
             //取得CPU ID
@@ -1246,8 +1284,8 @@ namespace _1TSeries
             DialogResult rst = System.Windows.Forms.MessageBox.Show("發現軟體有新版本！\n請問是否將目前的系統關閉，並且進行軟體的更新？", "新版本更新", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
             if (rst == DialogResult.Yes)
             {
-                if (File.Exists("new.md"))
-                    File.Delete("new.md");
+                if (File.Exists(Application.StartupPath + "\\new.md"))
+                    File.Delete(Application.StartupPath + "\\new.md");
 
                 InvokeUpdateStatus(false);
                 System.Diagnostics.Process.Start(Application.StartupPath + "\\UPDATE.exe");
@@ -1342,7 +1380,7 @@ namespace _1TSeries
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            File.WriteAllText("tab.md", lm.ToString().ToLower() + "\n" + txIPort.Text + "\n" + txPor.Text);
+            File.WriteAllText(Application.StartupPath + "\\tab.md", lm.ToString().ToLower() + "\n" + txIPort.Text + "\n" + txPor.Text);
         }
         #endregion
     }

@@ -7,8 +7,6 @@ using System .Collections .Specialized ;
 using System .Net .NetworkInformation ;
 using System .Reflection ;
 
-using TORSALIOUtilitiesLibrary.CSVOperation;
-using TORSALIOUtilitiesLibrary;
 
 namespace _1TSeries
 {

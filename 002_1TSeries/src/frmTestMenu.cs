@@ -63,7 +63,7 @@ namespace _1TSeries
                         // ed, so they depend on this load.
                         if (File.Exists(Application.StartupPath + "\\QOOS\\T0012.1dtx"))
                         {
-                            string strKeyString = "<EXAM_DATA_KEY>";
+                            string strKeyString = "EXAM_DATA_KEY_PLACEHOLDER";
                             ed = ProQuestionExtractor.ExtractExamData(Application.StartupPath + "\\QOOS\\T0012.1dtx", strKeyString);
 
                             // Searches every question, category and step for the id, ignoring
@@ -254,7 +254,7 @@ namespace _1TSeries
                             // with the fourth argument.
                             getTestData = getTestData.Replace("mode=load", "mode=test");
 
-                            object[] e1 = new object[] { "<SHELL_KEY>", MemberNP, "T0011", "mode=test", getTestData + ",tn=" + tester + ",ti=" + testID };
+                            object[] e1 = new object[] { "7e60b95e-1a2a-4669-90af-f93c46c0a6f9", MemberNP, "T0011", "mode=test", getTestData + ",tn=" + tester + ",ti=" + testID };
                             m02w001.Start(this, e1[0], e1[1], e1[2], e1[3], e1[4]);
 
                             this.WindowState = FormWindowState.Normal;
@@ -328,9 +328,9 @@ namespace _1TSeries
                                 // by SHA-256 from the key string, then Base64-encoded. Base64
                                 // output has no commas, so it fits as the Root entry of the
                                 // comma-separated argument.
-                                string trans = Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(attList), DataCryptor.getSHA256("<ATTACHMENT_LIST_KEY>"))); // 進行加密轉換
-                                List<string> attList1 = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(trans), DataCryptor.getSHA256("<ATTACHMENT_LIST_KEY>"))); // 進行解密轉換
-                                object[] e1 = new object[] { "<SHELL_KEY>", MemberNP, "T0011", "mode=load", "q=" + q + ",tn=" + tester + ",ti=" + testID + ",Root=" + trans };
+                                string trans = Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(attList), DataCryptor.getSHA256("<ROOT_KEY>"))); // 進行加密轉換
+                                List<string> attList1 = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(trans), DataCryptor.getSHA256("<ROOT_KEY>"))); // 進行解密轉換
+                                object[] e1 = new object[] { "7e60b95e-1a2a-4669-90af-f93c46c0a6f9", MemberNP, "T0011", "mode=load", "q=" + q + ",tn=" + tester + ",ti=" + testID + ",Root=" + trans };
 
                                 m02w001.Start(this, e1[0], e1[1], e1[2], e1[3], e1[4]);
                                 this.Close();
@@ -419,9 +419,9 @@ namespace _1TSeries
 
                                     M02WP001 m02w001 = new M02WP001();
                                     int temp_time = 3600; // 不限時間
-                                    string trans = Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(attList), DataCryptor.getSHA256("<ATTACHMENT_LIST_KEY>"))); // 進行加密轉換
-                                    List<string> attList1 = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(trans), DataCryptor.getSHA256("<ATTACHMENT_LIST_KEY>"))); // 進行解密轉換
-                                    object[] e1 = new object[] { "<SHELL_KEY>", MemberNP, "T0011", "mode=load", "q=" + q + ",tn=" + tester + ",ti=" + testID + ",Root=" + trans };
+                                    string trans = Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(attList), DataCryptor.getSHA256("<ROOT_KEY>"))); // 進行加密轉換
+                                    List<string> attList1 = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(trans), DataCryptor.getSHA256("<ROOT_KEY>"))); // 進行解密轉換
+                                    object[] e1 = new object[] { "7e60b95e-1a2a-4669-90af-f93c46c0a6f9", MemberNP, "T0011", "mode=load", "q=" + q + ",tn=" + tester + ",ti=" + testID + ",Root=" + trans };
 
                                     m02w001.Start(this, e1[0], e1[1], e1[2], e1[3], e1[4]);
                                     this.Close();
@@ -481,9 +481,9 @@ namespace _1TSeries
 
                                     M02WP001 m02w001 = new M02WP001();
                                     int temp_time = 3600; // 不限時間
-                                    string trans = Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(attList), DataCryptor.getSHA256("<ATTACHMENT_LIST_KEY>"))); // 進行加密轉換
-                                    List<string> attList1 = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(trans), DataCryptor.getSHA256("<ATTACHMENT_LIST_KEY>"))); // 進行解密轉換
-                                    object[] e1 = new object[] { "<SHELL_KEY>", MemberNP, "T0011", "mode=load", "q=" + q + ",tn=" + tester + ",ti=" + testID + ",Root=" + trans };
+                                    string trans = Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(attList), DataCryptor.getSHA256("<ROOT_KEY>"))); // 進行加密轉換
+                                    List<string> attList1 = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(trans), DataCryptor.getSHA256("<ROOT_KEY>"))); // 進行解密轉換
+                                    object[] e1 = new object[] { "7e60b95e-1a2a-4669-90af-f93c46c0a6f9", MemberNP, "T0011", "mode=load", "q=" + q + ",tn=" + tester + ",ti=" + testID + ",Root=" + trans };
 
                                     m02w001.Start(this, e1[0], e1[1], e1[2], e1[3], e1[4]);
                                     this.Close();
@@ -517,7 +517,7 @@ namespace _1TSeries
                             M02WP001 m02w001 = new M02WP001();
                             DeskTop.Hide();
                             this.WindowState = FormWindowState.Minimized;
-                            object[] e1 = new object[] { "<SHELL_KEY>", MemberNP, "T0011", "mode=test", getTestData + ",tn=" + tester + ",ti=" + testID };
+                            object[] e1 = new object[] { "7e60b95e-1a2a-4669-90af-f93c46c0a6f9", MemberNP, "T0011", "mode=test", getTestData + ",tn=" + tester + ",ti=" + testID };
                             m02w001.Start(this, e1[0], e1[1], e1[2], e1[3], e1[4]);
                             this.WindowState = FormWindowState.Normal;
                             this.Close();

@@ -328,8 +328,8 @@ namespace _1TSeries
                             // The five-slot list is serialized and encrypted with the SHA-256 of
                             // the key string. It is then Base64-encoded. Base64 has no commas, so
                             // it does not split the comma-separated parameter string.
-                            string test_data = Convert.ToBase64String(TORSALIO.Security.DataCryptor.Encrypt(TORSALIO.Security.DataCryptor.ObjectToBytes(s), TORSALIO.Security.DataCryptor.getSHA256("FILE_LIST_KEY_PLACEHOLDER")));
-                            List<string> itest_data = (List<string>)(object)TORSALIO.Security.DataCryptor.BytesToObject(TORSALIO.Security.DataCryptor.Decrypt(Convert.FromBase64String(test_data), TORSALIO.Security.DataCryptor.getSHA256("FILE_LIST_KEY_PLACEHOLDER")));
+                            string test_data = Convert.ToBase64String(TORSALIO.Security.DataCryptor.Encrypt(TORSALIO.Security.DataCryptor.ObjectToBytes(s), TORSALIO.Security.DataCryptor.getSHA256("<ROOT_KEY>")));
+                            List<string> itest_data = (List<string>)(object)TORSALIO.Security.DataCryptor.BytesToObject(TORSALIO.Security.DataCryptor.Decrypt(Convert.FromBase64String(test_data), TORSALIO.Security.DataCryptor.getSHA256("<ROOT_KEY>")));
 
                             object[] parms = new object[] { "7e60b95e-1a2a-4669-90af-f93c46c0a6f9", MemberNP, "T0011", "mode=load", "q=" + question + ",tn=" + pt_name + ",ti=" + pt_id + ",Root=" + test_data + ",company=zendetro" };
                             try_exam.Start(this, parms);
@@ -423,8 +423,8 @@ namespace _1TSeries
                                 string pt_id = txTestID.Text;
                                 M02WP001 try_exam = new M02WP001();
                                 int time = 60 * 60;
-                                string test_data = Convert.ToBase64String(TORSALIO.Security.DataCryptor.Encrypt(TORSALIO.Security.DataCryptor.ObjectToBytes(s), TORSALIO.Security.DataCryptor.getSHA256("FILE_LIST_KEY_PLACEHOLDER")));
-                                List<string> itest_data = (List<string>)(object)TORSALIO.Security.DataCryptor.BytesToObject(TORSALIO.Security.DataCryptor.Decrypt(Convert.FromBase64String(test_data), TORSALIO.Security.DataCryptor.getSHA256("FILE_LIST_KEY_PLACEHOLDER")));
+                                string test_data = Convert.ToBase64String(TORSALIO.Security.DataCryptor.Encrypt(TORSALIO.Security.DataCryptor.ObjectToBytes(s), TORSALIO.Security.DataCryptor.getSHA256("<ROOT_KEY>")));
+                                List<string> itest_data = (List<string>)(object)TORSALIO.Security.DataCryptor.BytesToObject(TORSALIO.Security.DataCryptor.Decrypt(Convert.FromBase64String(test_data), TORSALIO.Security.DataCryptor.getSHA256("<ROOT_KEY>")));
                                 object[] parms = new object[] { "7e60b95e-1a2a-4669-90af-f93c46c0a6f9", MemberNP, "T0011", "mode=load", "q=" + question + ",tn=" + pt_name + ",ti=" + pt_id + ",Root=" + test_data + ",company=zendetro" };
                                 try_exam.Start(this, parms);
                                 this.Close();
@@ -487,8 +487,8 @@ namespace _1TSeries
                                 M02WP001 try_exam = new M02WP001();
                                 int time = 60 * 60;
 
-                                string test_data = Convert.ToBase64String(TORSALIO.Security.DataCryptor.Encrypt(TORSALIO.Security.DataCryptor.ObjectToBytes(s), TORSALIO.Security.DataCryptor.getSHA256("FILE_LIST_KEY_PLACEHOLDER")));
-                                List<string> itest_data = (List<string>)(object)TORSALIO.Security.DataCryptor.BytesToObject(TORSALIO.Security.DataCryptor.Decrypt(Convert.FromBase64String(test_data), TORSALIO.Security.DataCryptor.getSHA256("FILE_LIST_KEY_PLACEHOLDER")));
+                                string test_data = Convert.ToBase64String(TORSALIO.Security.DataCryptor.Encrypt(TORSALIO.Security.DataCryptor.ObjectToBytes(s), TORSALIO.Security.DataCryptor.getSHA256("<ROOT_KEY>")));
+                                List<string> itest_data = (List<string>)(object)TORSALIO.Security.DataCryptor.BytesToObject(TORSALIO.Security.DataCryptor.Decrypt(Convert.FromBase64String(test_data), TORSALIO.Security.DataCryptor.getSHA256("<ROOT_KEY>")));
 
                                 object[] parms = new object[] { "7e60b95e-1a2a-4669-90af-f93c46c0a6f9", MemberNP, "T0011", "mode=load",
                                                                     "q=" + question + ",tn=" + pt_name + ",ti=" + pt_id + ",Root=" + test_data + ",company=zendetro" };

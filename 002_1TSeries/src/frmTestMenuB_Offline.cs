@@ -67,6 +67,7 @@ namespace _1TSeries
             getTestData = TestData;
 
             txTester.Text = RealName;
+            MemberNP = ClsPublic.UserName;
 
             // Field 0 is "sid=" plus the step id, and field 2, if present, is "time=" plus
             // seconds. Field 1 is not read here. With fewer than two fields StepId stays empty and
@@ -222,7 +223,7 @@ namespace _1TSeries
             getTestData = getTestData.Replace("mode=load", "mode=test");
             object[] myStartInfo = new object[]
             {
-                "YOUR_SYSTEM_ID", // 系統識別號碼
+                "7e60b95e-1a2a-4669-90af-f93c46c0a6f9", // 系統識別號碼
                 MemberNP,										// 為驗證識別碼
                 "T0011",	// 題庫檔號碼
                 "mode=test",
@@ -296,14 +297,14 @@ namespace _1TSeries
                                 string encrypt_value = Convert.ToBase64String(
                                     DataCryptor.Encrypt(
                                         DataCryptor.ObjectToBytes(FileRoot),
-                                        DataCryptor.getSHA256("YOUR_FILE_KEY")
+                                        DataCryptor.getSHA256("<ROOT_KEY>")
                                     )
                                 );
 
                                 // q is zero-based, so set 2 is sent as q=1.
                                 object[] myStartInfo = new object[]
                                 {
-                                    "YOUR_SYSTEM_ID", // 系統識別號碼
+                                    "7e60b95e-1a2a-4669-90af-f93c46c0a6f9", // 系統識別號碼
                                     MemberNP,										// 為驗證識別碼
                                     "T0011",	// 題庫檔號碼
                                     "mode=load",
@@ -409,13 +410,13 @@ namespace _1TSeries
                                     string encrypt_value = Convert.ToBase64String(
                                         DataCryptor.Encrypt(
                                             DataCryptor.ObjectToBytes(FileRoot),
-                                            DataCryptor.getSHA256("YOUR_FILE_KEY")
+                                            DataCryptor.getSHA256("<ROOT_KEY>")
                                         )
                                     );
 
                                     object[] myStartInfo = new object[]
                                     {
-                                        "YOUR_SYSTEM_ID", // 系統識別號碼
+                                        "7e60b95e-1a2a-4669-90af-f93c46c0a6f9", // 系統識別號碼
                                         MemberNP,										// 為驗證識別碼
                                         "T0011",	// 題庫檔號碼
                                         "mode=load",
@@ -470,13 +471,13 @@ namespace _1TSeries
                         string encrypt_value = Convert.ToBase64String(
                             DataCryptor.Encrypt(
                                 DataCryptor.ObjectToBytes(FileRoot),
-                                DataCryptor.getSHA256("YOUR_FILE_KEY")
+                                DataCryptor.getSHA256("<ROOT_KEY>")
                             )
                         );
 
                         object[] myStartInfo = new object[]
                         {
-                            "YOUR_SYSTEM_ID", // 系統識別號碼
+                            "7e60b95e-1a2a-4669-90af-f93c46c0a6f9", // 系統識別號碼
                             MemberNP,										// 為驗證識別碼
                             "T0011",	// 題庫檔號碼
                             "mode=load",

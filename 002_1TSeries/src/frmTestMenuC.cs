@@ -265,12 +265,12 @@ namespace _1TSeries
                                         M01WP002 mywp002 = new M01WP002();
                                         int nframew = 3600;
 
-                                        var cbBase64Array = Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(ServerStrPath), DataCryptor.getSHA256("YOUR_PATH_KEY")));
-                                        List<string> LisX = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(cbBase64Array), DataCryptor.getSHA256("YOUR_PATH_KEY")));
+                                        var cbBase64Array = Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(ServerStrPath), DataCryptor.getSHA256("YOUR_DECRYPTION_KEY")));
+                                        List<string> LisX = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(cbBase64Array), DataCryptor.getSHA256("YOUR_DECRYPTION_KEY")));
                                         try
                                         {
                                             string ResultXml = mywp002.Start(this, new object[] {
-                                            "YOUR_MODULE_ID",
+                                            "4811a593-e59f-456e-80eb-12543229bbac",
                                             sPassword,
                                             sSubjectId,
                                             "mode=load,q="+ ItmQuestion +",tna="+ tName +",tnu="+ tNum +",tid="+ tID +",Root=" + cbBase64Array }
@@ -312,13 +312,13 @@ namespace _1TSeries
                                         M01WP002 mywp002 = new M01WP002();
                                         int nframew = 3600;
 
-                                        var cbBase64Array = Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(ServerStrPath), DataCryptor.getSHA256("YOUR_PATH_KEY")));
-                                        List<string> LisX = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(cbBase64Array), DataCryptor.getSHA256("YOUR_PATH_KEY")));
+                                        var cbBase64Array = Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(ServerStrPath), DataCryptor.getSHA256("YOUR_DECRYPTION_KEY")));
+                                        List<string> LisX = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(cbBase64Array), DataCryptor.getSHA256("YOUR_DECRYPTION_KEY")));
 
                                         try
                                         {
                                             string ResultXml = mywp002.Start(this, new object[] {
-                                            "YOUR_MODULE_ID",
+                                            "4811a593-e59f-456e-80eb-12543229bbac",
                                             sPassword,
                                             sSubjectId,
                                             "mode=load,q="+ ItmQuestion +",tna="+ tName +",tnu="+ tNum +",tid="+ tID +",Root=" + cbBase64Array }
@@ -379,13 +379,13 @@ namespace _1TSeries
                                     M01WP002 mywp002 = new M01WP002();
                                     int nframew = 3600;
 
-                                    var cbBase64Array = Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(ServerStrPath), DataCryptor.getSHA256("YOUR_PATH_KEY")));
-                                    List<string> LisX = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(cbBase64Array), DataCryptor.getSHA256("YOUR_PATH_KEY")));
+                                    var cbBase64Array = Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(ServerStrPath), DataCryptor.getSHA256("YOUR_DECRYPTION_KEY")));
+                                    List<string> LisX = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(cbBase64Array), DataCryptor.getSHA256("YOUR_DECRYPTION_KEY")));
 
                                     try
                                     {
                                         string ResultXml = mywp002.Start(this, new object[] {
-                                        "YOUR_MODULE_ID",
+                                        "4811a593-e59f-456e-80eb-12543229bbac",
                                         sPassword,
                                         sSubjectId,
                                         "mode=load,q="+ ItmQuestion +",tna="+ tName +",tnu="+ tNum +",tid="+ tID +",Root=" + cbBase64Array }
@@ -445,13 +445,13 @@ namespace _1TSeries
                                     M01WP002 mywp002 = new M01WP002();
                                     int nframew = 3600;
 
-                                    var cbBase64Array = Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(ServerStrPath), DataCryptor.getSHA256("YOUR_PATH_KEY")));
-                                    List<string> LisX = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(cbBase64Array), DataCryptor.getSHA256("YOUR_PATH_KEY")));
+                                    var cbBase64Array = Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(ServerStrPath), DataCryptor.getSHA256("YOUR_DECRYPTION_KEY")));
+                                    List<string> LisX = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(cbBase64Array), DataCryptor.getSHA256("YOUR_DECRYPTION_KEY")));
 
                                     try
                                     {
                                         string ResultXml = mywp002.Start(this, new object[] {
-                                        "YOUR_MODULE_ID",
+                                        "4811a593-e59f-456e-80eb-12543229bbac",
                                         sPassword,
                                         sSubjectId,
                                         "mode=load,q="+ ItmQuestion +",tna="+ tName +",tnu="+ tNum +",tid="+ tID +",Root=" + cbBase64Array }

@@ -57,7 +57,8 @@ namespace _1TSeries
       {
           new ComboBoxItem() { Text = "合併列印", Value = "0" },
           new ComboBoxItem() { Text = "文書處理", Value = "1" },
-          new ComboBoxItem() { Text = "完整題組", Value = "2" }
+          new ComboBoxItem() { Text = "完整題組", Value = "2" },
+          new ComboBoxItem() { Text = "目錄製作", Value = "3" }
       });
 
       cbQuestion.ValueMember = "Value";
@@ -83,7 +84,7 @@ namespace _1TSeries
       });
             
       // Qid is used as a 0-based index into the sixteen question sets and Etype as an index into
-      // the three task types, so they must be 0..15 and 0..2. Out-of-range values make
+      // the four task types, so they must be 0..15 and 0..3. Out-of-range values make
       // SelectedIndex throw.
       cbQuestion.SelectedIndex = Qid;
       cbEtype.SelectedIndex = Etype;
@@ -146,10 +147,11 @@ namespace _1TSeries
         openFileDialog1.ShowDialog();
         if (openFileDialog1.FileName != "")
         {
-          // Slot 0 holds the m file, slot 1 the a file and slot 2 the word-processing file. The
-          // list always has three entries, and an empty string means the file was not supplied.
+          // Slot 0 holds the m file, slot 1 the a file, slot 2 the word-processing file and slot 3
+          // the table-of-contents file. The list always has four entries, and an empty string
+          // means the file was not supplied.
           List<string> FileRoot = new List<string>();
-          for (int j = 0; j < 3; j++) //因預留一個檔案具replace
+          for (int j = 0; j < 4; j++) //因預留一個檔案具replace
             FileRoot.Add("");
 
           //取路徑
@@ -251,11 +253,11 @@ namespace _1TSeries
 
                 // The file list is serialized, encrypted and then Base64-encoded. Base64 contains
                 // no commas, so it can sit inside the comma-separated argument string.
-                string MyFileRoot = System.Convert.ToBase64String(TORSALIO.Security.DataCryptor.Encrypt(TORSALIO.Security.DataCryptor.ObjectToBytes(FileRoot), TORSALIO.Security.DataCryptor.getSHA256("<FILE_ROOT_KEY_PLACEHOLDER>")));
+                string MyFileRoot = System.Convert.ToBase64String(TORSALIO.Security.DataCryptor.Encrypt(TORSALIO.Security.DataCryptor.ObjectToBytes(FileRoot), TORSALIO.Security.DataCryptor.getSHA256("YOUR_DECRYPTION_KEY")));
                 string IsCorrect;
                 try
                 {
-                  IsCorrect = _M01WP002.Start(this, new object[] { "<APP_ID_PLACEHOLDER>", DecryptXMLPassword, "T0001",//#測驗代碼ExamCode, 
+                  IsCorrect = _M01WP002.Start(this, new object[] { "4811a593-e59f-456e-80eb-12543229bbac", DecryptXMLPassword, "T0001",//#測驗代碼ExamCode, 
                                                                        "mode=load" + "," +                                        //考試模式mode：submit、load
                                                                        "q=" + Qid + "," +                                        //題組q：1～16
                                                                        "tna=" + TesterName + "," +                               //考生姓名，mode=submit 時才需要，
@@ -285,7 +287,7 @@ namespace _1TSeries
           }
         }
       }
-      else if (Etype == 1)
+      else if (Etype == 1 || Etype == 3)
       {
         openFileDialog1.Multiselect = false;
         openFileDialog1.ShowDialog();
@@ -294,19 +296,20 @@ namespace _1TSeries
         if (openFileDialog1.FileName != "")
         {
           List<string> FileRoot = new List<string>();
-          for (int j = 0; j < 3; j++) //因預留一個檔案具replace
+          for (int j = 0; j < 4; j++) //因預留一個檔案具replace
             FileRoot.Add("");
 
           Qid = (cbQ_Index + 1).ToString();
 
-          // Word processing accepts only the single file named name+seat+.docx. It goes to slot 2,
-          // while slots 0 and 1 stay empty.
-          if (openFileDialog1.SafeFileNames.Length != 0 && openFileDialog1.SafeFileNames[0] != ClsPublic.TesterName + ClsPublic.TesterNum + ".docx")
+          // Word processing accepts only the single file named name+seat+.docx (slot 2), the table
+          // of contents only name+seat+c.docx (slot 3); the other slots stay empty.
+          string sFileName = ClsPublic.TesterName + ClsPublic.TesterNum + (Etype == 3 ? "c" : "") + ".docx";
+          if (openFileDialog1.SafeFileNames.Length != 0 && openFileDialog1.SafeFileNames[0] != sFileName)
           {
             this.BeginInvoke(new Action(() =>
             {
               MessageBox.Show("找不到【題組"+ TransNumber(Qid) + cbE_Type + "】指定的附件檔案名稱！" + "\n" +
-                              "應選取："+ ClsPublic.TesterName + ClsPublic.TesterNum + ".docx" +"\n" +
+                              "應選取："+ sFileName +"\n" +
                               "請重新載入！", "檔案不正確", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }));
           }
@@ -322,7 +325,7 @@ namespace _1TSeries
               if (dialogResult == DialogResult.OK)
               {
              
-                FileRoot[2] = openFileDialog1.FileName;
+                FileRoot[Etype == 3 ? 3 : 2] = openFileDialog1.FileName;
 
                 Qid = cbQ_Val;
 
@@ -333,10 +336,10 @@ namespace _1TSeries
 
                 TORSALIO.SelleVan.Modules.M01WP002 _M01WP002 = new TORSALIO.SelleVan.Modules.M01WP002();
 
-                string MyFileRoot = System.Convert.ToBase64String(TORSALIO.Security.DataCryptor.Encrypt(TORSALIO.Security.DataCryptor.ObjectToBytes(FileRoot), TORSALIO.Security.DataCryptor.getSHA256("<FILE_ROOT_KEY_PLACEHOLDER>")));
+                string MyFileRoot = System.Convert.ToBase64String(TORSALIO.Security.DataCryptor.Encrypt(TORSALIO.Security.DataCryptor.ObjectToBytes(FileRoot), TORSALIO.Security.DataCryptor.getSHA256("YOUR_DECRYPTION_KEY")));
                 try
                 {
-                  string IsCorrect = _M01WP002.Start(this, new object[] { "<APP_ID_PLACEHOLDER>", DecryptXMLPassword, "T0001",//#測驗代碼ExamCode, 
+                  string IsCorrect = _M01WP002.Start(this, new object[] { "4811a593-e59f-456e-80eb-12543229bbac", DecryptXMLPassword, "T0001",//#測驗代碼ExamCode, 
                                                                        "mode=load" + "," +                                        //考試模式mode：submit、load
                                                                        "q=" + Qid + "," +                                        //題組q：1～16
                                                                        "tna=" + TesterName + "," +                               //考生姓名，mode=submit 時才需要，

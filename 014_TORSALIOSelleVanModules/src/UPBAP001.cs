@@ -34,11 +34,11 @@ namespace TORSALIO.SelleVan.Modules
      
         string sftp_tempDirectory = Application.StartupPath.ToString();
         string sftp_server = "";
-        string sftp_server_newUpdatesytem = "ftp://ftp.vendor.example/upNew";
+        string sftp_server_newUpdatesytem = TORSALIO.Core.ServerAddress.Of("ftp://ftp.vendor.example/upNew");
 
         string EncodePwd = "<ENCODE_PASSWORD>";
       
-        string strwebaddress = "http://www.vendor.example/UpdateWebService/getUpdateConfig.aspx";
+        string strwebaddress = TORSALIO.Core.ServerAddress.Of("http://www.vendor.example/UpdateWebService/getUpdateConfig.aspx");
 
         string sftp_Username = "<FTP_USERNAME>";
         string sftp_Password = "<FTP_PASSWORD>";
@@ -237,7 +237,7 @@ namespace TORSALIO.SelleVan.Modules
             language = "";
             try
             {
-                FileVersionInfo version = FileVersionInfo.GetVersionInfo(SeriesName + ".exe");
+                FileVersionInfo version = FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, SeriesName + ".exe"));
 
                 string[] commScommentsINF = version.Comments.Split(new char[] { ',' });
 
@@ -309,15 +309,15 @@ namespace TORSALIO.SelleVan.Modules
             switch (lowname)
             {
                 case "zh-tw":
-                    sCheckDomain = "http://www.vendor.example";
+                    sCheckDomain = TORSALIO.Core.ServerAddress.Of("http://www.vendor.example");
                     strPleasewait = "檢查軟體版本更新，請稍後…";
                     break;
                 case "zh-cn":
-                    sCheckDomain = "http://www.baidu.com";
+                    sCheckDomain = TORSALIO.Core.ServerAddress.Of("http://www.baidu.com");
                     strPleasewait = "检查软件版本更新，请稍后…";
                     break;
                 case "en":
-                    sCheckDomain = "http://www.google.com";
+                    sCheckDomain = TORSALIO.Core.ServerAddress.Of("http://www.google.com");
                     strPleasewait = "檢查軟體版本更新，請稍後…";
                     break;
                 default:
@@ -345,7 +345,7 @@ namespace TORSALIO.SelleVan.Modules
                                      + " Gecko/20091102 Firefox/3.5.5");
 
             client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-            string ret = Encoding.UTF8.GetString(client.UploadData("http://www.vendor.example/UpdateWebService/getUpdateAppName.aspx", "POST", Encoding.UTF8.GetBytes(qstring)));
+            string ret = Encoding.UTF8.GetString(client.UploadData(TORSALIO.Core.ServerAddress.Of("http://www.vendor.example/UpdateWebService/getUpdateAppName.aspx"), "POST", Encoding.UTF8.GetBytes(qstring)));
 
             if (ret == "") return null;
 

@@ -1,0 +1,289 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using StandIns;
+using TORSALIO.SelleVan.Modules;
+using Xunit;
+
+namespace _1TSeries.Tests
+{
+    /// <summary>
+    /// 1TSeries 的工作，一項一個測試：由 Form1 或選單開始，像使用者一樣點按 (Xvfb 下)。
+    /// </summary>
+    [Collection("ui")]
+    public class JobsTests
+    {
+        public JobsTests() { Env.Start(); }
+
+        static T C<T>(Form f, string name) => Ui.Get<T>(f, name);
+
+        /// <summary>工作 1：登入視窗開啟，單機/多機頁籤切換兩種版面</summary>
+        [Fact]
+        public void Start_TabsSwitchLayouts()
+        {
+            bool offline = false, online = false;
+            new Ui().Run(() => Application.Run(new Form1()), f =>
+            {
+                Ui.Shot("job1-login");
+                Ui.Click(C<PictureBox>(f, "pbOffline"));
+                offline = C<TextBox>(f, "txIPort").Visible && !C<TextBox>(f, "tbUsername").Visible;
+                Ui.Shot("job1-offline-tab");
+                Ui.Click(C<PictureBox>(f, "pbOnline"));
+                online = C<TextBox>(f, "tbUsername").Visible && !C<TextBox>(f, "txIPort").Visible;
+                return true;
+            });
+            Assert.True(offline);
+            Assert.True(online);
+        }
+
+        /// <summary>工作 2：線上登入 (空白欄位先警告) → 單一登入 → 測評碼登入 → 依科目開啟丙級或乙級選單</summary>
+        [Theory]
+        [InlineData("C0001", typeof(frmTestMenuC))]
+        [InlineData("B0011", typeof(frmTestMenuB))]
+        public void OnlineLogin_OpensTheSubjectsMenu(string group, Type menu)
+        {
+            var ui = new Ui();
+            Form opened = null;
+            ui.Run(() => Application.Run(new Form1()), f =>
+            {
+                if (f is Form1)
+                {
+                    Ui.Click(C<PictureBox>(f, "pbLogin"));   // 欄位空白
+                    C<TextBox>(f, "tbUsername").Text = "0912345678";
+                    C<TextBox>(f, "tbPassword").Text = "1234";
+                    C<TextBox>(f, "tbGroupCode").Text = group;
+                    Ui.Click(C<PictureBox>(f, "pbLogin"));
+                    return false;
+                }
+                opened = f;
+                Ui.Shot("job2-menu-" + group);
+                return true;
+            });
+            Assert.Equal("請輸入使用者帳號與密碼!", ui.Messages.First());
+            Assert.IsType(menu, opened);
+            Assert.Equal("memberid=M0001", ClsPublicTT.Username);
+            Assert.Equal(group, ClsPublicTT.GroupCode);
+        }
+
+        /// <summary>工作 3：多機登入 → 教師端列出開放的術科測驗 (其他科目不列) → 進入開啟丙級選單</summary>
+        [Fact]
+        public void OfflineLogin_ListsTeachersExams_AndOpensMenu()
+        {
+            string[] subjects = null;
+            Form menu = null;
+            var ui = new Ui();
+            ui.Run(() => Application.Run(new Form1()), f =>
+            {
+                if (f is Form1)
+                {
+                    Ui.Click(C<PictureBox>(f, "pbOffline"));
+                    C<TextBox>(f, "txIPort").Text = "127.0.0.1";
+                    C<TextBox>(f, "txPor").Text = Env.TeacherPort.ToString();
+                    C<TextBox>(f, "txUserName").Text = "s01";
+                    C<TextBox>(f, "txPassWord").Text = "1234";
+                    Ui.Click(C<PictureBox>(f, "pbOfflineLogin"));
+                    return false;
+                }
+                if (f is frmExamGroup g)
+                {
+                    Ui.Shot("job3-exam-group");
+                    subjects = g.GrdCourceList.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["ColSubject"].Value).ToArray();
+                    EnterRow(g, 0);
+                    return false;
+                }
+                menu = f;
+                Ui.Shot("job3-menu");
+                return true;
+            });
+            Assert.True(subjects != null, menu?.GetType() + " " + string.Join("|", ui.Messages));
+            Assert.Equal(new[] { "丙軟", "丙軟", "乙軟" }, subjects);
+            Assert.IsType<frmTestMenuC_Offline>(menu);
+            Assert.Equal("王小明", Env.Get("StudentName"));
+        }
+
+        /// <summary>點「進入」欄</summary>
+        static void EnterRow(frmExamGroup g, int row)
+        {
+            int col = g.GrdCourceList.Columns.Cast<DataGridViewColumn>().First(c => c.HeaderText == "進入").Index;
+            typeof(DataGridView).GetMethod("OnCellMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(g.GrdCourceList, new object[] { new DataGridViewCellMouseEventArgs(col, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)) });
+        }
+
+        /// <summary>
+        /// 工作 4 (與 7 的線上上傳)：丙級選單載入考生的 .docx → M01WP002 評分 → 上傳 1SUploadExamhistory.aspx →
+        /// frmShowFinalResultC 顯示扣分、總分與合格與否
+        /// </summary>
+        [Fact]
+        public void GradingC_ShowsDeductionsTotalAndPassMark()
+        {
+            string doc = Env.Docx("王小明12.docx", "文書處理", "內容");
+            var ui = new Ui { Files = new[] { doc } };
+            frmShowFinalResultC report = null;
+            string total = null, pass = null, sum = null;
+            int uploads = WebServer.ReceivedOn("1SUploadExamhistory.aspx").Count;
+            ui.Run(() => Application.Run(new Form1()), f =>
+            {
+                if (f is Form1)
+                {
+                    C<TextBox>(f, "tbUsername").Text = "0912345678";
+                    C<TextBox>(f, "tbPassword").Text = "1234";
+                    C<TextBox>(f, "tbGroupCode").Text = "C0001";
+                    Ui.Click(C<PictureBox>(f, "pbLogin"));
+                    return false;
+                }
+                if (f is frmTestMenuC m)
+                {
+                    C<TextBox>(m, "txTester").Text = "王小明";
+                    C<TextBox>(m, "txTestNum").Text = "12";
+                    C<TextBox>(m, "txTestID").Text = "A123456789";
+                    Ui.Click(C<PictureBox>(m, "pbLoad"));
+                    return false;
+                }
+                report = (frmShowFinalResultC)f;
+                Ui.Shot("job4-result-C");
+                total = report.lbTotalScores.Text;
+                pass = C<Label>(report, "lbPassText").Text;
+                sum = C<Label>(report, "lbSum4").Text;
+                return true;
+            });
+            Assert.NotNull(report);
+            Assert.Equal(uploads + 1, WebServer.ReceivedOn("1SUploadExamhistory.aspx").Count);
+            Assert.Equal(Math.Max(0, 100 + int.Parse(sum)).ToString(), total);
+            Assert.Equal(int.Parse(total) < 60 ? "不合格" : "合格", pass);
+        }
+
+        /// <summary>工作 5：乙級 (多機) 選單載入附件 1-1.docx → M02WP001 評分 → frmShowFinalResultB 計分</summary>
+        [Fact]
+        public void GradingB_ScoredByFinalResultB()
+        {
+            string doc = Env.Docx("1-1.docx", "附件一");
+            OfflineExam();
+            var menu = (frmTestMenuB_Offline)null;
+            new Ui { Files = new[] { doc } }.Run(() => (menu = new frmTestMenuB_Offline("sid=T11,0,time=5400", "王小明")).ShowDialog(), f =>
+            {
+                C<TextBox>(f, "txTester").Text = "王小明";
+                C<TextBox>(f, "txTestID").Text = "12";
+                Ui.Click(C<PictureBox>(f, "pbLoad"));
+                return false;
+            }, 90000, () => menu.ExamResult != "");
+            string xml = menu.ExamResult;
+            XElement.Parse(xml);
+            int score = new frmShowFinalResultB(xml).getScores(xml);
+            Assert.InRange(score, 0, 100);
+        }
+
+        /// <summary>工作 6：乙級測驗模式 (前置作業 S?0) 由 M02WP001 開啟模組的測驗視窗</summary>
+        [Fact]
+        public void TestModeB_OpensModuleWindow()
+        {
+            OfflineExam();
+            Form window = null;
+            new Ui().Run(() => new frmTestMenuB_Offline("sid=S10,0,time=60", "王小明").ShowDialog(), f =>
+            {
+                if (f is frmTestMenuB_Offline)
+                {
+                    C<TextBox>(f, "txTester").Text = "王小明";
+                    C<TextBox>(f, "txTestID").Text = "12";
+                    Ui.Click(C<PictureBox>(f, "pbLoad"));
+                    return false;
+                }
+                window = f;
+                Ui.Shot("job6-test-window");
+                return true;
+            });
+            Assert.Equal("TORSALIO.SelleVan.Modules", window.GetType().Namespace);
+        }
+
+        /// <summary>多機測驗時 frmExamGroup 設定的資料</summary>
+        static void OfflineExam()
+        {
+            Env.Set("IP_Port", "127.0.0.1:" + Env.TeacherPort);
+            Env.Set("ExaminationGroupID", "3");
+            Env.Set("ExaminationName", "乙級附件上傳");
+            Env.Set("StudentID", "S01");
+            Env.Set("TeacherID", "T01");
+        }
+
+        /// <summary>
+        /// 工作 7：多機丙級測驗從登入到評分，成績 (分數與結果 XML) 上傳到教師端，教師端回 ExamData:OK 後顯示成績單
+        /// </summary>
+        [Fact]
+        public void ResultUpload_ToTeachersServer()
+        {
+            string doc = Env.Docx("王小明12.docx", "文書處理");
+            int before = TeacherServer.Uploads.Count;
+            Form shown = null;
+            new Ui { Files = new[] { doc } }.Run(() => Application.Run(new Form1()), f =>
+            {
+                if (f is Form1)
+                {
+                    Ui.Click(C<PictureBox>(f, "pbOffline"));
+                    C<TextBox>(f, "txIPort").Text = "127.0.0.1";
+                    C<TextBox>(f, "txPor").Text = Env.TeacherPort.ToString();
+                    C<TextBox>(f, "txUserName").Text = "S01";
+                    C<TextBox>(f, "txPassWord").Text = "1234";
+                    Ui.Click(C<PictureBox>(f, "pbOfflineLogin"));
+                    return false;
+                }
+                if (f is frmExamGroup g) { EnterRow(g, 0); return false; }   // 丙級文書處理 e=1,q=0
+                if (f is frmTestMenuC_Offline m)
+                {
+                    C<TextBox>(m, "txTester").Text = "王小明";
+                    C<TextBox>(m, "txTestNum").Text = "12";
+                    C<TextBox>(m, "txTestID").Text = "A123456789";
+                    Ui.Click(C<PictureBox>(m, "pbLoad"));
+                    return false;
+                }
+                shown = f;
+                Ui.Shot("job7-after-upload");
+                return true;
+            });
+            Assert.IsType<frmShowFinalResultC>(shown);
+            TeacherUpload up = TeacherServer.Uploads.Skip(before).Single();
+            Assert.Equal("S01", up.User);
+            Assert.Equal(((frmShowFinalResultC)shown).lbTotalScores.Text, up.Fields["Scores"]);
+            Assert.Equal("1", up.Fields["ExaminationGroupID"]);
+            XElement.Parse(up.XmlResult);
+        }
+
+        /// <summary>
+        /// 工作 8：執行 1TSeries.exe，背景的更新檢查向替身取得更新設定、下載更新程式、讀版本檔，
+        /// 替身提供較新版本時寫下 new.md 並亮起新版本按鈕
+        /// </summary>
+        [Fact]
+        public void UpdateCheck_NewerVersionLightsButton()
+        {
+            // 程式資料夾的複本，設定檔指向測試用的替身連接埠
+            string src = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
+            string app = Path.Combine(Env.Dir, "app");
+            if (Directory.Exists(app)) Directory.Delete(app, true);
+            foreach (string f in Directory.GetFiles(src, "*", SearchOption.AllDirectories))
+            {
+                string name = f.Substring(src.Length + 1);
+                if (name.EndsWith(".exe") && name != "1TSeries.exe") continue;
+                Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(app, name)));
+                File.Copy(f, Path.Combine(app, name));
+            }
+            File.Copy(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, Path.Combine(app, "1TSeries.exe.config"), true);
+
+            var psi = new ProcessStartInfo("mono", "1TSeries.exe") { WorkingDirectory = app, UseShellExecute = false };
+            psi.EnvironmentVariables["MONO_IOMAP"] = "all";
+            using (Process p = Process.Start(psi))
+            {
+                Stopwatch sw = Stopwatch.StartNew();
+                while (!File.Exists(Path.Combine(app, "new.md")) && sw.ElapsedMilliseconds < 60000) Thread.Sleep(200);
+                Thread.Sleep(1000);
+                Ui.Shot("job8-new-version");
+                try { p.Kill(); } catch { }
+            }
+            Assert.True(File.Exists(Path.Combine(app, "new.md")));
+            Assert.True(File.Exists(Path.Combine(app, "UPDATE.exe")));
+            Assert.NotEmpty(WebServer.ReceivedOn("getUpdateConfig.aspx"));
+            Assert.NotEmpty(WebServer.ReceivedOn("1version.txt"));
+        }
+    }
+}
