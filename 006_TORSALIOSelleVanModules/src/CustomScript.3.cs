@@ -1042,17 +1042,17 @@ namespace TORSALIO.SelleVan.Modules
                             }
                         }
                         //*-----------------------------------------------*/ 
-                        List<TORSALIONode> tcList = SearchNodesByName(rootNode, "w:tcBorders");
+                        List<TORSALIONode> tcBordersList = SearchNodesByName(rootNode, "w:tcBorders");
                         int l2numOfTab = 0;
                         int tr2lnumOfTab = 0;
-                        for (int t = 0; t < tcList.Count; t++)
+                        for (int t = 0; t < tcBordersList.Count; t++)
                         {
-                            if (SearchNodeByName(tcList[t], "w:tl2br") != null)
+                            if (SearchNodeByName(tcBordersList[t], "w:tl2br") != null)
                             {
                                 l2numOfTab++;
                                 continue ;
                             }
-                            if (SearchNodeByName(tcList[t], "w:tr2bl") != null)
+                            if (SearchNodeByName(tcBordersList[t], "w:tr2bl") != null)
                             {
                                 tr2lnumOfTab++;
                                 continue ;

@@ -729,7 +729,7 @@ namespace TORSALIO.SelleVan.Modules
 			return true;
 		}
 
-		private bool checkCellFont(TORSALIONode cell, string ce, string FontName, int fontSize)
+		private bool checkCellFont(TORSALIONode cell, string ce, string FontName, int fontSize = -1)
 		{
 			// Every paragraph in the cell must pass the font check; an empty cell passes.
 			List<TORSALIONode> pNodes = SearchNodesByName(cell, "w:p");

@@ -18,7 +18,6 @@ namespace TORSALIO.SelleVan.Modules
     /// </summary>
     public partial class CustomScript
     {
-        static int CategoryIndex = -1;
 
         /// <summary>SearchFooterNode识别页脚节点的文本内容
         /// </summary>

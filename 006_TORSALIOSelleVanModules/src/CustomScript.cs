@@ -468,15 +468,6 @@ namespace TORSALIO.SelleVan.Modules
                                 "圖片需設定紫色", -35, ""));
                         }
 
-                        // This repeats the same purple search. When the colour is missing, the
-                        // same deduction is therefore added twice.
-                        colorNode = SearchNodeByAttrVal(tmp,
-                                      @"a:srgbClr", "val", "7030A0");
-                        if (colorNode == null)
-                        {
-                            retResultInfos.Add(new ResultInfo(
-                                "圖片需設定紫色", -35, ""));
-                        }
                         colorNode = SearchNodeByAttrVal(tmp,
                                       @"a:prstDash", "val", "sysDot");
                         /*檢測圖片是否見點圖案外框*/

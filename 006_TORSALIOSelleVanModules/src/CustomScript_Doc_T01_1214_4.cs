@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using TORSALIO.Core;		//SelleVan.Core
 using TORSALIO.Buffer;		//SelleVan.Buffer
 using TORSALIO.Security;	//SelleVan.Security
-using M04DP00.ModuleHelpers;
 
 namespace TORSALIO.SelleVan.Modules 
 {

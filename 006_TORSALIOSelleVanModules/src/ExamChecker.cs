@@ -81,6 +81,14 @@ namespace TORSALIO.SelleVan.Modules
                 CustomScript cs = new CustomScript(this);
                 cs.setRootNode(RootNode, CategoryIndex);
 
+                // 沒有宿主提供 Word (doc) 時，自行以 Word 開啟受評文件；m01、m02 由此讀取版面方向
+                if (doc == null)
+                {
+                    Microsoft.Office.Interop.Word.Application word = new Microsoft.Office.Interop.Word.Application();
+                    word.Documents.Open(DocFile);
+                    doc = word;
+                }
+
                 // Only the first three characters pick the question, so "q01" and "q01-anything"
                 // run the same ten items. An id shorter than three characters throws, and an
                 // unknown prefix adds nothing.
@@ -159,6 +167,12 @@ namespace TORSALIO.SelleVan.Modules
                         lsQR.Add(new QuestionResult("t02-10", cs.CheckCustomScript("t02-10", DocFile)));
                         break;
                 }
+
+                // 總分：目前所有項目結果的扣分合計
+                TotalScores = 0;
+                foreach (QuestionResult qr in lsQR)
+                    foreach (ResultInfo ri in qr.ri)
+                        TotalScores += ri.TotalScores;
             }
         }
 

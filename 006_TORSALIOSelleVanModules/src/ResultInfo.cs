@@ -38,6 +38,17 @@ namespace TORSALIO.SelleVan.Modules
             this.TotalScores = TotalScores;
             this.location = location;
         }
+
+        public ResultInfo(string ErrMsg, int TotalScores) : this(ErrMsg, TotalScores, "")
+        {
+        }
+
+        /// <summary>
+        /// 未指定分數時以本題的扣分 -35 計
+        /// </summary>
+        public ResultInfo(string ErrMsg) : this(ErrMsg, -35, "")
+        {
+        }
               
     }
 }

@@ -111,6 +111,9 @@ namespace Microsoft.Office.Interop.Word
         public string FullName { get; private set; }
         public string Name { get { return DiskFile.NameOf(FullName); } }
         public PageSetup PageSetup { get { return new PageSetup(FullName); } }
+        public Items<Paragraph> Paragraphs { get { return Items<Paragraph>.Of(FullName, "p", () => new Paragraph()); } }
+        public Items<Table> Tables { get { return Items<Table>.Of(FullName, "tbl", () => new Table()); } }
+        public Items<InlineShape> InlineShapes { get { return Items<InlineShape>.Of(FullName, "drawing", () => new InlineShape()); } }
 
         /// <summary>Pages: the count Word last stored in docProps/app.xml, else one more than the page and section breaks.</summary>
         public int ComputeStatistics(WdStatistic Statistic, ref object IncludeFootnotesAndEndnotes)
@@ -145,6 +148,72 @@ namespace Microsoft.Office.Interop.Word
         public void Close(params object[] options)
         {
             owner.Remove(this);
+        }
+    }
+
+    /// <summary>Paragraphs, tables, inline pictures (1-based) as many as the body of the file has; selecting does nothing.</summary>
+    public class Items<T>
+    {
+        readonly int count;
+        readonly System.Func<T> make;
+
+        internal Items(int count, System.Func<T> make)
+        {
+            this.count = count;
+            this.make = make;
+        }
+
+        internal static Items<T> Of(string path, string element, System.Func<T> make)
+        {
+            XDocument doc = DiskFile.ReadPart(path, "word/document.xml");
+            XElement body = doc == null ? null : doc.Descendants(Document.w + "body").FirstOrDefault();
+            return new Items<T>(body == null ? 0 : body.Descendants(Document.w + element).Count(), make);
+        }
+
+        public int Count { get { return count; } }
+
+        public T this[int index]
+        {
+            get
+            {
+                if (index < 1 || index > count)
+                    throw new System.ArgumentOutOfRangeException("index");
+                return make();
+            }
+        }
+    }
+
+    public class Range
+    {
+        public void Select()
+        {
+        }
+    }
+
+    public class Paragraph
+    {
+        public Range Range { get { return new Range(); } }
+    }
+
+    public class InlineShape
+    {
+        public void Select()
+        {
+        }
+    }
+
+    public class Table
+    {
+        public Range Range { get { return new Range(); } }
+        public Items<Range> Rows { get { return new Items<Range>(int.MaxValue, () => new Range()); } }
+
+        public void Select()
+        {
+        }
+
+        public Range Cell(int Row, int Column)
+        {
+            return new Range();
         }
     }
 

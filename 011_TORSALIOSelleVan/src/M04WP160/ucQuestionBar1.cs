@@ -13,6 +13,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Status = TORSALIO.Core.Status;
+using Word = Microsoft.Office.Interop.Word;
 
 namespace TORSALIO.SelleVan.M04WP160
 {
@@ -366,7 +367,7 @@ namespace TORSALIO.SelleVan.M04WP160
                 }
 
                 subsubject_xml += subsubject_temp_xml.Replace("%SUBJECTNAME%", "GTC Documents 2016");
-                subsubject_xml = subsubject_xml.Replace("%SUBJECTID%", this.panel.ExamName);
+                subsubject_xml = subsubject_xml.Replace("%SUBJECTID%", this.ExamName);
                 subsubject_xml = subsubject_xml.Replace("%SCORES%", totalScores.ToString());
                 subsubject_xml = subsubject_xml.Replace("%TOTALTIME%", this.secondCollapse.ToString());
                 subsubject_xml = subsubject_xml.Replace("%EXAMRESULTS%", category_xml);
@@ -607,6 +608,39 @@ namespace TORSALIO.SelleVan.M04WP160
             fO.CheckYo();
         }
 
+        public void doCheckYo()
+        {
+            #region 重新另存檔
+            try
+            {
+                Word.Document oDoc = panel.oWord.ActiveDocument;
+
+                oDoc.Save();
+                tmpFileName = oDoc.Name;
+                tmpFullFilename = oDoc.FullName;
+
+                //文件不在暫存區(例如另存到「文件」)時，另存一份到暫存區再評分
+                if (oDoc.FullName.Contains(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal)) || !oDoc.FullName.Contains(Application.StartupPath))
+                {
+                    tmpFileName = DataCryptor.getMD5(DateTime.Now.ToString("yyyy/MM/ddHHmmss"));
+                    string ext = Path.GetExtension(tmpFullFilename);
+                    if (ext == "")
+                        ext = ".docx";
+                    tmpFullFilename = bm.getModuleTmpDirectory() + tmpFileName + ext;
+                    oDoc.SaveAs(tmpFullFilename);
+                }
+                lsTmpFileNames.Add(tmpFullFilename);
+            }
+            catch
+            {
+            }
+            #endregion
+
+            ec = new ExamChecker(tmpFullFilename);
+            ec.doc = panel.oWord;
+            backgroundWorker1.RunWorkerAsync(ec);
+        }
+
         //取得考試結果
         public void DoResult()
         {
@@ -807,6 +841,51 @@ namespace TORSALIO.SelleVan.M04WP160
             pbUp_Click(this, new EventArgs());
         }
 
+        //錯誤檢視：在 Word 中選取錯誤位置 (para=N、picture=N、tablenum=N、table=表_列_欄)
+        public void Indicator_Click(object sender, EventArgs e)
+        {
+            PictureBox p = (PictureBox)sender;
+            string[] param = p.Name.ToString().Split(new char[] { '_' });
+            int index = Convert.ToInt32(param.GetValue(0));
+            int errindex = Convert.ToInt32(param.GetValue(1));
+
+            if (ec != null && ec.lsQR.Count > index && ec.lsQR[index].ri.Count > errindex)
+            {
+                string[] loc = ec.lsQR[index].ri[errindex].location.Split(new char[] { '=' });
+                try
+                {
+                    Word.Document oDoc = panel.oWord.ActiveDocument;
+                    switch (loc.GetValue(0).ToString().ToLower())
+                    {
+                        case "para":
+                            oDoc.Paragraphs[Convert.ToInt32(loc.GetValue(1))].Range.Select();
+                            break;
+                        case "picture":
+                            oDoc.InlineShapes[Convert.ToInt32(loc.GetValue(1))].Select();
+                            break;
+                        case "tablenum":
+                            oDoc.Tables[Convert.ToInt32(loc.GetValue(1))].Select();
+                            break;
+                        case "table":
+                            string[] cell = loc.GetValue(1).ToString().Split(new char[] { '_' });
+                            Word.Table table = oDoc.Tables[Convert.ToInt32(cell.GetValue(0))];
+                            if (cell.Length > 2 && cell.GetValue(2).ToString() != "")
+                                table.Cell(Convert.ToInt32(cell.GetValue(1)), Convert.ToInt32(cell.GetValue(2))).Select();
+                            else if (cell.Length > 1 && cell.GetValue(1).ToString() != "")
+                                table.Rows[Convert.ToInt32(cell.GetValue(1))].Select();
+                            else
+                                table.Select();
+                            break;
+                    }
+                    panel.oWord.Activate();
+                }
+                catch
+                {
+                    MessageBox.Show(new Form { TopMost = true }, "未找到錯誤的位置！");
+                }
+            }
+        }
+
         public bool hasManyErrors(QuestionResult qr)
         {
             int iMsgCount = 0;
@@ -912,7 +991,7 @@ namespace TORSALIO.SelleVan.M04WP160
                     DateTime dLocalLastUpdate = DateTime.Parse("2000/01/01");
                     List<string> strResult = panel.LoadState(userid.Split('*').GetValue(1).ToString());
 
-                    if (strResult != null && strResult.Count > 3)
+                    if (strResult != null && strResult.Count > 4)
                     {
                         userid = "L*" + strResult[1];
                         MemberPicture = strResult[2];
@@ -1424,7 +1503,7 @@ namespace TORSALIO.SelleVan.M04WP160
             }
             else if (f.CategoryIndex != -1 && f.QuestionIndex != -1)
             {
-                if (QuestionIndex != f.QuestionIndex && CategoryIndex != f.CategoryIndex) cmd.Restore();
+                if (QuestionIndex != f.QuestionIndex || CategoryIndex != f.CategoryIndex) cmd.Restore();
 
 
                 CategoryIndex = f.CategoryIndex;
@@ -1483,6 +1562,31 @@ namespace TORSALIO.SelleVan.M04WP160
 
                 //刷新指令集
                 exeCommand(QuestionIndex);
+            }
+        }
+
+        public void lbBugReport_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string fname = panel.oWord.ActiveDocument.FullName;
+                string ext = Path.GetExtension(fname);
+                if (ext == "")
+                    ext = ".docx";
+
+                string tmpFile = bm.getModuleTmpDirectory() + Guid.NewGuid().ToString() + ext;
+                panel.oWord.ActiveDocument.SaveAs(tmpFile);
+
+                //之後繼續編輯另一個複本，回報用的檔案不再被修改
+                fname = bm.getModuleTmpDirectory() + Guid.NewGuid().ToString() + ext;
+                panel.oWord.ActiveDocument.SaveAs(fname);
+
+                frmBugReport frm = new frmBugReport(lbCategory.Text + "-" + lbLeftTime.Text, Convert.ToBase64String(File.ReadAllBytes(tmpFile)), ext);
+                frm.ShowDialog();
+            }
+            catch (Exception e1)
+            {
+                MessageBox.Show((IWin32Window)new Form() { TopMost = true }, e1.ToString());
             }
         }
 

@@ -36,6 +36,23 @@ namespace TORSALIO.SelleVan.Modules
             this.TotalScores = TotalScores;
             this.location = location; 
         }
+
+        public ResultInfo(string ErrMsg, int TotalScores) : this(ErrMsg, TotalScores, "")
+        {
+        }
+
+        public ResultInfo(string ErrMsg) : this(ErrMsg, -10, "")
+        {
+        }
+
+        /// <summary>
+        /// 錯誤位置(同 location，例如 table=1_列_欄)
+        /// </summary>
+        public string desc
+        {
+            get { return location; }
+            set { location = value; }
+        }
     }
 
     public class ProQuestionExtractor

@@ -765,7 +765,7 @@ namespace TORSALIO.SelleVan.Modules
         /// <param name="fontSize"></param>
         /// <param name="scores"></param>
         /// <returns></returns>
-        public static ResultInfo checkParagraphFont(TORSALIONode rootNode, string paraText,string ce,string fontName,double fontSize, int scores)
+        public static ResultInfo checkParagraphFont(TORSALIONode rootNode, string paraText,string ce,string fontName,double fontSize, int scores = -10)
         {
             ResultInfo ri = new ResultInfo();
             string[] textArray = spliter(paraText,15);
@@ -2678,7 +2678,7 @@ namespace TORSALIO.SelleVan.Modules
         /// <param name="node">起始node</param>
         /// <param name="text">段落文字</param>
         /// <returns></returns>
-        private static TORSALIONode SearchParagraph(TORSALIONode node, params string[] text)
+        internal static TORSALIONode SearchParagraph(TORSALIONode node, params string[] text)
         {
             List<TORSALIONode> paragraphs = SearchNodesByName(node, "w:p");
             for (int i = 0; i < paragraphs.Count; i++)
@@ -2926,7 +2926,7 @@ namespace TORSALIO.SelleVan.Modules
             }
             return NodeInfo;
         }
-        private static TORSALIONode SearchNodeByName(TORSALIONode StartNode, string NodeName)
+        internal static TORSALIONode SearchNodeByName(TORSALIONode StartNode, string NodeName)
         {
             TORSALIONode torsaLio = null;
             for (int i = 0; i < StartNode.subnodes.Count; i++)
@@ -2955,7 +2955,7 @@ namespace TORSALIO.SelleVan.Modules
         /// <param name="NodeName">要找的node</param>
         /// <param name="NodeValue">node的值</param>
         /// <returns></returns>
-        private static TORSALIONode SearchNodeByValue(TORSALIONode StartNode, string NodeName, string NodeValue)
+        internal static TORSALIONode SearchNodeByValue(TORSALIONode StartNode, string NodeName, string NodeValue)
         {
             TORSALIONode torsaLio = null;
             for (int i = 0; i < StartNode.subnodes.Count; i++)
@@ -2999,7 +2999,7 @@ namespace TORSALIO.SelleVan.Modules
 
             return torsaLio;
         }
-        private static List<TORSALIONode> SearchNodesByName(TORSALIONode StartNode, string NodeName)
+        internal static List<TORSALIONode> SearchNodesByName(TORSALIONode StartNode, string NodeName)
         {
             if (StartNode == null) return new List<TORSALIONode>();
             List<TORSALIONode> NodeList = new List<TORSALIONode>();
@@ -3040,7 +3040,7 @@ namespace TORSALIO.SelleVan.Modules
                 return SearchParentNodeByName(CurrentNode.ParentNode, ParentName);
             }
         }
-        private static TORSALIONode SearchNodeByAttrVal(TORSALIONode Root, string NodeName, string AttrName, string AttrValue)
+        internal static TORSALIONode SearchNodeByAttrVal(TORSALIONode Root, string NodeName, string AttrName, string AttrValue)
         {
             if (Root == null) return null;
 
@@ -3063,7 +3063,7 @@ namespace TORSALIO.SelleVan.Modules
             }
             return null;
         }
-        private static TORSALIOAttribute SearchAttrByAttrName(TORSALIONode Root, string NodeName, string AttrName)
+        internal static TORSALIOAttribute SearchAttrByAttrName(TORSALIONode Root, string NodeName, string AttrName)
         {
             for (int i = 0; i < Root.subnodes.Count; i++)
             {
@@ -3262,7 +3262,7 @@ namespace TORSALIO.SelleVan.Modules
         /// <param name="Text">要找尋的字串</param>
         /// <param name="IsSimilarity">是否為相似度判斷(True：是，False：否)</param>
         /// <returns></returns>
-        private static ParaSourceData SearchParagraph(TORSALIONode StartNode, string Text, bool IsSimilarity)
+        internal static ParaSourceData SearchParagraph(TORSALIONode StartNode, string Text, bool IsSimilarity)
         {
             //IsSimilarity：是否判斷相似度
             ParaSourceData psd = new ParaSourceData();

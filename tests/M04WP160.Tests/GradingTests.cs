@@ -1,0 +1,194 @@
+extern alias wc;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using TORSALIO.Core;
+using TORSALIO.SelleVan.Modules;
+using Xunit;
+using WordChecker = wc::TORSALIO.SelleVan.Modules.ExamChecker;
+
+namespace M04WP160.Tests
+{
+    static class Files
+    {
+        public static string Path(string name)
+        {
+            return System.IO.Path.Combine(System.IO.Path.GetTempPath(), "m04wp160tests", name);
+        }
+    }
+
+    // 011 的 Word 評分：單元 w21 (會員通訊錄表格) 的 10 個項目
+    public class M04WP160CheckerTests
+    {
+        [Theory]
+        [InlineData(true, true, new string[0])]
+        [InlineData(false, false, new[] { "w2102", "w2104" })]
+        public void W21TableIsGraded(bool centered, bool shaded, string[] failing)
+        {
+            string doc = Docx.Write(Files.Path("w21_" + centered + shaded + ".docx"), Docx.MemberTable(centered, shaded));
+            ExamChecker ec = new ExamChecker(doc);
+            ec.ComputeScores("w21");
+
+            Assert.Equal(Enumerable.Range(1, 10).Select(i => "w21" + i.ToString("00")), ec.lsQR.Select(q => q.unitId));
+            Assert.Equal(failing, ec.lsQR.Where(q => q.ri.Any(r => r.ErrMsg != "")).Select(q => q.unitId).ToArray());
+        }
+
+        [Fact]
+        public void MissingTableFailsEveryW21Item()
+        {
+            ExamChecker ec = new ExamChecker(Docx.Write(Files.Path("w21_none.docx"), Docx.Para("會員通訊錄")));
+            ec.ComputeScores("w21");
+            Assert.All(ec.lsQR, q => Assert.Equal("找不到表格", q.ri.Single().ErrMsg));
+        }
+
+        // 合併列印的資料來源與查詢條件由 word\settings.xml 讀出 (w3102、w3103 依此判斷)
+        [Fact]
+        public void MailMergeSourceAndQueryAreReadFromSettings()
+        {
+            string settings = "<w:mailMerge><w:mainDocumentType w:val=\"mailingLabels\"/><w:dataType w:val=\"textFile\"/>"
+                + "<w:query w:val=\"SELECT * FROM `運動會報名清單.docx` WHERE ((`田賽` = '跳遠')) ORDER BY `性別` DESC\"/>"
+                + "<w:dataSource r:id=\"rId1\"/></w:mailMerge>";
+            string rels = "<Relationship Id=\"rId1\" Type=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships/mailMergeSource\" Target=\"file:///C:\\Users\\exam\\Documents\\%E9%81%8B%E5%8B%95%E6%9C%83%E5%A0%B1%E5%90%8D%E6%B8%85%E5%96%AE.docx\" TargetMode=\"External\"/>";
+            ExamChecker ec = new ExamChecker(Docx.Write(Files.Path("w31_merge.docx"), Docx.Para("標籤"), settings, rels));
+
+            Assert.EndsWith("運動會報名清單.docx", ec.MailMergeFromSource);
+            Assert.Contains("田賽='跳遠'", ec.MailMergeQuery);
+            Assert.Contains("ORDERBY性別DESC", ec.MailMergeQuery);
+
+            ec.ComputeScores("w31");
+            Assert.Empty(ec.lsQR.Single(q => q.unitId == "w3102").ri);
+        }
+
+        // 表格位置寫在 desc，題目列的錯誤檢視讀 location：兩者須是同一個值
+        [Fact]
+        public void TablePositionReachesTheErrorView()
+        {
+            string body = "<w:tbl><w:tblPr/><w:tblGrid><w:gridCol w:w=\"2552\"/></w:tblGrid><w:tr>" + Docx.Cell("甜度", "", "") + "</w:tr></w:tbl>";
+            ExamChecker ec = new ExamChecker(Docx.Write(Files.Path("w22_merge.docx"), body));
+            ec.ComputeScores("w22");
+            ResultInfo ri = ec.lsQR.Single(q => q.unitId == "w2202").ri.Single();
+            Assert.Equal("table=1_1_1", ri.location);
+        }
+    }
+
+    // 011 的段落字型與表格規則 (TORSALIONodeHelper)
+    public class WordRuleTests
+    {
+        static TORSALIONode Open(string name, string body)
+        {
+            string doc = Docx.Write(Files.Path(name), body);
+            new ExamChecker(doc);
+            TORSALIONodeHelper.DocFileName = doc;
+            TORSALIONode root = new TORSALIONode();
+            root.AddNode("w:body", System.Xml.XmlReader.Create(new StringReader(File.ReadAllText(TestZip.Part(doc, "word/document.xml")))), 0);
+            return root;
+        }
+
+        [Theory]
+        [InlineData("<w:rFonts w:eastAsia=\"標楷體\"/><w:sz w:val=\"25\"/>", 12.5, "")]
+        [InlineData("<w:rFonts w:eastAsia=\"新細明體\"/><w:sz w:val=\"25\"/>", 12.5, "字型格式不正確")]
+        [InlineData("<w:rFonts w:eastAsia=\"標楷體\"/><w:sz w:val=\"24\"/>", 12.5, "字型格式不正確")]
+        [InlineData("<w:rFonts w:eastAsia=\"標楷體\"/><w:sz w:val=\"24\"/>", -1, "")]
+        public void ParagraphFontIsChecked(string rPr, double size, string error)
+        {
+            TORSALIONode root = Open("font.docx", Docx.Para("電子商務的威脅", rPr));
+            ResultInfo ri = TORSALIONodeHelper.checkParagraphFont(root, "電子商務的威脅", "w:eastAsia", "標楷體", size);
+            if (error == "")
+                Assert.Equal("", ri.ErrMsg);
+            else
+            {
+                Assert.Contains(error, ri.ErrMsg);
+                Assert.Equal(-10, ri.TotalScores);
+                Assert.Equal("para=1", ri.location);
+            }
+        }
+
+        [Fact]
+        public void MissingParagraphIsReported()
+        {
+            TORSALIONode root = Open("font_none.docx", Docx.Para("其他文字"));
+            Assert.StartsWith("檢查字型 - 找不到段落", TORSALIONodeHelper.checkParagraphFont(root, "電子商務的威脅", "w:eastAsia", "標楷體", 12.5).ErrMsg);
+        }
+
+        [Theory]
+        [InlineData(1, 1, "width=1134,20", 0)]
+        [InlineData(1, 2, "width=1134,20", 1)]
+        [InlineData(1, 1, "valign=center", 0)]
+        [InlineData(2, 1, "valign=center", 1)]
+        [InlineData(1, 4, "shd", 0)]
+        [InlineData(2, 4, "shd", 1)]
+        [InlineData(1, 2, "text=姓名", 0)]
+        [InlineData(1, 2, "text=電話", 1)]
+        [InlineData(7, 1, "shd", 1)]
+        public void TableCellRules(int row, int col, string clause, int errors)
+        {
+            TORSALIONode root = Open("table.docx", Docx.MemberTable());
+            TORSALIONode tbl = root.subnodes.Find(root.ByName("w:tbl"));
+            List<ResultInfo> result = TORSALIONodeHelper.checkTableCell(tbl, row, col, -10, clause);
+            Assert.Equal(errors, result.Count);
+        }
+    }
+
+    // 006 的 Word 評分：ComputeScores(題號, 類別)
+    public class WordCheckerTests
+    {
+        const string Ming = "<w:rFonts w:ascii=\"Arial\" w:eastAsia=\"新細明體\"/>";
+
+        static string Table(int cols, bool centered, string rPr)
+        {
+            string s = "<w:tbl><w:tblPr>" + (centered ? "<w:jc w:val=\"center\"/>" : "") + "</w:tblPr><w:tblGrid>";
+            for (int j = 0; j < cols; j++)
+                s += "<w:gridCol w:w=\"" + (12162 / cols + (j < 12162 % cols ? 1 : 0)) + "\"/>";
+            s += "</w:tblGrid>";
+            for (int i = 0; i < 4; i++)
+            {
+                s += "<w:tr>";
+                for (int j = 0; j < cols; j++)
+                    s += Docx.Cell(i == 0 ? "產品" + j : "150", "", rPr);
+                s += "</w:tr>";
+            }
+            return s + "</w:tbl>";
+        }
+
+        [Theory]
+        [InlineData(5, true, Ming, new string[0])]
+        [InlineData(3, false, "<w:rFonts w:ascii=\"Times New Roman\" w:eastAsia=\"標楷體\"/>", new[] { "t01-1", "t01-2" })]
+        public void TableConversionIsGraded(int cols, bool centered, string rPr, string[] failing)
+        {
+            string doc = Docx.Write(Files.Path("t01_" + cols + ".docx"), Table(cols, centered, rPr));
+            WordChecker ec = new WordChecker(doc);
+            ec.ComputeScores("t01", 0);
+
+            Assert.Equal(10, ec.lsQR.Count);
+            string[] wrong = ec.lsQR.Take(2).Where(q => q.ri.Any(r => r.ErrMsg != "")).Select(q => q.unitId).ToArray();
+            Assert.Equal(failing, wrong);
+            Assert.Equal(ec.lsQR.Sum(q => q.ri.Sum(r => r.TotalScores)), ec.getTotalScores());
+            Assert.True(ec.getTotalScores() < 0);
+        }
+
+        // m01-1 讀 Word 的版面方向：沒有宿主時由評分程式自行開啟文件
+        [Theory]
+        [InlineData("<w:pgSz w:w=\"11906\" w:h=\"16838\"/>", false)]
+        [InlineData("<w:pgSz w:w=\"16838\" w:h=\"11906\" w:orient=\"landscape\"/>", true)]
+        public void LabelOrientationIsReadFromTheDocument(string pgSz, bool reported)
+        {
+            string doc = Docx.Write(Files.Path("m01_" + reported + ".docx"), Table(2, true, Ming), pgSz: pgSz);
+            WordChecker ec = new WordChecker(doc);
+            ec.ComputeScores("m01", 0);
+
+            List<string> messages = ec.lsQR[0].ri.Select(r => r.ErrMsg).ToList();
+            Assert.DoesNotContain("結果錯誤*", messages);
+            Assert.Equal(reported, messages.Contains("標籤頁面大小需使用「A4直向尺寸報表紙」列印"));
+        }
+    }
+
+    static class TestZip
+    {
+        // 解壓後的一個零件 (ExamChecker 已解壓到暫存區)
+        public static string Part(string doc, string part)
+        {
+            string dir = new TORSALIO.Buffer.BufferManager().getModuleTmpDirectory() + TORSALIO.Security.DataCryptor.getMD5(doc);
+            return Path.Combine(dir, part);
+        }
+    }
+}
