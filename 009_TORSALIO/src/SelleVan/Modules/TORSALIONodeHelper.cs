@@ -8,7 +8,7 @@ using System.Xml;
 
 namespace TORSALIO.SelleVan.Modules
 {
-    public class TORSALIONodeHelper
+    public partial class TORSALIONodeHelper
     {
         /// <summary>
         /// The path is stored statically and shared by every instance and static call, so it must
@@ -1723,6 +1723,9 @@ namespace TORSALIO.SelleVan.Modules
             for (int i = 0; i < ls2.Count; i++)
             {
                 ResultInfo ri = new ResultInfo(ls2[i].ErrMsg, ls2[i].TotalScores, ls2[i].location);
+#if M02WP001
+                ri.QuestionId = ls2[i].QuestionId;      // 乙級 (005) 的 ResultInfo 帶有題號
+#endif
                 ls1.Add(ri);
             }
         }
