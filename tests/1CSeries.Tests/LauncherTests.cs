@@ -13,9 +13,13 @@ namespace _1CSeries.Tests
     {
         private static readonly Assembly Launcher = typeof(CSeries.CSeries).Assembly;
 
-        // 啟動程式從 subjects.xml 的科目記錄載入 M04PP00，交卷後顯示模組傳回的成績
-        [Fact]
-        public void StartsAModuleFromItsSubjectRecordAndShowsItsResult()
+        // 啟動程式從 subjects.xml 的科目記錄載入模組，考生按下 CHECK 交卷後顯示模組傳回的成績
+        [Theory]
+        [InlineData("PF001", "GTCPFA001  成績：0")]
+        [InlineData("SF061", "SGA061  成績：0")]
+        [InlineData("SF001", "  成績：0")]
+        [InlineData("DF061", "DGA061  成績：0")]
+        public void StartsAModuleFromItsSubjectRecordAndShowsItsResult(string subject, string shown)
         {
             // 啟動程式在程式資料夾找 subjects.xml、模組與題庫；測試時程式資料夾是測試主機的資料夾
             string bin = AppDomain.CurrentDomain.BaseDirectory;
@@ -29,7 +33,7 @@ namespace _1CSeries.Tests
             using (CSeries.CSeries launcher = new CSeries.CSeries())
             {
                 launcher.Show();
-                Assert.Contains(launcher.lbSubject.Items.Cast<string>(), s => s.StartsWith("PF001"));
+                Assert.Contains(launcher.lbSubject.Items.Cast<string>(), s => s.StartsWith(subject));
 
                 Timer candidate = new Timer { Interval = 300 };
                 candidate.Tick += (s, e) =>
@@ -43,10 +47,10 @@ namespace _1CSeries.Tests
                     bar.GetType().GetMethod("doCheckYo").Invoke(bar, null);
                 };
                 candidate.Start();
-                launcher.lbSubject.SelectedIndex = launcher.lbSubject.Items.Cast<string>().ToList().FindIndex(s => s.StartsWith("PF001"));
+                launcher.lbSubject.SelectedIndex = launcher.lbSubject.Items.Cast<string>().ToList().FindIndex(s => s.StartsWith(subject));
                 launcher.btnStart.PerformClick();
 
-                Assert.EndsWith("GTCPFA001  成績：0", launcher.lbResult.Text);
+                Assert.EndsWith(shown, launcher.lbResult.Text);
             }
         }
 
