@@ -3,6 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using TORSALIO.Security;
+using TORSALIO.Core;
 
 namespace TORSALIO.SelleVan.M10TC01
 {
@@ -81,20 +82,20 @@ namespace TORSALIO.SelleVan.M10TC01
                             {
                                 case "calronex":
                                     ClsPublic.system_type = ClsPublic.Company.CALRONEX;
-                                    ClsPublic.serviceWeb = "http://member.partner-a.example/TORSALIOWebService/";
-                                    ClsPublic.torsalioWeb = "http://member.partner-a.example/";
-                                    ClsPublic.rankWeb = "http://member.partner-a.example/TORSALIOWebService/Typing/TypingRank.aspx?type=ch";
+                                    ClsPublic.serviceWeb = ServerAddress.Of("http://member.partner-a.example/TORSALIOWebService/");
+                                    ClsPublic.torsalioWeb = ServerAddress.Of("http://member.partner-a.example/");
+                                    ClsPublic.rankWeb = ServerAddress.Of("http://member.partner-a.example/TORSALIOWebService/Typing/TypingRank.aspx?type=ch");
                                     break;
                                 case "zendetro":
                                     ClsPublic.system_type = ClsPublic.Company.ZENDETRO;
-                                    ClsPublic.serviceWeb = "http://www.partner-b.example/PartnerWebService/";
-                                    ClsPublic.torsalioWeb = "http://www.partner-b.example/";
-                                    ClsPublic.rankWeb = "http://www.partner-b.example/PartnerWebService/Typing/TypingRank.aspx?type=ch";
+                                    ClsPublic.serviceWeb = ServerAddress.Of("http://www.partner-b.example/PartnerWebService/");
+                                    ClsPublic.torsalioWeb = ServerAddress.Of("http://www.partner-b.example/");
+                                    ClsPublic.rankWeb = ServerAddress.Of("http://www.partner-b.example/PartnerWebService/Typing/TypingRank.aspx?type=ch");
                                     break;
                                 case "glad":
                                     ClsPublic.system_type = ClsPublic.Company.GLAD;
-                                    ClsPublic.serviceWeb = "http://portal.partner-c.example/TORSALIOWebService/";
-                                    ClsPublic.torsalioWeb = "http://portal.partner-c.example/";
+                                    ClsPublic.serviceWeb = ServerAddress.Of("http://portal.partner-c.example/TORSALIOWebService/");
+                                    ClsPublic.torsalioWeb = ServerAddress.Of("http://portal.partner-c.example/");
                                     break;
                             }
                             break;

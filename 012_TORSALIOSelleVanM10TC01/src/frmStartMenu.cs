@@ -34,7 +34,7 @@ namespace TORSALIO.SelleVan.M10TC01
         {
             // Slideshow and practice use one logo image; every other mode uses the other.
             if (parent.mode == mainPanel.UseMode.slideshow || parent.mode == mainPanel.UseMode.practice)
-                parent.pbLogo.BackgroundImage = Properties.Resources._08_btn_jyic_nor;
+                parent.pbLogo.BackgroundImage = Properties.Resources._08_btn_calronex_nor;
             else
                 parent.pbLogo.BackgroundImage = Properties.Resources._01_btn_GLAD_nor;
 
@@ -46,7 +46,7 @@ namespace TORSALIO.SelleVan.M10TC01
         private void pbBugReport_Click(object sender, EventArgs e)
         {
             if (parent.mode == mainPanel.UseMode.slideshow || parent.mode == mainPanel.UseMode.practice)
-                parent.pbLogo.BackgroundImage = Properties.Resources._08_btn_jyic_nor;
+                parent.pbLogo.BackgroundImage = Properties.Resources._08_btn_calronex_nor;
             else
                 parent.pbLogo.BackgroundImage = Properties.Resources._01_btn_GLAD_nor;
 
@@ -58,7 +58,7 @@ namespace TORSALIO.SelleVan.M10TC01
         private void pbPower_Click(object sender, EventArgs e)
         {
             if (parent.mode == mainPanel.UseMode.slideshow || parent.mode == mainPanel.UseMode.practice)
-                parent.pbLogo.BackgroundImage = Properties.Resources._08_btn_jyic_nor;
+                parent.pbLogo.BackgroundImage = Properties.Resources._08_btn_calronex_nor;
             else
                 parent.pbLogo.BackgroundImage = Properties.Resources._01_btn_GLAD_nor;
 

@@ -45,7 +45,8 @@ namespace TORSALIO.SelleVan.M10TC01
             if (ImgBase == "") ImgBase = "iVBORw0KGgoAAAANSUhEUgAAAGQAAABkCAIAAAD/gAIDAAAAGXRFWHRTb2Z0d2FyZQBBZG9iZSBJbWFnZVJlYWR5ccllPAAAAyJpVFh0WE1MOmNvbS5hZG9iZS54bXAAAAAAADw/eHBhY2tldCBiZWdpbj0i77u/IiBpZD0iVzVNME1wQ2VoaUh6cmVTek5UY3prYzlkIj8+IDx4OnhtcG1ldGEgeG1sbnM6eD0iYWRvYmU6bnM6bWV0YS8iIHg6eG1wdGs9IkFkb2JlIFhNUCBDb3JlIDUuMy1jMDExIDY2LjE0NTY2MSwgMjAxMi8wMi8wNi0xNDo1NjoyNyAgICAgICAgIj4gPHJkZjpSREYgeG1sbnM6cmRmPSJodHRwOi8vd3d3LnczLm9yZy8xOTk5LzAyLzIyLXJkZi1zeW50YXgtbnMjIj4gPHJkZjpEZXNjcmlwdGlvbiByZGY6YWJvdXQ9IiIgeG1sbnM6eG1wPSJodHRwOi8vbnMuYWRvYmUuY29tL3hhcC8xLjAvIiB4bWxuczp4bXBNTT0iaHR0cDovL25zLmFkb2JlLmNvbS94YXAvMS4wL21tLyIgeG1sbnM6c3RSZWY9Imh0dHA6Ly9ucy5hZG9iZS5jb20veGFwLzEuMC9zVHlwZS9SZXNvdXJjZVJlZiMiIHhtcDpDcmVhdG9yVG9vbD0iQWRvYmUgUGhvdG9zaG9wIENTNiAoV2luZG93cykiIHhtcE1NOkluc3RhbmNlSUQ9InhtcC5paWQ6M0M1MDhGQTM2OEZFMTFFMkI3MTZBMUQ5OTUzQkVCQjkiIHhtcE1NOkRvY3VtZW50SUQ9InhtcC5kaWQ6M0M1MDhGQTQ2OEZFMTFFMkI3MTZBMUQ5OTUzQkVCQjkiPiA8eG1wTU06RGVyaXZlZEZyb20gc3RSZWY6aW5zdGFuY2VJRD0ieG1wLmlpZDozQzUwOEZBMTY4RkUxMUUyQjcxNkExRDk5NTNCRUJCOSIgc3RSZWY6ZG9jdW1lbnRJRD0ieG1wLmRpZDozQzUwOEZBMjY4RkUxMUUyQjcxNkExRDk5NTNCRUJCOSIvPiA8L3JkZjpEZXNjcmlwdGlvbj4gPC9yZGY6UkRGPiA8L3g6eG1wbWV0YT4gPD94cGFja2V0IGVuZD0iciI/Pr+NlhYAAAhvSURBVHja7J37cts2FsYFEOD9IsmXuEnTTmff/y32332Hnelsmli2JZGUeAf6gXS8mXW3dW2BIB3DjMcz9oTUj+d85xwQOCT//Ne/F2/jaYPN63Ll/b8FIW+wHtPB6H8g95SGn8mbZX3LqDchQiilvR0RzqjNLXynFmkakealEJKMa2BsYoCU2VAclFgWdTiPAifwucOZZQEcAatWiutNnubVd2pZg6uBDrMo58z3WBw4oe8wIGP4og8G1Am5uT5sdgchBBldt0zCEr0pMUZsxuBiSeTicB0OOFQ5IHnM9HZ3+HSdVXX3+LevE5bsPzZE2rEtz2FR6K5jz3fhYfcK9f9G04rdvgQpQr4PgRe9OXkOxMheLb1l5EGOnvjZ4adR6NylRdOY4cVGJsWYtYzdy3WwjD3rb7oS/v5iHTRt99t1VoMXHRvYSLCGSBeHzruzaL30oFDPvFyL/ngZIzh+2qTZoYZ9jaldbBxSnNOzpX91HoW+/cL/jVr03Xnoe/zX3/bbtHhVlgVSEPIfrxLAerZBPR7Iv375uHKv2ZfbQ9eJcRyS6SYF1/v4Q5KE3p8GuucMRImPPyxtm33eZGXdklnDQn6wSnyQQoap6RSofq7OQ5vT/3zJDodKt4BRLZh6Ukns/fx+qY/Ug+RfrMKf3ieey4e8ZG6wpERm8I+Pq5fL+VMGBOss8X96v3I186I6SLk2+3AZ+e4YpB4GMpLLswDKqI8XPTUpdafXiZ9E3sjptUpZVwHK7/9OYEzfshzHWsWukUIX8fFsFVjWtxOFk4Yl48ANPHthYkC8cGpmWfNwQ3V7Pe7YxmZ+kAAHHl/omXc+MSxKqc2ooSny+8wLOQRMTE4fFmMEic/C3LCsr3dLzsGyKDUJC5wsaNYcoqGkxNQs5oPIq2kJspg8LCmVD5p1Q/WRiK5nsKd2Q2LctOZWG77BehtvsEwW0gv5BuuppVnbChxvsJ40hJRCGjau/gJmMOsg1dIp05lD14kZzGchKYVdLaRx2SJzcEOilgR1wiQsKRdSzmJaWS6MJ+9CiLbr5hENhVCHaR+chRveR0OTtOCF+p7usNPqBWCZ1SxkeVXdqcVyGqLyid3Qc5hjWwZhUaoWFDJGJ21ZMKskdj9cxlFgG4TFmXV1EXFOP2/U0tOJWhbMKg6cdaKWPZqU9966z1e+5/CTpxAng9Urq5ByEoV01/VVF5ksLKFWE0+D1aJuRNOePts6oRBK0UnUZVOA1bZdXQsyYVik6bq67SbhhsjjNSTHJxR4Ajdsms64I8p+4mHSGTzCUN20dd0R07TaRpRVR6YMa4hBzQQ0C4V0pcfATwnra60jTcOCGrRk4msdSD9DYty0kO0hGk5/FQ3Jj3VRNmZhVU3bNNMW+EHj06z8vMlxuaZI7XABN3mrdgRP3bKUXG22+e32aIRUWbefrtM0qzQ9NDk9LOgrnLEx8fQQWR5EYCZz8MOEriTHsqlrA8pVo4boZrVpALRUdjq6ZSFxgVl1OqOxlhnFthVH5Q4jF89in5cQAX1L8DXAIgQ3OT/AEUctqpu2K8tWzmvvDunntqDx7YgzEEhE91kJXlp30elanwWzAq8xS5ztvoAnat1krgUWbi+E9m5/HM0TYcZFhZgyw/2GvSfK7FAfq3ocH7zblQjBlND5wepVnsCstrtihInmomp22REZlu7VTvpgqdUsN7uj7m4CnZDXN3mW1yNs7NB4BuQ7RdGirC0rjXX17e54sy/6EofMGNZgX8hO07zUdwpkDHDDcXYqaIZFCYI6qhBNqaIQQnXAGCtB0Qyrn4jQV9sKnev8xoYle0+0tO3WtKx+C5h8FbDwMSxKbc40SUq//4u8GsuSiIlc66a6VwMLtJD+MK7xLJxRa6wdjiNYFtW6Yks15aR0HJXXfk8s5YYaYdmcMm1dL0aFJe6b2BKdlgU/fBWW5buqa6RWWI6jul70sqhd6XW19lBLTEP33Vm41NyXxrX5h3cxeH3aoAhttE7+MT3eJxlVHRHPV4HuyD70n4HM79KyLBut5qXHDaXaho97PloOhATFtpHO610cpquNncoY+HjpIrIH37Nhzlqjoo7ObMoVPFelP6PBQtET+Q7SFDG3h6wSmOLAtcfdl8K5xVQf1Fk93VE+aJHQt61xO/hA4xF/cWohZ9PzT/XuiQLHc/li3IE8/izxVKcxbZNc7ESM1DeIeug7ceRcrPzxYS36Rtc/v19ttof8UJVVK0/9HhX2QjsaSDFrwOSe95iood2/kPl14sWBkx7Ku32hHlwWFRR/mPN6OTX2EkyDUiSREwbeOnF9E9b0Bx+J0XXiLyMvPVb7tNxnJQytFZLe8xwLlnx4SZBKDjhCHpwOV8bZ5HraoMZahi6OQ9Hs0gJHptaq3O9bex6zvwFLRRm1m5ZARM9Wfhg4kW+b3V34lIGrxQH3zI/1Niu2+7Jp2uch+2tYX18XRJAgh4ENO4r7YEfpnJqK4YJx9G+EqNO8ut0XRVEPOxyeToz9RS6uXhmk3qaUQLzXvucw17Hn23oNfgAt63fcBnlR3dzm+VGtrJT9RyXPgzU8DGecop5fxs469h2HnfA9AablDLGbBj5fRu7hWG33xS6Db4phL82fQGP/wwiMkXkPfWQhTMiJOacWfYU9yYiaC2OOejmSh6RsmxbbXVHWTd2IodPBY2jsa4zrMVmqfSwypvNloGY4rXnp0jNTM9YXZ8h7LlbBLi1B7VDUpUo21JuUvn3lHetj3MK2me/ZSWifLyFMNvn+utvBLlyHXV2El2dBdqhudsc0K9Va8V6SBitDoU6XsbdMPKQk+OvFdz9ADdEM+pMdq92+2OcV0tquU0+LyZebbBV7/LWI98lnUGBcd7vjVhVP1e8CDABxd7p8Wh7b/AAAAABJRU5ErkJggg==";
             System.IO.MemoryStream MS = new MemoryStream(Convert.FromBase64String(ImgBase));
             this.pbHead1.BackgroundImage = Image.FromStream(MS);
-            pbHead1.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, pbHead1.Width, pbHead1.Height, 100, 100));//圓形Region ;
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) //Gdi32 只在 Windows 上有
+                pbHead1.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, pbHead1.Width, pbHead1.Height, 100, 100));//圓形Region ;
             #endregion
 
             XmlResult = xml;
@@ -67,7 +68,7 @@ namespace TORSALIO.SelleVan.M10TC01
                         qnum = "CT103";
                         break;
                     case "4":
-                        qnum = "CT04";
+                        qnum = "CT104";
                         break;
                     case "5":
                         qnum = "CT105";
@@ -96,7 +97,7 @@ namespace TORSALIO.SelleVan.M10TC01
             else
             {
                 MessageBox.Show("無法取得會員資料","Error",MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Close();                
+                Load += delegate { Close(); };
             }
         }
 

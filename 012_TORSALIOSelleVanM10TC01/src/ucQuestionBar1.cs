@@ -471,7 +471,7 @@ namespace TORSALIO.SelleVan.M10TC01
 
         protected override void OnPaint(PaintEventArgs e)
         {
-            e.Graphics.DrawLine(Pens.Yellow, 0, 0, 100, 100);
+            base.OnPaint(e);
         }
 
         /// <summary>
@@ -618,6 +618,13 @@ namespace TORSALIO.SelleVan.M10TC01
             {
                 MessageBox.Show(new Form() { TopMost = true }, EX.ToString());
             }
+
+            if (blink)
+                goLight(true);
+            else
+                goLight(false);
+
+            timer1.Enabled = timer;
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace TORSALIO.SelleVan.M10TC01 {
                 wc.Headers.Add("User-Agent", "Mozilla/5.0 (Windows; U; Windows NT 5.2; zh-TW; rv:1.9.1.5) Gecko/20141205 Firefox/3.5.5");
                 wc.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
                 Byte[] UploadBytes = Encoding.UTF8.GetBytes(body);
-                byte[] responseBytes = wc.UploadData("http://reports.example/ReportWebService/BugReport.aspx", "POST", UploadBytes);
+                byte[] responseBytes = wc.UploadData(TORSALIO.Core.ServerAddress.Of("http://reports.example/ReportWebService/BugReport.aspx"), "POST", UploadBytes);
                 String temp = Encoding.UTF8.GetString(responseBytes);
 
 

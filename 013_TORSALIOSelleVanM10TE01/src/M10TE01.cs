@@ -6,6 +6,9 @@ namespace TORSALIO.SelleVan.M10TE01 {
 	using System.Timers;
 	using System.IO;
 	using System.Security.Cryptography;
+	using TORSALIO.Core;
+	using mainPanel = TORSALIO.SelleVan.M10TC01.mainPanel;
+	using ClsPublic = TORSALIO.SelleVan.M10TC01.ClsPublic;
 
 	/// <summary>
 	/// Entry point for the host. Returns result XML, an "ERROR=" text on failure, or an empty
@@ -57,7 +60,7 @@ namespace TORSALIO.SelleVan.M10TE01 {
 				string content = System.Text.Encoding.UTF8.GetString(TORSALIO.Security.DataCryptor.Decrypt(File.ReadAllBytes(path), EncryptedPassword));
 				#endregion
 
-				TpAssessment a = new TpAssessment();
+				TORSALIO.SelleVan.M10TC01.TpAssessment a = new TORSALIO.SelleVan.M10TC01.TpAssessment();
 				a = a.ExtractExamXML(content);
 				TORSALIO.Tools.Taskbar.Hide();
 
@@ -89,22 +92,22 @@ namespace TORSALIO.SelleVan.M10TE01 {
 							switch (str.GetValue(1).ToString().ToLower()) {
 								case "calronex":
 									ClsPublic.system_type = ClsPublic.Company.CALRONEX;
-									ClsPublic.serviceWeb = "http://member.portal-a.example/TORSALIOWebService/";
-									ClsPublic.torsalioWeb = "http://member.portal-a.example/";
-									ClsPublic.rankWeb = "http://member.portal-a.example/TORSALIOWebService/Typing/TypingRank.aspx?type=en";
+									ClsPublic.serviceWeb = ServerAddress.Of("http://member.portal-a.example/TORSALIOWebService/");
+									ClsPublic.torsalioWeb = ServerAddress.Of("http://member.portal-a.example/");
+									ClsPublic.rankWeb = ServerAddress.Of("http://member.portal-a.example/TORSALIOWebService/Typing/TypingRank.aspx?type=en");
 									break;
 
 								case "zendetro":
 									ClsPublic.system_type = ClsPublic.Company.ZENDETRO;
-									ClsPublic.serviceWeb = "http://www.portal-b.example/ZENDETROWebService/";
-									ClsPublic.torsalioWeb = "http://www.portal-b.example/";
-									ClsPublic.rankWeb = "http://www.portal-b.example/ZENDETROWebService/Typing/TypingRank.aspx?type=en";
+									ClsPublic.serviceWeb = ServerAddress.Of("http://www.portal-b.example/ZENDETROWebService/");
+									ClsPublic.torsalioWeb = ServerAddress.Of("http://www.portal-b.example/");
+									ClsPublic.rankWeb = ServerAddress.Of("http://www.portal-b.example/ZENDETROWebService/Typing/TypingRank.aspx?type=en");
 									break;
 
 								case "glad":
 									ClsPublic.system_type = ClsPublic.Company.GLAD;
-									ClsPublic.serviceWeb = "http://portal-c.example/TORSALIOWebService/";
-									ClsPublic.torsalioWeb = "http://portal-c.example/";
+									ClsPublic.serviceWeb = ServerAddress.Of("http://portal-c.example/TORSALIOWebService/");
+									ClsPublic.torsalioWeb = ServerAddress.Of("http://portal-c.example/");
 									break;
 							}
 							break;
@@ -118,7 +121,7 @@ namespace TORSALIO.SelleVan.M10TE01 {
 					panel = new mainPanel(a, mode, new string[] { auth2, tnum, time.ToString() });
 					panel.totaltime = time;
 					// Any theme other than "light", including none, gives the dark theme.
-					panel.theme = (theme == "light") ? mainPanel.ThemeType.light : mainPanel.ThemeType.dark;
+					panel.theme = (theme == "light") ? mainPanel.ThemeType.Light : mainPanel.ThemeType.Dark;
 					if (time > 0) {
 						panel.ShowDialog();
 						return panel.getResultXml();
@@ -146,7 +149,7 @@ namespace TORSALIO.SelleVan.M10TE01 {
 		/// <summary>
 		/// 加密內容時使用之密碼
 		/// </summary>
-		private string EncryptedPassword = "YOUR_EXAM_FILE_PASSWORD";
+		private string EncryptedPassword = "ENCRYPTION_PASSWORD_PLACEHOLDER";
 		private mainPanel panel = null;
 		private int time = 3600;
 		private string mode = "";

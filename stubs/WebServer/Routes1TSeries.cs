@@ -65,7 +65,9 @@ namespace StandIns
             {
                 try { args = Payload.Read(body, key); break; } catch { }
             }
-            if (args == null || args.Count < 6 || args[0] != "UPLOAD_1T")
+            if (args == null)
+                return RoutesM10TC01.Upload1P(body);      // 打字測驗 (M10TC01, ZENDETRO) 的上傳也送到這一頁
+            if (args.Count < 6 || args[0] != "UPLOAD_1T")
                 return "ERROR=上傳資料格式錯誤";
             string xml = Encoding.UTF8.GetString(DataCryptor.Decrypt(Convert.FromBase64String(args[5]),
                 DataCryptor.getSHA256(DataCryptor.getMD5(args[2]) + args[4])));

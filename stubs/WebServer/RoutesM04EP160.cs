@@ -1,5 +1,6 @@
-// Stand-in: the member-state service the exam modules M04EP160/M04EP00 (008/007) post to (mainPanel.LoadState/UpdateState,
-// ucQuestionBar1.ReadyExam): ClsPublic.getMemberStateUrl names three pages, one per company, all answered here alike.
+// Stand-in: the member-state service the exam modules M04EP160/M04EP00 (008/007), M04PP00 (009) and M04WP160 (011) post to
+// (mainPanel.LoadState/UpdateState, ucQuestionBar1.ReadyExam): ClsPublic.getMemberStateUrl names three pages, one per
+// company, all answered here alike, under the placeholder key of the module that asks.
 // Learning records sent with "update" are kept in memory per member and subject; the points answer is "0" (none)
 // unless a test sets Points.
 using System;
@@ -12,8 +13,8 @@ namespace StandIns
 {
     public static class RoutesM04EP160
     {
-        // the placeholder key the client passes (008 ucQuestionBar1 / mainPanel "STATE-KEY-PLACEHOLDER")
-        const string StateKey = "STATE-KEY-PLACEHOLDER";
+        // the placeholder keys the clients pass (008 "STATE-KEY-PLACEHOLDER", 009 "<STATES_LEARN_KEY>", 011 "STATE_KEY_PLACEHOLDER")
+        static readonly string[] StateKeys = { "STATE-KEY-PLACEHOLDER", "<STATES_LEARN_KEY>", "STATE_KEY_PLACEHOLDER" };
 
         /// <summary>Points answered to every "load": none unless a test sets them.</summary>
         public static string Points = "0";
@@ -28,7 +29,12 @@ namespace StandIns
         [Route("1LBAPMemberState.aspx")]
         static string MemberState(HttpListenerRequest req, string body)
         {
-            List<string> args = Payload.Read(body, StateKey);
+            List<string> args = null;
+            string StateKey = null;
+            foreach (string k in StateKeys)
+            {
+                try { args = Payload.Read(body, k); StateKey = k; break; } catch { }
+            }
             string key = args[1] + "|" + args[2].ToUpper();
             switch (args[0])
             {

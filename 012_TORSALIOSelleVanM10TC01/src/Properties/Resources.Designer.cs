@@ -335,16 +335,16 @@ namespace TORSALIO.SelleVan.M10TC01.Properties {
             }
         }
         
-        internal static System.Drawing.Bitmap _08_btn_jyic_hover {
+        internal static System.Drawing.Bitmap _08_btn_calronex_hover {
             get {
-                object obj = ResourceManager.GetObject("_08_btn_jyic_hover", resourceCulture);
+                object obj = ResourceManager.GetObject("_08_btn_calronex_hover", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
         
-        internal static System.Drawing.Bitmap _08_btn_jyic_nor {
+        internal static System.Drawing.Bitmap _08_btn_calronex_nor {
             get {
-                object obj = ResourceManager.GetObject("_08_btn_jyic_nor", resourceCulture);
+                object obj = ResourceManager.GetObject("_08_btn_calronex_nor", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
