@@ -19,7 +19,9 @@ namespace _1CSeries.Tests
         [InlineData("SF061", "SGA061  成績：0")]
         [InlineData("SF001", "  成績：0")]
         [InlineData("DF061", "DGA061  成績：0")]
-        public void StartsAModuleFromItsSubjectRecordAndShowsItsResult(string subject, string shown)
+        [InlineData("GTC101", "GTCTC001  成績：0", "DoFinish")]
+        [InlineData("GEC101", "GTCTC001  成績：0", "DoFinish")]
+        public void StartsAModuleFromItsSubjectRecordAndShowsItsResult(string subject, string shown, string finish = "doCheckYo")
         {
             // 啟動程式在程式資料夾找 subjects.xml、模組與題庫；測試時程式資料夾是測試主機的資料夾
             string bin = AppDomain.CurrentDomain.BaseDirectory;
@@ -36,22 +38,35 @@ namespace _1CSeries.Tests
                 Assert.Contains(launcher.lbSubject.Items.Cast<string>(), s => s.StartsWith(subject));
 
                 Timer candidate = new Timer { Interval = 300 };
+                bool finished = false;
                 candidate.Tick += (s, e) =>
                 {
-                    // 考生直接交卷：找到模組的測驗視窗，按下題目列的 CHECK
+                    // 打字測驗結束時的時間到視窗，考生按下確定
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "frmTimeout").ToList()) f.Close();
+                    // 考生直接交卷：找到模組的測驗視窗，按下題目列的 CHECK (打字測驗為結束)
                     Form panel = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "mainPanel" && f.Visible);
-                    if (panel == null) return;
-                    candidate.Stop();
-                    SplitContainer split = (SplitContainer)panel.GetType().GetField("splitContainer1").GetValue(panel);
-                    Control bar = split.Panel2.Controls[0];
-                    bar.GetType().GetMethod("doCheckYo").Invoke(bar, null);
+                    Control bar = panel == null ? null : Find(panel, "ucQuestionBar1");
+                    if (bar == null || finished) return;
+                    finished = true;
+                    bar.BeginInvoke((MethodInvoker)(() => bar.GetType().GetMethod(finish).Invoke(bar, null)));
                 };
                 candidate.Start();
                 launcher.lbSubject.SelectedIndex = launcher.lbSubject.Items.Cast<string>().ToList().FindIndex(s => s.StartsWith(subject));
                 launcher.btnStart.PerformClick();
 
+                candidate.Stop();
                 Assert.EndsWith(shown, launcher.lbResult.Text);
             }
+        }
+
+        private static Control Find(Control parent, string typeName)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                Control found = c.GetType().Name == typeName ? c : Find(c, typeName);
+                if (found != null) return found;
+            }
+            return null;
         }
 
         // CheckVersion：科目年份與安裝的 Office 年份都已知且不同時才不通過

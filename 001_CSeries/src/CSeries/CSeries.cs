@@ -80,7 +80,7 @@ namespace CSeries
             xd.LoadXml(result);
             XmlElement root = xd.DocumentElement;
             lbResult.Image = Resources.rpt_01_bg_ScoreReport;
-            lbResult.Text = root.GetAttribute("subjectname") + " " + root.GetAttribute("subjectid") + "  成績：" + root.GetAttribute("totalscores");
+            lbResult.Text = root.GetAttribute("subjectname") + " " + root.GetAttribute("subjectid") + "  成績：" + (root.HasAttribute("totalscores") ? root.GetAttribute("totalscores") : root.GetAttribute("score"));
         }
     }
 }
