@@ -1499,8 +1499,8 @@ namespace TORSALIO.SelleVan.M04EP160
 
                 if (formName == "frmOnloading" || formName == "ResultForm")
                 {
-                    Application.OpenForms[i].Close();
-                    i--;
+                    // 載入畫面 fO 之後還會再用，只隱藏不關閉
+                    Application.OpenForms[i].Hide();
                 }
             }
 
