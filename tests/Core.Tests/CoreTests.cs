@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
+using TORSALIO.Buffer;
 using TORSALIO.Core;
 using Xunit;
 
@@ -60,6 +61,19 @@ namespace Core.Tests
             TORSALIONode jc = first.subnodes.Find(first.ByName("w:pPr")).subnodes[0];
             Assert.Equal("center", jc.attributes.Find(jc.ByAttrName("w:val")).value);
             Assert.Equal("Body", root.subnodes[1].subnodes[0].subnodes[0].value);
+        }
+    }
+
+    public class BufferManagerTests
+    {
+        [Fact]
+        public void ModuleClearRemovesWhatUnnamedManagersWrote()
+        {
+            BufferManager module = new BufferManager("core-test-module");
+            string copy = new BufferManager().getModuleTmpDirectory() + "GTCSF0611.xlsx";
+            File.WriteAllText(copy, "x");
+            module.clearBuffer();
+            Assert.False(File.Exists(copy));
         }
     }
 }
