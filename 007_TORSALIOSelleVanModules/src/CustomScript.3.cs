@@ -8,6 +8,7 @@ namespace TORSALIO.SelleVan.Modules
     public partial class CustomScript
     {
         #region 自訂比對SheetA文件的交錯儲存格樣式
+#if false // 建置時使用 008 CustomScript.cs 的 SearchAlignmentStyle (一種對齊給 "" 時只比對另一種)
         ///<auto>
         /// SearchAlignmentStyle(StartNode,Row,Vertical,Horizontal):
         /// => 比對 Excel 單一 Sheet 文件，搜尋某個儲存格中的交錯儲存格樣式節點。
@@ -75,6 +76,7 @@ namespace TORSALIO.SelleVan.Modules
             }
             return null;
         }
+#endif
         #endregion
         #region 自訂比對SheetA文件的列高值
         ///<auto>

@@ -30,6 +30,22 @@ namespace M04EP160.Tests
             if (!right) Assert.Contains(unit.ri, r => r.ErrMsg.Contains("命名") && r.TotalScores == -10);
         }
 
+        // e1208 只比對水平對齊(垂直給 "")：欄寬 15，取樣 B3、D50、C79 水平置中才通過
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void E1208ChecksHorizontalCentring(bool centred)
+        {
+            string file = Xlsx.Write(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx"), "血壓量測", null,
+                "<cols><col min=\"1\" max=\"6\" width=\"15.7\"/></cols>", centred, "B3=1", "D50=2", "C79=3");
+            ExamChecker ec = new ExamChecker(file);
+            ec.ComputeScores("e12");
+
+            QuestionResult unit = ec.lsQR.Find(QuestionResult.byUnitIt("e1208"));
+            Assert.Equal(centred, unit.ri.Count == 0);
+            if (!centred) Assert.Contains(unit.ri, r => r.ErrMsg.Contains("水平置中對齊"));
+        }
+
         [Fact]
         public void UnreachableFormulaSeriesIsGraded()
         {
@@ -65,7 +81,7 @@ namespace M04EP160.Tests
         [Theory]
         [InlineData("M04EP160", 0, 0, "SGA061", "e1101")]
         [InlineData("M04EP160", 1, 1, "SGB061", "e2201")]
-        [InlineData("M04EP00", 0, 1, "SGA061", "e1201")]
+        [InlineData("M04EP00", 1, 0, "SGB001", "f01-1")]
         public void TestModeReturnsResultXml(string module, int c, int q, string subject, string firstUnit)
         {
             string opened = null;
@@ -94,25 +110,30 @@ namespace M04EP160.Tests
             Assert.NotEqual("", (string)items[0].Element("textdesc").Attribute("text"));
         }
 
-        [Fact]
-        public void RightWorkbookScoresItsUnit()
+        // 考生作答後 CHECK：模組依題庫題組的評分單元評分，對的檔案得該單元的分數，錯的扣分
+        [Theory]
+        [InlineData("M04EP160", "e1101", "訂單付款狀態", "FF0070C0", "E1=金額結清", true)]
+        [InlineData("M04EP00", "q01-1", "員工體檢資料", null, "B1=員工編號", true)]
+        [InlineData("M04EP00", "q01-1", "工作表1", null, "B1=員工編號", false)]
+        public void CheckedWorkbookScoresItsUnit(string module, string unitId, string sheet, string tabColor, string cell, bool right)
         {
-            string result = ModuleRun.Start((f, a) => new TORSALIO.SelleVan.M04EP160.M04EP160().Start(f, a),
-                new object[] { Guid160, "T*s01", "", "mode=test,c=0,q=0,time=3600,company=zendetro" },
+            string result = ModuleRun.Start((f, a) => module == "M04EP160" ? new TORSALIO.SelleVan.M04EP160.M04EP160().Start(f, a) : new TORSALIO.SelleVan.M04EP00.M04EP00().Start(f, a),
+                new object[] { module == "M04EP160" ? Guid160 : Guid00, "T*s01", "", "mode=test,c=0,q=0,time=3600" },
                 panel =>
                 {
                     if (panel == null || panel.oExcel.ActiveWorkbook == null || panel.isDoingSize) return false;
-                    // 考生作答：以正確的活頁簿取代開啟中的檔案
-                    Xlsx.Write(panel.oExcel.ActiveWorkbook.FullName, "訂單付款狀態", "FF0070C0", "E1=金額結清");
+                    // 考生作答：以作答的活頁簿取代開啟中的檔案
+                    Xlsx.Write(panel.oExcel.ActiveWorkbook.FullName, sheet, tabColor, cell);
                     ModuleRun.Bar(panel).doCheckYo();
                     return true;
                 });
 
             XElement x = XElement.Parse(ModuleRun.Decode(result));
-            XElement e1101 = x.Descendants("item").First(i => (string)i.Attribute("id") == "e1101");
-            Assert.Equal("10", (string)e1101.Attribute("scores"));
-            Assert.Equal("1", (string)e1101.Parent.Attribute("OKQty"));
-            Assert.Equal(TORSALIO.SelleVan.M04EP160.ClsPublic.Company.ZENDETRO, TORSALIO.SelleVan.M04EP160.ClsPublic.system_type);
+            XElement unit = x.Descendants("item").First(i => (string)i.Attribute("id") == unitId);
+            Assert.Equal(right ? "10" : "0", (string)unit.Attribute("scores"));
+            Assert.Equal(right ? "1" : "0", (string)unit.Parent.Attribute("OKQty"));
+            Assert.Equal(right ? 10 : 0, (int)x.Attribute("totalscores"));
+            if (!right) Assert.Contains(unit.Elements("errmsg"), e => ((string)e.Attribute("value")).Contains("命名"));
         }
     }
 }

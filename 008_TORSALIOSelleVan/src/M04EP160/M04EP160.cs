@@ -103,12 +103,6 @@ namespace TORSALIO.SelleVan.M04EP160
                                 case "glad":
                                     ClsPublic.system_type = ClsPublic.Company.GLAD;
                                     break;
-                                case "calronex":
-                                    ClsPublic.system_type = ClsPublic.Company.CALRONEX;
-                                    break;
-                                case "zendetro":
-                                    ClsPublic.system_type = ClsPublic.Company.ZENDETRO;
-                                    break;
                                 case "itm":
                                     ClsPublic.system_type = ClsPublic.Company.ITM;
                                     break;

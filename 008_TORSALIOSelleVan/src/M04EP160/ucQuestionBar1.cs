@@ -292,6 +292,13 @@ namespace TORSALIO.SelleVan.M04EP160
                     _dicSuccExamsScore.Add("e3" + (QuestionIndex + 1).ToString() + "10", 10);
                     _singleScore = 10;
                     break;
+                default:
+                    // 其他題庫(如 M04EP00 的 GTCSF001)：題組的評分單元(第一個 step 之後)各 10 分
+                    List<Step> steps = ed.lsQuestion[CategoryIndex].lsCategory[QuestionIndex].lsSteps;
+                    for (int i = 1; i < steps.Count; i++)
+                        _dicSuccExamsScore.Add(steps[i].StepId, 10);
+                    _singleScore = 10;
+                    break;
             }
 
             #endregion
@@ -398,7 +405,7 @@ namespace TORSALIO.SelleVan.M04EP160
                     break;
             }
 
-            var map = panel.getCategoryMap(examName == "SGA061" ? 0 : examName == "SGB061" ? 1 : 2);
+            var map = panel.getCategoryMap(examName == "SGA061" ? 0 : examName == "SGB061" ? 1 : examName == "SGC061" ? 2 : CategoryIndex);
 
             if (map.ContainsKey(unitId.ToLower()))
                 return map[unitId.ToLower()];
@@ -1803,18 +1810,10 @@ namespace TORSALIO.SelleVan.M04EP160
         private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             ExamChecker ec = (ExamChecker)e.Argument;
-            switch (CategoryIndex)
-            {
-                case 0:
-                    ec.ComputeScores("e1" + (QuestionIndex + 1).ToString());
-                    break;
-                case 1:
-                    ec.ComputeScores("e2" + (QuestionIndex + 1).ToString());
-                    break;
-                case 2:
-                    ec.ComputeScores("e3" + (QuestionIndex + 1).ToString());
-                    break;
-            }
+            // 依題庫中題組的評分單元代號(如 e1101、q01-1)選評分組；沒有評分單元的題組不評分
+            List<Step> steps = ed.lsQuestion[CategoryIndex].lsCategory[QuestionIndex].lsSteps;
+            if (steps.Count > 1)
+                ec.ComputeScores(steps[1].StepId);
         }
 
         private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)

@@ -2295,6 +2295,54 @@ SearchFunctionf03_1(sheet, "K30", "RANK.EQ(J30,總分)");
         }
 
         /// <summary>
+        /// SearchAlignmentStyle
+        /// </summary>
+        /// <param name="StartNode"></param>
+        /// <param name="row"></param>
+        /// <param name="vertical"></param>
+        /// <param name="horizontal"></param>
+        /// <returns></returns>
+        public TORSALIONode SearchAlignmentStyle(TORSALIONode StartNode, string row, string vertical, string horizontal)
+        {
+            if (StartNode != null)
+            {
+                TORSALIONode c = TORSALIONodeHelper.SearchNodeByAttrVal(StartNode, "c", "r", row);
+                if (c != null)
+                {
+                    TORSALIOAttribute s = c.attributes.Find(c.ByAttrName("s"));
+                    if (s != null)
+                    {
+                        string xf = s.value;
+                        TORSALIONode cellXfs = TORSALIONodeHelper.getNode("xl\\styles.xml", "cellXfs");
+
+                        if (cellXfs != null)
+                        {
+                            TORSALIONode newxf = cellXfs.subnodes[Convert.ToInt16(xf)];
+                            TORSALIOAttribute verticals = TORSALIONodeHelper.SearchAttrByAttrName(newxf, "alignment", "vertical");
+                            TORSALIOAttribute horizontals = TORSALIONodeHelper.SearchAttrByAttrName(newxf, "alignment", "horizontal");
+                            // When both alignments are given, both must match. When one is "", a
+                            // match on the other alone is enough.
+                            if (vertical != "" && horizontal != "")
+                            {
+                                if (verticals != null && horizontals != null && verticals.value == vertical && horizontals.value == horizontal)
+                                    return newxf;
+                            }
+                            else
+                            {
+                                if (vertical != "" && verticals != null && verticals.value == vertical)
+                                    return newxf;
+                                else if (horizontal != "" && horizontals != null && horizontals.value == horizontal)
+                                    return newxf;
+                            }
+
+                        }
+                    }
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
         /// SearchIconConditionalFormattingNew
         /// </summary>
         /// <param name="StartNode"></param>
