@@ -22,10 +22,6 @@ namespace M04EP160.Tests
         [Fact]
         public void LearnModeChecksAndShowsResult()
         {
-            // Review 的圓形大頭照用 Windows 的 gdi32；Mono 下沒有，記下視窗事件中的例外
-            var errors = new System.Collections.Generic.List<Exception>();
-            System.Threading.ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception);
-            Application.ThreadException += onError;
             bool reviewShown = false, resultShown = false, checkedOnce = false;
             int errorRows = 0, indicators = 0;
             string result = ModuleRun.Start((f, a) => new TORSALIO.SelleVan.M04EP160.M04EP160().Start(f, a),
@@ -67,12 +63,10 @@ namespace M04EP160.Tests
                     panel.Close();
                     return true;
                 });
-            Application.ThreadException -= onError;
 
             Assert.True(reviewShown);
             Assert.True(resultShown);
             Assert.Equal(Status.None, ResultForm.status);
-            Assert.All(errors, e => Assert.IsType<DllNotFoundException>(e));
             Assert.True(errorRows > 0);
             Assert.True(indicators > 0);
             XElement x = XElement.Parse(ModuleRun.Decode(result));
@@ -84,9 +78,6 @@ namespace M04EP160.Tests
         [Fact]
         public void MemberStateIsLoadedAndSentBack()
         {
-            var errors = new System.Collections.Generic.List<Exception>();
-            System.Threading.ThreadExceptionEventHandler onError = (s, e) => errors.Add(e.Exception);
-            Application.ThreadException += onError;
             int points = -1;
             string line;
             using (WebHost web = WebHost.Start(8795))
@@ -109,11 +100,9 @@ namespace M04EP160.Tests
                     });
                 line = web.State("M0001|GTCSF061");
             }
-            Application.ThreadException -= onError;
 
             Assert.Equal(3, points);
             Assert.StartsWith("userid:L*M0001,states:2-2-2", line);
-            Assert.All(errors, e => Assert.IsType<DllNotFoundException>(e));
         }
     }
 }

@@ -121,7 +121,14 @@ namespace TORSALIO.SelleVan.M04EP160
             // Clips the picture box to a rounded rectangle using its size at load time, with
             // 100-pixel corner ellipses against the 70 by 70 box. A later resize does not update
             // the region.
-            pbHead1.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, pbHead1.Width, pbHead1.Height, 100, 100));
+            try
+            {
+                pbHead1.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, pbHead1.Width, pbHead1.Height, 100, 100));
+            }
+            catch (DllNotFoundException)
+            {
+                //沒有 Gdi32 (非 Windows) 時保留方形頭像
+            }
 
 
             InitData();

@@ -102,7 +102,14 @@ namespace TORSALIO.SelleVan.M04EP160
             MemoryStream ms = new System.IO.MemoryStream(Convert.FromBase64String(this.ImgBase));
             pbHead1.BackgroundImage = Image.FromStream(ms);
             // An ellipse of 100 on a 70×70 box merges the rounded corners into a circle.
-            pbHead1.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, pbHead1.Width, pbHead1.Height, 100, 100));
+            try
+            {
+                pbHead1.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, pbHead1.Width, pbHead1.Height, 100, 100));
+            }
+            catch (DllNotFoundException)
+            {
+                //沒有 Gdi32 (非 Windows) 時保留方形頭像
+            }
 
             // Each question's correct count is capped at 3 and adds round(n/3, 1), so 0, 1, 2 and
             // 3+ give 0, 0.3, 0.7 and 1.0. Every question still at zero also adds 1 to the
