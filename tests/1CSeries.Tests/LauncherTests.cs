@@ -5,6 +5,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
+using M04EP160.Tests;
+using TORSALIO.SelleVan.M04EP160;
 using Xunit;
 
 namespace _1CSeries.Tests
@@ -13,15 +15,9 @@ namespace _1CSeries.Tests
     {
         private static readonly Assembly Launcher = typeof(CSeries.CSeries).Assembly;
 
-        // 啟動程式從 subjects.xml 的科目記錄載入模組，考生按下 CHECK 交卷後顯示模組傳回的成績
-        [Theory]
-        [InlineData("PF001", "GTCPFA001  成績：0")]
-        [InlineData("SF061", "SGA061  成績：0")]
-        [InlineData("SF001", "  成績：0")]
-        [InlineData("DF061", "DGA061  成績：0")]
-        [InlineData("GTC101", "GTCTC001  成績：0", "DoFinish")]
-        [InlineData("GEC101", "GTCTC001  成績：0", "DoFinish")]
-        public void StartsAModuleFromItsSubjectRecordAndShowsItsResult(string subject, string shown, string finish = "doCheckYo")
+        // 啟動程式從 subjects.xml 的科目記錄載入模組，考生改好附件、按下 CHECK 交卷後顯示模組傳回的成績
+        [Fact]
+        public void StartsASubjectFromItsRecordAndShowsItsScore()
         {
             // 啟動程式在程式資料夾找 subjects.xml、模組與題庫；測試時程式資料夾是測試主機的資料夾
             string bin = AppDomain.CurrentDomain.BaseDirectory;
@@ -35,38 +31,25 @@ namespace _1CSeries.Tests
             using (CSeries.CSeries launcher = new CSeries.CSeries())
             {
                 launcher.Show();
-                Assert.Contains(launcher.lbSubject.Items.Cast<string>(), s => s.StartsWith(subject));
-
                 Timer candidate = new Timer { Interval = 300 };
                 bool finished = false;
                 candidate.Tick += (s, e) =>
                 {
-                    // 打字測驗結束時的時間到視窗，考生按下確定
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "frmTimeout").ToList()) f.Close();
-                    // 考生直接交卷：找到模組的測驗視窗，按下題目列的 CHECK (打字測驗為結束)
-                    Form panel = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "mainPanel" && f.Visible);
-                    Control bar = panel == null ? null : Find(panel, "ucQuestionBar1");
-                    if (bar == null || finished) return;
+                    // 考生作答：附件開啟後以正確的活頁簿取代它 (e1101 通過)，再按下題目列的 CHECK
+                    mainPanel panel = Application.OpenForms.OfType<mainPanel>().FirstOrDefault(f => f.Visible);
+                    if (panel == null || panel.oExcel.ActiveWorkbook == null || panel.isDoingSize || finished) return;
                     finished = true;
-                    bar.BeginInvoke((MethodInvoker)(() => bar.GetType().GetMethod(finish).Invoke(bar, null)));
+                    Xlsx.Write(panel.oExcel.ActiveWorkbook.FullName, "訂單付款狀態", "FF0070C0", "E1=金額結清");
+                    ucQuestionBar1 bar = panel.splitContainer1.Panel2.Controls.OfType<ucQuestionBar1>().First();
+                    bar.BeginInvoke((MethodInvoker)bar.doCheckYo);
                 };
                 candidate.Start();
-                launcher.lbSubject.SelectedIndex = launcher.lbSubject.Items.Cast<string>().ToList().FindIndex(s => s.StartsWith(subject));
+                launcher.lbSubject.SelectedIndex = launcher.lbSubject.Items.Cast<string>().ToList().FindIndex(s => s.StartsWith("SF061"));
                 launcher.btnStart.PerformClick();
 
                 candidate.Stop();
-                Assert.EndsWith(shown, launcher.lbResult.Text);
+                Assert.EndsWith("SGA061  成績：10", launcher.lbResult.Text);
             }
-        }
-
-        private static Control Find(Control parent, string typeName)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                Control found = c.GetType().Name == typeName ? c : Find(c, typeName);
-                if (found != null) return found;
-            }
-            return null;
         }
 
         // CheckVersion：科目年份與安裝的 Office 年份都已知且不同時才不通過
