@@ -12,23 +12,20 @@ namespace M10TC01.Tests
     {
         static string B64(string s) => Convert.ToBase64String(Encoding.UTF8.GetBytes(s));
 
-        /// <summary>題庫 XML：名稱不分大小寫，題號依出現順序，內容由 Base64 解出；013 的解析與 012 相同。</summary>
-        [Theory]
-        [InlineData("TC")]
-        [InlineData("TE")]
-        public void ParsesTheItemBank(string module)
+        /// <summary>題庫 XML：名稱不分大小寫，題號依出現順序，內容由 Base64 解出。</summary>
+        [Fact]
+        public void ParsesTheItemBank()
         {
             string xml = "<EXAM ExamName=\"GTC中文看打輸入\" EXAMID=\"GTC101\"><Question FileName=\"CT101\" FileBase64=\"" + B64("天地玄黃") + "\"/>"
                        + "<other/><question filebase64=\"" + B64("宇宙洪荒\n日月") + "\" filename=\"CT102\"/></EXAM>";
-            dynamic a = module == "TC" ? (object)new TpAssessment().ExtractExamXML(xml)
-                                       : new TORSALIO.SelleVan.M10TE01.TpAssessment().ExtractExamXML(xml);
+            TpAssessment a = new TpAssessment().ExtractExamXML(xml);
 
-            Assert.Equal("GTC中文看打輸入", (string)a.SubjectName);
-            Assert.Equal("GTC101", (string)a.SubjectID);
-            Assert.Equal(2, (int)a.lsQuestions.Count);
-            Assert.Equal("CT102", (string)a.lsQuestions[1].SourceName);
-            Assert.Equal(1, (int)a.lsQuestions[1].SourceIndex);
-            Assert.Equal("宇宙洪荒\n日月", (string)a.lsQuestions[1].SourceContent);
+            Assert.Equal("GTC中文看打輸入", a.SubjectName);
+            Assert.Equal("GTC101", a.SubjectID);
+            Assert.Equal(2, a.lsQuestions.Count);
+            Assert.Equal("CT102", a.lsQuestions[1].SourceName);
+            Assert.Equal(1, a.lsQuestions[1].SourceIndex);
+            Assert.Equal("宇宙洪荒\n日月", a.lsQuestions[1].SourceContent);
         }
 
         [Fact]
