@@ -12,7 +12,7 @@ namespace TORSALIO.SelleVan.Modules
     /// <summary>
     /// 測驗／學習視窗：左邊為題組、附件與步驟，上方為開啟中的 Office 文件（ucWord、ucExcel、ucPowerPoint），
     /// 文件編輯器放在 splitContainer2.Panel1，說明放在 Panel2。「檢查」以 CustomScript.CheckExam 評分並顯示結果。
-    /// 參數 btnfinish、btnvideo、btnload、btnbug 為 1 時顯示該按鈕；sid 指定一開始開啟的步驟。
+    /// 參數 btnfinish、btnvideo、btnload、btnbug 為 1 時顯示該按鈕、為 0 時隱藏（未指定時只有測驗模式顯示「完成」）；sid 指定一開始開啟的步驟。
     /// </summary>
     public partial class frmMainPanel : Form
     {
@@ -32,7 +32,8 @@ namespace TORSALIO.SelleVan.Modules
 
             // 測驗模式只能按完成交卷，不能逐題檢查
             btnCheck.Visible = mode != ModuleMode.Testing;
-            btnFinish.Visible = btnVideo.Visible = btnLoad.Visible = btnBug.Visible = false;
+            btnFinish.Visible = mode == ModuleMode.Testing;
+            btnVideo.Visible = btnLoad.Visible = btnBug.Visible = false;
             string sid = "";
             foreach (string Parm in Parms)
             {
@@ -182,7 +183,9 @@ namespace TORSALIO.SelleVan.Modules
         private void CustomScript_OnCheckExamFinish(List<ResultInfo> lsRI, string StepId)
         {
             frmShowLoadResult result = new frmShowLoadResult(new List<CustomScript.StepResult>() { new CustomScript.StepResult(StepId, new List<ResultInfo>(lsRI)) });
-            result.Show(this);
+            // 測驗模式由「完成」評分，本視窗隨即關閉（多機時連同執行它的執行緒）：結果以對話框顯示到考生關閉為止
+            if (mode == ModuleMode.Testing) result.ShowDialog(this);
+            else result.Show(this);
         }
 
         private void btnCheck_Click(object sender, EventArgs e)

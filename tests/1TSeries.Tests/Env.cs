@@ -46,9 +46,8 @@ namespace _1TSeries.Tests
 
         public static object Get(string field) => Pub.GetField(field).GetValue(null);
         public static void Set(string field, string value) => Pub.GetField(field).SetValue(null, value);
-        public static object Call(string method, params object[] args) => Pub.GetMethod(method).Invoke(null, args);
 
-        /// <summary>幾行 XML 組成的 .docx</summary>
+        /// <summary>幾行 XML 組成的 .docx：每段一個 w:p，以 &lt; 開頭者原樣放入 (如 w:sectPr)</summary>
         public static string Docx(string name, params string[] paragraphs)
         {
             string path = Path.Combine(Dir, name);
@@ -57,7 +56,7 @@ namespace _1TSeries.Tests
             {
                 Part(zip, "[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"xml\" ContentType=\"application/xml\"/></Types>");
                 Part(zip, "word/document.xml", "<w:document xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\"><w:body>"
-                    + string.Concat(paragraphs.Select(p => "<w:p><w:r><w:t xml:space=\"preserve\">" + p + "</w:t></w:r></w:p>")) + "</w:body></w:document>");
+                    + string.Concat(paragraphs.Select(p => p.StartsWith("<") ? p : "<w:p><w:r><w:t xml:space=\"preserve\">" + p + "</w:t></w:r></w:p>")) + "</w:body></w:document>");
             }
             return path;
         }

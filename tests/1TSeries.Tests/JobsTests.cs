@@ -100,7 +100,7 @@ namespace _1TSeries.Tests
                 return true;
             });
             Assert.True(subjects != null, menu?.GetType() + " " + string.Join("|", ui.Messages));
-            Assert.Equal(new[] { "丙軟", "丙軟", "乙軟" }, subjects);
+            Assert.Equal(new[] { "丙軟", "丙軟", "乙軟", "乙軟" }, subjects);
             Assert.IsType<frmTestMenuC_Offline>(menu);
             Assert.Equal("王小明", Env.Get("StudentName"));
         }
@@ -156,11 +156,14 @@ namespace _1TSeries.Tests
             Assert.Equal(int.Parse(total) < 60 ? "不合格" : "合格", pass);
         }
 
+        /// <summary>橫式 A4、邊界 2.54 公分的附件：版面項目扣上、下、左右三處 (△ 各 -5)，內容全缺，總分 0</summary>
+        const string Landscape254 = "<w:sectPr><w:pgSz w:w=\"16838\" w:h=\"11906\" w:orient=\"landscape\"/><w:pgMar w:top=\"1440\" w:right=\"1440\" w:bottom=\"1440\" w:left=\"1440\"/></w:sectPr>";
+
         /// <summary>工作 5：乙級 (多機) 選單載入附件 1-1.docx → M02WP001 評分 → frmShowFinalResultB 計分</summary>
         [Fact]
         public void GradingB_ScoredByFinalResultB()
         {
-            string doc = Env.Docx("1-1.docx", "附件一");
+            string doc = Env.Docx("1-1.docx", "附件一", Landscape254);
             OfflineExam();
             var menu = (frmTestMenuB_Offline)null;
             new Ui { Files = new[] { doc } }.Run(() => (menu = new frmTestMenuB_Offline("sid=T11,0,time=5400", "王小明")).ShowDialog(), f =>
@@ -171,18 +174,19 @@ namespace _1TSeries.Tests
                 return false;
             }, 90000, () => menu.ExamResult != "");
             string xml = menu.ExamResult;
-            XElement.Parse(xml);
-            int score = new frmShowFinalResultB(xml).getScores(xml);
-            Assert.InRange(score, 0, 100);
+            Assert.Equal("-15", XElement.Parse(xml).Descendants("item").Single(i => (string)i.Attribute("id") == "t1001_01").Attribute("scores").Value);
+            Assert.Equal(0, new frmShowFinalResultB(xml).getScores(xml));
         }
 
-        /// <summary>工作 6：乙級測驗模式 (前置作業 S?0) 由 M02WP001 開啟模組的測驗視窗</summary>
+        /// <summary>工作 6：乙級測驗模式 (前置作業 S1001) 由 M02WP001 開啟測驗視窗；考生改作文書 1-1 後按完成，評分結果視窗顯示該檔的分數</summary>
         [Fact]
         public void TestModeB_OpensModuleWindow()
         {
+            string doc = Env.Docx("test-1-1.docx", "附件一", Landscape254);
             OfflineExam();
-            Form window = null;
-            new Ui().Run(() => new frmTestMenuB_Offline("sid=S10,0,time=60", "王小明").ShowDialog(), f =>
+            string score = null;
+            string[] margins = null;
+            new Ui().Run(() => new frmTestMenuB_Offline("sid=S1001,0,time=60", "王小明").ShowDialog(), f =>
             {
                 if (f is frmTestMenuB_Offline)
                 {
@@ -191,11 +195,24 @@ namespace _1TSeries.Tests
                     Ui.Click(C<PictureBox>(f, "pbLoad"));
                     return false;
                 }
-                window = f;
-                Ui.Shot("job6-test-window");
+                if (f is frmMainPanel)
+                {
+                    Ui.Shot("job6-test-window");
+                    TreeView tv = C<TreeView>(f, "tvSteps");
+                    tv.SelectedNode = tv.Nodes[0].Nodes[1].Nodes.Cast<TreeNode>().Single(n => ((TORSALIO.Systems.QCreator.Professional.Step)n.Tag).StepId == "T1101");
+                    var editor = Ui.All(((frmMainPanel)f).splitContainer2.Panel1).OfType<AxEDOfficeLib.AxEDOffice>().Single(x => x.Visible);
+                    File.Copy(doc, editor.GetDocumentFullName(), true);
+                    Ui.Click(C<PictureBox>(f, "btnFinish"));
+                    return false;
+                }
+                if (!(f is frmShowLoadResult)) return false;   // 評分中的等待畫面
+                Ui.Shot("job6-result");
+                score = C<Label>(f, "lbScore").Text;
+                margins = C<ListView>(f, "lvResult").Items.Cast<ListViewItem>().Take(3).Select(i => i.SubItems[1].Text).ToArray();
                 return true;
             });
-            Assert.Equal("TORSALIO.SelleVan.Modules", window.GetType().Namespace);
+            Assert.Equal("分　　數：0", score);
+            Assert.Equal(new[] { "-5", "-5", "-5" }, margins);
         }
 
         /// <summary>多機測驗時 frmExamGroup 設定的資料</summary>

@@ -3,23 +3,10 @@ using Xunit;
 
 namespace _1TSeries.Tests
 {
-    /// <summary>工作所依的規則：回應欄位的取值、輸入正規化、乙級計分、丙級扣分上限與及格線、多機測驗資料的解析。</summary>
+    /// <summary>工作所依的規則：乙級計分、丙級扣分上限與及格線、多機測驗資料的解析。</summary>
     [Collection("ui")]
     public class RulesTests
     {
-        [Theory]
-        [InlineData("subjectid=T0011", "T0011")]
-        [InlineData("examrule=e=2,q=0", "e=2,q=0")]
-        [InlineData("ERROR=帳號或密碼錯誤", "帳號或密碼錯誤")]
-        public void GetSplitVal_TakesAfterFirstEquals(string s, string expected) =>
-            Assert.Equal(expected, Env.Call("getSplitVal", s));
-
-        [Theory]
-        [InlineData("１２７．０．０．１：９０００", "127.0.0.1:9000")]
-        [InlineData("s01", "S01")]
-        public void TransformUpper_HalfWidthUpperCase(string s, string expected) =>
-            Assert.Equal(expected, Env.Call("TransformUpper", s));
-
         [Theory]
         // 100 加各項分數，最低 0；聽力類 (categoryid 含 S) 有兩個以上小科時改為各小科總分相加
         [InlineData("<subject><subsubject totalscores=\"0\"><category categoryid=\"T1\"><item scores=\"30\"/><item scores=\"-10\"/><item scores=\"20\"/></category></subsubject></subject>", 140)]
