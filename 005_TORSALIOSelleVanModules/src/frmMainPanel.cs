@@ -66,8 +66,10 @@ namespace TORSALIO.SelleVan.Modules
             }
             CustomScript.OnCheckExamFinish += CustomScript_OnCheckExamFinish;
             FormClosed += frmMainPanel_FormClosed;
+            // 選取時展開上層節點：BeginUpdate 中展開不捲動已畫出的節點（Mono 的捲動要等 X 伺服器回應，
+            // 多機時由另一執行緒開啟本視窗，回應被主視窗的訊息迴圈取走，本視窗就停在開啟中）
             if (selected != null)
-                Shown += delegate { tvSteps.SelectedNode = selected; };
+                Shown += delegate { tvSteps.BeginUpdate(); tvSteps.SelectedNode = selected; tvSteps.EndUpdate(); };
         }
 
         private void tvSteps_AfterSelect(object sender, TreeViewEventArgs e)
@@ -173,7 +175,9 @@ namespace TORSALIO.SelleVan.Modules
             }
             finally
             {
-                progressForm.doHide();
+                // 測驗模式評分後本視窗隨即關閉（多機時連同執行緒，一秒後隱藏的計時器不會再跑），等待畫面立即關閉
+                if (mode == ModuleMode.Testing) progressForm.Close();
+                else progressForm.doHide();
             }
             if (File.Exists(path))
                 current.Open(Convert.ToBase64String(File.ReadAllBytes(path)));
