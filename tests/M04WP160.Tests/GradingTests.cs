@@ -7,6 +7,9 @@ using TORSALIO.SelleVan.Modules;
 using Xunit;
 using WordChecker = wc::TORSALIO.SelleVan.Modules.ExamChecker;
 
+// 模組的 Start 清除它的暫存區，評分程式也寫在那裡：依序執行，不並行。
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace M04WP160.Tests
 {
     static class Files
