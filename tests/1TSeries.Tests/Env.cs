@@ -36,6 +36,8 @@ namespace _1TSeries.Tests
                 ftp = FtpResponder.Start(FtpPort);
                 teacher = TeacherServer.Start(0);
                 Directory.CreateDirectory(Dir);
+                // Mono 的開檔對話框記得上次的資料夾 (可能是桌面)；那個資料夾不在時，輸入的完整路徑也開不了
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
                 // 程式資料夾：1TSeries 的選單與模組讀寫 StartupPath\tmp、StartupPath\QOOS
                 Directory.CreateDirectory(Path.Combine(Application.StartupPath, "tmp"));
                 Directory.CreateDirectory(Path.Combine(Application.StartupPath, "QOOS"));

@@ -80,6 +80,8 @@ namespace M04EP160.Tests
         {
             int points = -1;
             string line;
+            // 本機紀錄 (程式資料夾的 state.dat) 不留上次的作答
+            System.IO.File.Delete(System.IO.Path.Combine(Application.StartupPath, "state.dat"));
             using (WebHost web = WebHost.Start(8795))
             {
                 web.SetPoints("3");
