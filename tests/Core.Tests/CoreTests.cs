@@ -7,6 +7,9 @@ using TORSALIO.Buffer;
 using TORSALIO.Core;
 using Xunit;
 
+// The test classes share the program folder, and Mono can crash when two threads load the same assemblies at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Core.Tests
 {
     public class RecovororTests
