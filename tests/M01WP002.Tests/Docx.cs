@@ -13,6 +13,7 @@ namespace M01WP002.Tests
 
         public static string Write(string path, string body, string settings = null, string header = null)
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
             if (File.Exists(path)) File.Delete(path);
             using (ZipArchive zip = ZipFile.Open(path, ZipArchiveMode.Create))
             {
