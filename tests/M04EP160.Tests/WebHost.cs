@@ -27,6 +27,12 @@ namespace M04EP160.Tests
             lock (StandIns.RoutesM04EP160.States)
                 return StandIns.RoutesM04EP160.States.TryGetValue(key, out line) ? line : null;
         }
+        public void SetState(string key, string line)
+        {
+            if (remote != null) { remote.SetState(key, line); return; }
+            lock (StandIns.RoutesM04EP160.States)
+                StandIns.RoutesM04EP160.States[key] = line;
+        }
         public void Stop() { server.Stop(); }
 
         public void Dispose()

@@ -195,7 +195,7 @@ namespace TORSALIO.SelleVan.M04WP160
         private List<string> PostState(List<string> s)
         {
             WebClient client = new WebClient();
-            string content = "qstring=" + qb.UrlEncode(Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(s), DataCryptor.getSHA256(state_key_))));
+            string content = "qstring=" + Uri.EscapeDataString(Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(s), DataCryptor.getSHA256(state_key_))));
 
             client.Headers.Add("User-Agent", "Mozilla/5.0 (Windows; U; Windows NT 5.2; zh-TW; rv:1.9.1.5) Gecko/20091102 Firefox/3.5.5");
             client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");

@@ -321,7 +321,7 @@ namespace TORSALIO.SelleVan.M04PP00
             using (System.Net.WebClient wc = new System.Net.WebClient())
             {
                 string l = Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(ls), DataCryptor.getSHA256(stateskey)));
-                string posturiString = "qstring=" + qb.UrlEncode(l);
+                string posturiString = "qstring=" + Uri.EscapeDataString(l);
                 wc.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
                 string strEncryptResult = Encoding.UTF8.GetString(wc.UploadData(getMemberStateUrl(), "POST", Encoding.UTF8.GetBytes(posturiString)));
                 return (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(strEncryptResult), DataCryptor.getSHA256(stateskey)));
