@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
-using System.Net;
-using System.Text;
 using System.Windows.Forms;
-using TORSALIO.Security;
 using TORSALIO.Systems.QCreator.Professional;
 using Excel = Microsoft.Office.Interop.Excel;
 
@@ -255,14 +251,7 @@ namespace TORSALIO.SelleVan.M04EP160
         /// </summary>
         public List<string> LoadState(string memberId)
         {
-            try
-            {
-                return PostMemberState(new List<string> { "load", memberId, STATE_SUBJECT });
-            }
-            catch
-            {
-                return null;
-            }
+            return TORSALIO.Core.MemberState.Load(ClsPublic.getMemberStateUrl(), STATE_KEY, STATE_SUBJECT, memberId);
         }
 
         /// <summary>
@@ -270,26 +259,7 @@ namespace TORSALIO.SelleVan.M04EP160
         /// </summary>
         public void UpdateState(string url)
         {
-            string memberId = url.Split('*').GetValue(1).ToString();
-            string stateFile = Application.StartupPath + "\\state.dat";
-            if (!File.Exists(stateFile))
-                return;
-
-            List<string> lsState = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(File.ReadAllText(stateFile)), DataCryptor.getSHA256(STATE_KEY)));
-            string line = lsState.Find(s => s.StartsWith("userid:L*" + memberId + ",") && s.ToLower().Contains("subjectid:" + STATE_SUBJECT.ToLower()));
-            if (line != null)
-                PostMemberState(new List<string> { "update", memberId, STATE_SUBJECT, line });
-        }
-
-        private List<string> PostMemberState(List<string> lsUploads)
-        {
-            using (WebClient _webClient = new WebClient())
-            {
-                string uploadString = "qstring=" + Uri.EscapeDataString(Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(lsUploads), DataCryptor.getSHA256(STATE_KEY))));
-                _webClient.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-                string _returnString = Encoding.UTF8.GetString(_webClient.UploadData(ClsPublic.getMemberStateUrl(), "POST", Encoding.UTF8.GetBytes(uploadString)));
-                return (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(_returnString), DataCryptor.getSHA256(STATE_KEY)));
-            }
+            TORSALIO.Core.MemberState.Update(ClsPublic.getMemberStateUrl(), STATE_KEY, STATE_SUBJECT, "L*" + url.Split('*').GetValue(1));
         }
 
         #endregion

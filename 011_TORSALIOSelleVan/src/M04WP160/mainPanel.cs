@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Net;
-using System.Text;
 using System.Windows.Forms;
-using TORSALIO.Security;
 using TORSALIO.Systems.QCreator.Professional;
 using Word = Microsoft.Office.Interop.Word;
 
@@ -155,14 +151,7 @@ namespace TORSALIO.SelleVan.M04WP160
         /// </summary>
         public List<string> LoadState(string memberId)
         {
-            try
-            {
-                return PostState(new List<string>() { "load", memberId, state_subjectid_ });
-            }
-            catch
-            {
-                return null;
-            }
+            return TORSALIO.Core.MemberState.Load(ClsPublic.getMemberStateUrl(), state_key_, state_subjectid_, memberId);
         }
 
         /// <summary>
@@ -170,37 +159,7 @@ namespace TORSALIO.SelleVan.M04WP160
         /// </summary>
         public void UpdateState(string learnerId)
         {
-            try
-            {
-                if (!File.Exists(Application.StartupPath + "\\state.dat"))
-                    return;
-
-                string s = File.ReadAllText(Application.StartupPath + "\\state.dat");
-                List<string> lsFile = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(s), DataCryptor.getSHA256(state_key_)));
-
-                foreach (string line in lsFile)
-                {
-                    if (line.Contains("userid:" + learnerId + ",") && line.ToLower().Contains("subjectid:" + state_subjectid_.ToLower()))
-                    {
-                        PostState(new List<string>() { "update", learnerId.Split('*').GetValue(1).ToString(), state_subjectid_, line });
-                        break;
-                    }
-                }
-            }
-            catch
-            {
-            }
-        }
-
-        private List<string> PostState(List<string> s)
-        {
-            WebClient client = new WebClient();
-            string content = "qstring=" + Uri.EscapeDataString(Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(s), DataCryptor.getSHA256(state_key_))));
-
-            client.Headers.Add("User-Agent", "Mozilla/5.0 (Windows; U; Windows NT 5.2; zh-TW; rv:1.9.1.5) Gecko/20091102 Firefox/3.5.5");
-            client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-            string strRtn = Encoding.UTF8.GetString(client.UploadData(ClsPublic.getMemberStateUrl(), "POST", Encoding.UTF8.GetBytes(content)));
-            return (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(strRtn), DataCryptor.getSHA256(state_key_)));
+            TORSALIO.Core.MemberState.Update(ClsPublic.getMemberStateUrl(), state_key_, state_subjectid_, learnerId);
         }
     }
 }

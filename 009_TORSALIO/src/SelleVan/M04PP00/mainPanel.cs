@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.IO;
 using System.Runtime.InteropServices;
-using System.Text;
 using System.Windows.Forms;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.PowerPoint;
-using TORSALIO.Security;
 using TORSALIO.Systems.QCreator.Professional;
 using Application = Microsoft.Office.Interop.PowerPoint.Application;
 
@@ -316,34 +313,13 @@ namespace TORSALIO.SelleVan.M04PP00
             }
         }
 
-        List<string> PostMemberState(List<string> ls)
-        {
-            using (System.Net.WebClient wc = new System.Net.WebClient())
-            {
-                string l = Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(ls), DataCryptor.getSHA256(stateskey)));
-                string posturiString = "qstring=" + Uri.EscapeDataString(l);
-                wc.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-                string strEncryptResult = Encoding.UTF8.GetString(wc.UploadData(getMemberStateUrl(), "POST", Encoding.UTF8.GetBytes(posturiString)));
-                return (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(strEncryptResult), DataCryptor.getSHA256(stateskey)));
-            }
-        }
-
         /// <summary>
         /// 向會員狀態服務讀取學員資料：[0]="OK"，[1]=學員編號，[2]=大頭照 (base64)，[3]=學習狀態字串，[4]=剩餘評量點數。
         /// 連線失敗或服務拒絕時傳回 null。
         /// </summary>
         public List<string> LoadState(string memberId)
         {
-            try
-            {
-                List<string> result = PostMemberState(new List<string>() { "load", memberId, state_subjectid_ });
-                if (result.Count > 0 && result[0].ToUpper() == "OK")
-                    return result;
-            }
-            catch
-            {
-            }
-            return null;
+            return TORSALIO.Core.MemberState.Load(getMemberStateUrl(), stateskey, state_subjectid_, memberId);
         }
 
         /// <summary>
@@ -351,14 +327,7 @@ namespace TORSALIO.SelleVan.M04PP00
         /// </summary>
         public void UpdateState(string learnerId)
         {
-            string stateFile = System.Windows.Forms.Application.StartupPath + "\\state.dat";
-            if (!File.Exists(stateFile))
-                return;
-            List<string> lststatesLearn = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(File.ReadAllText(stateFile)), DataCryptor.getSHA256(stateskey)));
-            string state = lststatesLearn.Find(x => x.StartsWith("userid:" + learnerId + ",") && x.ToLower().Contains(",subjectid:" + state_subjectid_.ToLower()));
-            if (state == null)
-                return;
-            PostMemberState(new List<string>() { "update", learnerId.Split('*').GetValue(1).ToString(), state_subjectid_, state });
+            TORSALIO.Core.MemberState.Update(getMemberStateUrl(), stateskey, state_subjectid_, learnerId);
         }
 
         #endregion
