@@ -272,13 +272,14 @@ namespace _1TSeries
                                         {
                                             case "scores":
                                                 int Scores = 0;
-                                                int.TryParse(rdr.Value, out Scores);
+                                                double _dScores = 0;
+                                                double.TryParse(rdr.Value, out _dScores);
+                                                Scores = Convert.ToInt32(_dScores);
                                                 gradeTotal += ((Scores > 0) ? 20 : 0);
                                                 strscores = Scores.ToString();
-                                                // Unlike the TryParse above, this throws on a
-                                                // non-integer value. Called from the constructor,
-                                                // that drops every section.
-                                                _TotalScores += Convert.ToInt32(rdr.Value);
+                                                // The value parsed above, rounded to the nearest
+                                                // integer, is added to the total.
+                                                _TotalScores += Scores;
                                                 break;
                                         }
                                     }
