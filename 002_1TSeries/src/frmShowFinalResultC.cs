@@ -107,8 +107,8 @@ namespace _1TSeries
         /// </summary>
         public void showResult()
         {
-            // Any exception is swallowed. Fields filled before the failure stay, and the rest keep
-            // designer text such as "100" and "合格".
+            // Any exception clears the summary count, score and pass labels and shows its message,
+            // so no designer text such as "100" and "合格" stays in place as a result.
             try
             {
                 // This value is replaced after parsing by the result of the subsubject count, so
@@ -1004,8 +1004,11 @@ else if (idx == 2) //兩科標準
     vqContainer1.Controls.Add(lbTit8_2);
 }
             }
-            catch
+            catch (Exception ex)
             {
+                foreach (Label lb in new Label[] { lbStar3, lbStar4, lbDCircle3, lbDCircle4, lbCircle3, lbCircle4, lbTriangle3, lbTriangle4, lbSharp3, lbSharp4, lbSum3, lbSum4, lbTotalSubs, lbTotalScores, lbPassText })
+                    lb.Text = "";
+                MessageBox.Show(ex.Message);
             }
         }
 
