@@ -114,9 +114,12 @@ namespace _1TSeries
 
         private void frmTestMenu_Load(object sender, EventArgs e)
         {
-            cbQuestion.SelectedIndex = Qid;
-            cbCategory.SelectedIndex = Cid;
-            cbStep.SelectedIndex = Sid;
+            if (ed != null)
+            {
+                cbQuestion.SelectedIndex = Qid;
+                cbCategory.SelectedIndex = Cid > cbCategory.Items.Count - 1 ? 0 : Cid;
+                cbStep.SelectedIndex = Sid;
+            }
 
             // These labels sit over the combo boxes at the same positions, so they show the names
             // of the assigned set.
@@ -126,9 +129,12 @@ namespace _1TSeries
 
             // The lists are rebuilt here. Out-of-range category or step indices fall back to 0,
             // but Qid must already be in range.
-            refreshQuestion();
-            refreshCategory();
-            refreshStep();
+            if (ed != null)
+            {
+                refreshQuestion();
+                refreshCategory();
+                refreshStep();
+            }
 
             // The first character of StepId selects the mode. a loads five docx attachments, e is
             // a timed exam for a whole question, l loads one xlsx file, t loads one docx for one
