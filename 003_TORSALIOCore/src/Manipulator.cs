@@ -56,9 +56,7 @@ namespace TORSALIO.Core
                 }
                 else
                 {
-                    TORSALIONode SubResult = SearchNodeByName(StartNode.subnodes[i], NodeName);
-                    if (SubResult != null)
-                        resultNode.Add(SubResult);
+                    resultNode.AddRange(SearchNodesByName(StartNode.subnodes[i], NodeName));
                 }
             }
             return resultNode;
