@@ -122,7 +122,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 //取得lastRenderedPageBreak節點
                 List<TORSALIONode> lastRenderedPageBreakNodes = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:lastRenderedPageBreak");
 
-                if (lastRenderedPageBreakNodes == null)
+                if (lastRenderedPageBreakNodes == null || lastRenderedPageBreakNodes.Count == 0)
                 {
                     innerErrorMsgs.Add(new ResultInfo("未根據參考答案，製作封面頁，「報告文章實務 張三」為單一頁之封面內容，格式保持不變，參照「參考答案」", -10));
                 }
@@ -268,12 +268,10 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 
             if (c > 60)
             {
-                // Treats the paragraph count as an index into the root's direct children, so the
-                // child taken sits as many places in as there are paragraphs in the whole
-                // document. The check then reads the w:pgNumType of that node. Any w:fmt attribute
-                // there is penalized, because only a missing format counts as plain Arabic
-                // numbering.
-                TORSALIONode sectPrNode1 = rootNode.subnodes[c];
+                // Reads the w:pgNumType of the last root child, the body's section properties. Any
+                // w:fmt attribute there is penalized, because only a missing format counts as
+                // plain Arabic numbering.
+                TORSALIONode sectPrNode1 = rootNode.subnodes[rootNode.subnodes.Count - 1];
                 TORSALIONode pgNumTypeNode1 = TORSALIONodeHelper.SearchNodeByName(sectPrNode1, "w:pgNumType");
                 TORSALIOAttribute pgNumTypeNode1_attr = TORSALIONodeHelper.SearchAttrByAttrName(sectPrNode1, "w:pgNumType", "w:fmt");
 
@@ -293,10 +291,10 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             TORSALIONode rFontsNode = null;
             TORSALIONode szNode = null;
 
-            // Footer alignment is only read when at least two footer parts exist. The first file
-            // returned by the directory listing is the one parsed. With zero or one footer file,
-            // footerNode stays null and so does jcNode.
-            if (xmlFiles.Length > 1)
+            // Footer alignment is only read when a footer part exists. The first file returned by
+            // the directory listing is the one parsed. With no footer file, footerNode stays null
+            // and so does jcNode.
+            if (xmlFiles.Length > 0)
             {
                 footerNode = TORSALIONodeHelper.getNode(xmlFiles[0], "w:ftr");
 
@@ -438,11 +436,11 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                     // checked. Each caption text found adds one, and exactly two are needed.
                     string nodeText = TORSALIONodeHelper.getNodeText(p_entries[i - 1]);
 
-                    if (nodeText.Contains("圖1：IEEE Spectrum ranking [1]"))
+                    if (nodeText.Contains("圖 1：IEEE Spectrum ranking [1]"))
                     {
                         p_fig_t++;
                     }
-                    else if (nodeText.Contains("圖2：TIOBE月報程式語言熱門程度 [2]"))
+                    else if (nodeText.Contains("圖 2：TIOBE月報程式語言熱門程度 [2]"))
                     {
                         p_fig_t++;
                     }
@@ -476,7 +474,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                         string nodeText = TORSALIONodeHelper.getNodeText(p_entries[i]);
 
                         // 查找包含特定文字的段落節點
-                        if (nodeText.Contains("圖1：IEEE Spectrum ranking [1]"))
+                        if (nodeText.Contains("圖 1：IEEE Spectrum ranking [1]"))
                         {
                             // 獲取當前段落節點的所有子節點
                             List<TORSALIONode> childNodes = TORSALIONodeHelper.SearchNodesByName(p_entries[i], "w:r");
@@ -486,7 +484,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                             obj1 = TORSALIONodeHelper.SearchNodeByAttrVal(childNodes[tmp_num - 1], "w:rFonts", "w:eastAsia", "標楷體");
                             obj1_3 = TORSALIONodeHelper.SearchNodeByName(childNodes[tmp_num - 1], "w:sz");
                         }
-                        else if (nodeText.Contains("圖2：TIOBE月報程式語言熱門程度 [2]"))
+                        else if (nodeText.Contains("圖 2：TIOBE月報程式語言熱門程度 [2]"))
                         {
                             // 獲取當前段落節點的所有子節點
                             List<TORSALIONode> childNodes = TORSALIONodeHelper.SearchNodesByName(p_entries[i], "w:r");
@@ -955,6 +953,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 
             //檢查第二層標題及圖目錄
             int iii = 0;
+            target1_t = 0;
 
             TORSALIONode I0001_def_node = TORSALIONodeHelper.SearchNodeByAttrVal(stylesNode, "w:style", "w:styleId", "23");
             // w:ind left is counted in twentieths of a point, so 640 is the 32 pt indent named in
@@ -1061,7 +1060,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 }
             }
 
-            if (target1_t != 0)
+            if (target1_t != 0 || iii != 0)
             {
                 innerErrorMsgs.Add(new ResultInfo("未將第二層標題縮排 32 點、格式為「一、」、「二、」、…等，字體大小設定為 14 點，圖目錄格式為「圖 1：」、「圖2：」、…等，字體大小設定為 12 點", -10));
             }
@@ -1136,9 +1135,10 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 
             int target3_t = 0;
 
-            // ParentNode is taken without a null check, so the styles part must define heading 1
-            // and heading 2.
-            TORSALIONode target1_node_1 = TORSALIONodeHelper.SearchNodeByAttrVal(stylesNode, "w:name", "w:val", "heading 1").ParentNode;
+            // ParentNode is taken only when the name is found, so a styles part without heading 1
+            // or heading 2 leaves the node null and counts as a failure.
+            TORSALIONode target1_node_1 = TORSALIONodeHelper.SearchNodeByAttrVal(stylesNode, "w:name", "w:val", "heading 1");
+            if (target1_node_1 != null) target1_node_1 = target1_node_1.ParentNode;
             TORSALIONode target12_node = TORSALIONodeHelper.SearchNodeByAttrVal(target1_node_1, "w:rFonts", "w:eastAsia", "標楷體");
             TORSALIONode target1_node_2 = TORSALIONodeHelper.SearchNodeByAttrVal(target1_node_1, "w:sz", "w:val", "32");
 
@@ -1150,7 +1150,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             }
 
 
-            TORSALIONode target2_node_1 = TORSALIONodeHelper.SearchNodeByAttrVal(stylesNode, "w:name", "w:val", "heading 2").ParentNode;
+            TORSALIONode target2_node_1 = TORSALIONodeHelper.SearchNodeByAttrVal(stylesNode, "w:name", "w:val", "heading 2");
+            if (target2_node_1 != null) target2_node_1 = target2_node_1.ParentNode;
             TORSALIONode target22_node = TORSALIONodeHelper.SearchNodeByAttrVal(target2_node_1, "w:rFonts", "w:eastAsia", "標楷體");
             TORSALIONode target2_node_2 = TORSALIONodeHelper.SearchNodeByAttrVal(target2_node_1, "w:sz", "w:val", "28");
 
