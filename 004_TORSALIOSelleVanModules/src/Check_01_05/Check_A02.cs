@@ -114,7 +114,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             if (pList.Count >= 60)
             {
                 List<TORSALIONode> rList = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:lastRenderedPageBreak");
-                if (rList == null)
+                if (rList == null || rList.Count == 0)
                 {
                     resultList.Add(new ResultInfo("未根據參考答案，製作封面頁，「報告文章實務 張三」為單一頁之封面內容，格式保持不變，參照「參考答案」", -10, ""));
                 }
@@ -266,11 +266,11 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             //內文數字
 
             int allPList = pList.Count;
-            // The body section properties are expected at the root child whose index equals the
-            // paragraph count. This is only tried when the root has more than 64 children.
+            // The body section properties are read from the last root child. This is only tried
+            // when the root has more than 64 children.
             if (rootNode.subnodes.Count > 64)
             {
-                TORSALIONode contextPg = rootNode.subnodes[Convert.ToInt32(allPList)];
+                TORSALIONode contextPg = rootNode.subnodes[rootNode.subnodes.Count - 1];
                 TORSALIONode pgSzTypeNode = TORSALIONodeHelper.SearchNodeByName(contextPg, "w:pgNumType");
                 // When w:fmt is absent, the format defaults to decimal. Any explicit fmt on the
                 // body section is therefore treated as not Arabic numerals.
@@ -291,9 +291,9 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             TORSALIONode WinCollabPgContent = null;
             TORSALIONode fArialNode = null;            
             TORSALIONode sizeNode = null;
-            // Only the first footer part is inspected, and only when there is more than one
-            // footer. With one footer or none, the font and size checks below search a null node.
-            if (pgfile.Length > 1)
+            // Only the first footer part is inspected. With no footer, the font and size checks
+            // below search a null node.
+            if (pgfile.Length > 0)
             {
                 WinCollabPgContent = TORSALIONodeHelper.getNode(pgfile[0], "w:ftr");
 
@@ -420,12 +420,12 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                     // The loop index starts at 50 but reads pList[i-1], so the paragraphs tested
                     // are 49 through Count-2.
                     String a02c0106Title = TORSALIONodeHelper.getNodeText(pList[i-1]);
-                    if (a02c0106Title.Contains("圖1：IEEE Spectrum ranking [1]"))
+                    if (a02c0106Title.Contains("圖 1：IEEE Spectrum ranking [1]"))
                     {
                         a02c0106PTitle++;
 
                     }
-                    else if (a02c0106Title.Contains("圖2：TIOBE月報程式語言熱門程度 [2]"))
+                    else if (a02c0106Title.Contains("圖 2：TIOBE月報程式語言熱門程度 [2]"))
                     {
                         a02c0106PTitle++;
                     }
@@ -459,7 +459,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                     for (int a02c0106a = 50; a02c0106a < pList.Count; a02c0106a++ )
                     {
                         String a02c0106Title = TORSALIONodeHelper.getNodeText(pList[a02c0106a]);
-                        if (a02c0106Title.Contains("圖1：IEEE Spectrum ranking [1]"))
+                        if (a02c0106Title.Contains("圖 1：IEEE Spectrum ranking [1]"))
                         {
                             List<TORSALIONode> runList = TORSALIONodeHelper.SearchNodesByName(pList[a02c0106a], "w:r");
                             Int32 a02c0106srPr = runList.Count;
@@ -469,7 +469,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 
                             szScriptNode = TORSALIONodeHelper.SearchNodeByName(runList[a02c0106srPr - 1], "w:sz");
                         }
-                        else if (a02c0106Title.Contains("圖2：TIOBE月報程式語言熱門程度 [2]"))
+                        else if (a02c0106Title.Contains("圖 2：TIOBE月報程式語言熱門程度 [2]"))
                         {
                             List<TORSALIONode> runList = TORSALIONodeHelper.SearchNodesByName(pList[a02c0106a], "w:r");
                             Int32 rIndex = runList.Count;
@@ -550,9 +550,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             }
 
             int errorFontCount = 0;
-            // The upper bound is fixed at 300, so the document needs at least 300 runs unless a
-            // match breaks out first. Otherwise runList indexing throws.
-            for (int a02c0107 = 120; a02c0107 < 300; a02c0107++)
+            // The upper bound is fixed at 300, or the run count when the document has fewer runs.
+            for (int a02c0107 = 120; a02c0107 < 300 && a02c0107 < runList.Count; a02c0107++)
             {
                 String wordfont = TORSALIONodeHelper.getNodeText(runList[a02c0107]);
                
