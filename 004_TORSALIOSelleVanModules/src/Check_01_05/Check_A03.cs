@@ -102,9 +102,9 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             if (pnodes.Count >= 60)
             {
                 List<TORSALIONode> ChangePage = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:lastRenderedPageBreak");
-                // SearchNodesByName returns a list, and this branch only runs when that result is
-                // null rather than empty.
-                if (ChangePage == null)
+                // SearchNodesByName returns a list, so an empty result means no rendered page
+                // break.
+                if (ChangePage == null || ChangePage.Count == 0)
                 {
                     resultList.Add(new ResultInfo("未根據參考答案，製作封面頁，「報告文章實務 張三」為單一頁之封面內容，格式保持不變，參照「參考答案」", -20, ""));
                 }
@@ -221,7 +221,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 resultList.Add(new ResultInfo("未將目錄及圖目錄之頁碼格式為半形小寫羅馬字(格式為「i, ii, iii…」)", -10, ""));
             }
             //本文頁碼為阿拉伯數字
-            int valroman = wnodeTexts.Count;
+            int valroman = rootNode.subnodes.Count - 1;
             // Fewer than 70 direct children under the root means the body is treated as
             // incomplete, and the Arabic-numbering deduction always applies.
             if (rootNode.subnodes.Count > 69)
@@ -245,9 +245,9 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             TORSALIONode pvalnodeRamain = null;
             TORSALIONode tNode = null;
             // Only the first footer file and the first paragraph properties inside it are checked
-            // for right alignment. With one footer file or none, pvalnodeRamain stays null and the
+            // for right alignment. With no footer file, pvalnodeRamain stays null and the
             // font and size lookups below search from null.
-            if (footerxmls.Length > 1)
+            if (footerxmls.Length > 0)
             {
                 pvalnodeRamain = TORSALIONodeHelper.getNode(footerxmls[0], "w:ftr");
                 List<TORSALIONode> wnodepPr = TORSALIONodeHelper.SearchNodesByName(pvalnodeRamain, "w:pPr");
@@ -385,14 +385,14 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 for (int i = 50; i < wnodePs.Count; i++)
                 {
                     string text = TORSALIONodeHelper.getNodeText(wnodePs[i]);
-                    if (text.Contains("圖1：IEEE Spectrum ranking [1]"))
+                    if (text.Contains("圖 1：IEEE Spectrum ranking [1]"))
                     {
                         List<TORSALIONode> wrs = TORSALIONodeHelper.SearchNodesByName(wnodePs[i], "w:r");
                         int index = wrs.Count;
                         rstFeatCopyNode = TORSALIONodeHelper.SearchNodeByAttrVal(wrs[index - 1], "w:rFonts", "w:eastAsia", "標楷體");
                         wszCopyNode = TORSALIONodeHelper.SearchNodeByName(wrs[index - 1], "w:sz");
                     }
-                    else if (text.Contains("圖2：TIOBE程式語言熱門趨向 [2]"))
+                    else if (text.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
                     {
                         List<TORSALIONode> wrs = TORSALIONodeHelper.SearchNodesByName(wnodePs[i], "w:r");
                         int index = wrs.Count;
@@ -457,7 +457,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             int rFret = 0;
             // The loop stops at the first run that decides the result, either upper-case text or
             // the first "ranking" run. Later runs are never checked.
-            for (int i = 120; i < 300; i++)
+            for (int i = 120; i < 300 && i < rsn.Count; i++)
             {
                 string text = TORSALIONodeHelper.getNodeText(rsn[i]);
                 // Upper-case "PECTRUM" or "RANKING" in the raw run text means capitals were typed
@@ -685,7 +685,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             for (int i = 20; i < 25; i++)
             {
                 string text = TORSALIONodeHelper.getNodeText(wpnode[i]);
-                if (text.Contains("圖1：IEEE Spectrum ranking [1]"))
+                if (text.Contains("圖 1：IEEE Spectrum ranking [1]"))
                 {
                     TORSALIONode r1wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
                     TORSALIONode r2wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i - 1], "w:rFonts", "w:cs", "Times New Roman");
@@ -694,7 +694,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                         indexBodyt++;
                     }
                 }
-                else if (text.Contains("圖2：TIOBE程式語言熱門趨向 [2]"))
+                else if (text.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
                 {
                     TORSALIONode r1wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
                     TORSALIONode r2wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i - 1], "w:rFonts", "w:cs", "Times New Roman");
@@ -770,7 +770,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 {
                     p = true;
                 }
-                else if (text.Contains("貳、無線區域網路"))
+                else if (text.Contains("貳、直接序列及跳頻"))
                 {
                     h = true;
                 }
@@ -799,12 +799,12 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 resultList.Add(new ResultInfo("未將目錄第一層標題格式為「壹、」、「貳、」、…等，字體大小設定為 16 點", -10, ""));
             }
 
+            total = 0;
             int total2 = 0;
             TORSALIONode stylenode12 = TORSALIONodeHelper.SearchNodeByAttrVal(stsStyle, "w:style", "w:styleId", "23");
             // w:ind left is in twentieths of a point, so 640 equals the 32 pt indent in the
             // message.
             TORSALIONode styleind12left = TORSALIONodeHelper.SearchNodeByAttrVal(stylenode12, "w:ind", "w:left", "640");
-            // total2 is not read after this, so a missing indent does not change the result.
             if (styleind12left == null)
             {
                 total2++;
@@ -819,21 +819,21 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                     break;
                 }
                 string text = TORSALIONodeHelper.getNodeText(wnodepls[i]);
-                if (text.Contains("一、傳統網路書店"))
+                if (text.Contains("一、網路資金"))
                 {
                     p2 = true;
                 }
-                else if (text.Contains("二、無線電波"))
+                else if (text.Contains("二、電子商務"))
                 {
                     p3 = true;
                 }
-                else if (text.Contains("三、傳送技術"))
+                else if (text.Contains("一、網路實體層"))
                 {
                     p4 = true;
                 }
             }
-            // Missing second-level entries add to the same total as the first-level check. A
-            // first-level failure therefore also triggers the second deduction.
+            // Missing second-level entries add to the same total, which is reset after the
+            // first-level deduction, so a first-level failure does not trigger the second one.
             if (!p2 || p3 == false || p4 == false)
             {
                 total++;
@@ -885,8 +885,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                     total++;
                 }
             }
-            // Every second-level, figure-entry and size problem leads to one -10.
-            if (total != 0)
+            // Every indent, second-level, figure-entry and size problem leads to one -10.
+            if (total != 0 || total2 != 0)
             {
                 resultList.Add(new ResultInfo("未將第二層標題縮排 32 點、格式為「一、」、「二、」、…等，字體大小設定為 14 點，圖目錄格式為「圖 1：」、「圖2：」、…等，字體大小設定為 12 點", -10, ""));
             }
@@ -946,9 +946,10 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             TORSALIONode stsStyle = TORSALIONodeHelper.getNode(stylexmls[0], "w:styles");
             int heading1_value = 0;
             int heading2_value = 0;
-            // ParentNode is taken directly, so a styles.xml without a "heading 1" or "heading 2"
-            // name throws here.
-            TORSALIONode stylenode14 = TORSALIONodeHelper.SearchNodeByAttrVal(stsStyle, "w:name", "w:val", "heading 1").ParentNode;
+            // ParentNode is taken only when the name is found, so a styles.xml without a
+            // "heading 1" or "heading 2" name leaves the node null and counts as a failure.
+            TORSALIONode stylenode14 = TORSALIONodeHelper.SearchNodeByAttrVal(stsStyle, "w:name", "w:val", "heading 1");
+            if (stylenode14 != null) stylenode14 = stylenode14.ParentNode;
             TORSALIONode style14bothnode = TORSALIONodeHelper.SearchNodeByAttrVal(stylenode14, "w:rFonts", "w:eastAsia", "標楷體");
             // Heading 1 must be 16 pt (32 half-points) and heading 2 14 pt (28). The
             // PreformattedText style must be 細明體 at 10 pt (20).
@@ -957,7 +958,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             {
                 heading1_value++;
             }
-            TORSALIONode stylenode15 = TORSALIONodeHelper.SearchNodeByAttrVal(stsStyle, "w:name", "w:val", "heading 2").ParentNode;
+            TORSALIONode stylenode15 = TORSALIONodeHelper.SearchNodeByAttrVal(stsStyle, "w:name", "w:val", "heading 2");
+            if (stylenode15 != null) stylenode15 = stylenode15.ParentNode;
             TORSALIONode style15bothnode = TORSALIONodeHelper.SearchNodeByAttrVal(stylenode15, "w:rFonts", "w:eastAsia", "標楷體");
             TORSALIONode style15sztAttr = TORSALIONodeHelper.SearchNodeByAttrVal(stylenode15, "w:sz", "w:val", "28");
             if (style15bothnode == null || style15sztAttr == null)
