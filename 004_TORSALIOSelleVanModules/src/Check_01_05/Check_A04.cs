@@ -86,10 +86,9 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             int parentTotal = parentNodes.Count;
             if (parentNodes.Count >= 60)
             {
-                // The cover only fails here when the search returns null. An empty list of
-                // w:lastRenderedPageBreak nodes is not treated as a missing cover.
+                // The cover fails here when no w:lastRenderedPageBreak node is found.
                 List<TORSALIONode> textNodes = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:lastRenderedPageBreak"); 
-                if (textNodes == null)
+                if (textNodes == null || textNodes.Count == 0)
                 {
                     resultList.Add(new ResultInfo("未根據參考答案，製作封面頁，「報告文章實務 張三」為單一頁之封面內容，格式保持不變，參照「參考答案」", -10, ""));
                     return resultList;
@@ -215,12 +214,12 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 
             // 本文內容之頁碼格式則為半形阿拉伯數字(格式為「1, 2, 3 … 」) 
             int parentTotal6 = parentNodes.Count;
-            // The body's section properties are read from the root child whose index equals the
-            // paragraph count. This needs at least 84 root children, and fewer than 84 fails the
+            // The body's section properties are read from the last root child. This needs at
+            // least 84 root children, and fewer than 84 fails the
             // Arabic-number rule outright.
             if (rootNode.subnodes.Count >= 84)
             {
-                TORSALIONode subNode6 = rootNode.subnodes[parentTotal6];
+                TORSALIONode subNode6 = rootNode.subnodes[rootNode.subnodes.Count - 1];
                 TORSALIONode nodeSectPr6 = TORSALIONodeHelper.SearchNodeByName(subNode6, "w:pgNumType");
                 TORSALIOAttribute attsectPr6 = TORSALIONodeHelper.SearchAttrByAttrName(subNode6, "w:pgNumType", "w:fmt");
                 // Arabic numbering is the default, so any explicit w:fmt on that section's
@@ -368,20 +367,20 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             TORSALIONode wsznode1 = null;
             if (parentNodes.Count >= 60)
             {
-                // This scan starts at paragraph 50 and matches the caption text with no space
+                // This scan starts at paragraph 50 and matches the caption text with a space
                 // after 圖. Only the last w:r run of a matching paragraph is inspected, so a
                 // caption paragraph without runs would make wrnodes[total - 1] throw.
                 for (int j = 50; j < parentNodes.Count; j++)
                 {
                     String strChild = TORSALIONodeHelper.getNodeText(parentNodes[j]);
-                    if (strChild.Contains("圖1：IEEE Spectrum ranking [1]"))
+                    if (strChild.Contains("圖 1：IEEE Spectrum ranking [1]"))
                     {
                         List<TORSALIONode> wrnodes = TORSALIONodeHelper.SearchNodesByName(parentNodes[j], "w:r");
                         int total = wrnodes.Count;
                         wrFonts8node = TORSALIONodeHelper.SearchNodeByAttrVal(wrnodes[total - 1], "w:rFonts", "w:eastAsia", "標楷體");
                         wsznode = TORSALIONodeHelper.SearchNodeByName(wrnodes[total - 1], "w:sz");
                     }
-                    else if (strChild.Contains("圖2：TIOBE程式語言熱門趨向 [2]"))
+                    else if (strChild.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
                     {
                         List<TORSALIONode> wrnodes1 = TORSALIONodeHelper.SearchNodesByName(parentNodes[j], "w:r");
                         int total1 = wrnodes1.Count;
@@ -417,7 +416,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
         /// <summary>
         /// Checks the contents and figure-list pages: their fonts, that no font effects are
         /// applied, that they are complete, and the formatting of their first- and second-level
-        /// entries. The method needs at least 300 w:r runs and at least 28 paragraphs, because
+        /// entries. The method needs at least 28 paragraphs, because
         /// several indexes below are fixed.
         /// </summary>
         private static List<ResultInfo> a04c0107(TORSALIONode rootNode)
@@ -443,9 +442,9 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             }
             int countw = 0;
             int countw2 = 120;//開始距離
-            // The upper bound is fixed at 300 runs, not the run count. Upper-case "PECTRUM" or
+            // The upper bound is 300 runs, or the run count if smaller. Upper-case "PECTRUM" or
             // "RANKING" counts as a font effect, because the reference text is lower case.
-            for (; countw2 < 300; countw2++)
+            for (; countw2 < 300 && countw2 < textNode17.Count; countw2++)
             {
                 String strChild = TORSALIONodeHelper.getNodeText(textNode17[countw2]);
                 if (strChild.Contains("PECTRUM") || strChild.Contains("RANKING"))
@@ -951,7 +950,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             int countiiistyle8 = 0;
             int countiii1 = 0;
             //heading 1
-            TORSALIONode nodestyle3ct = TORSALIONodeHelper.SearchNodeByAttrVal(rootstyle, "w:name", "w:val", "heading 1").ParentNode;
+            TORSALIONode nodestyle3ct = TORSALIONodeHelper.SearchNodeByAttrVal(rootstyle, "w:name", "w:val", "heading 1");
+            if (nodestyle3ct != null) nodestyle3ct = nodestyle3ct.ParentNode;
             TORSALIONode nodestyle4ct = TORSALIONodeHelper.SearchNodeByAttrVal(nodestyle3ct, "w:rFonts", "w:eastAsia", "標楷體");
             // Heading 1 must be 16 pt (32 half-points), heading 2 14 pt (28), and the
             // PreformattedText code style 細明體 at 10 pt (20).
@@ -963,7 +963,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             }
 
             //heading 2
-            TORSALIONode nodestyle3 = TORSALIONodeHelper.SearchNodeByAttrVal(rootstyle, "w:name", "w:val", "heading 2").ParentNode;
+            TORSALIONode nodestyle3 = TORSALIONodeHelper.SearchNodeByAttrVal(rootstyle, "w:name", "w:val", "heading 2");
+            if (nodestyle3 != null) nodestyle3 = nodestyle3.ParentNode;
             TORSALIONode nodestyle4 = TORSALIONodeHelper.SearchNodeByAttrVal(nodestyle3, "w:rFonts", "w:eastAsia", "標楷體");
             TORSALIONode nodestyle5 = TORSALIONodeHelper.SearchNodeByAttrVal(nodestyle3, "w:sz", "w:val", "28");
             if (nodestyle4 == null || nodestyle5 == null)
