@@ -93,7 +93,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 			if (p_node.Count >= 64)
 			{
 				List<TORSALIONode> pagebreak_node = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:lastRenderedPageBreak");
-				if ((pagebreak_node == null))
+				if (pagebreak_node == null || pagebreak_node.Count == 0)
 				{
 					mResults.Add(new ResultInfo("未根據參考答案，製作封面頁，「報告文章實務 張三」為單一頁之封面內容，格式保持不變，參照「參考答案」", -10, ""));
 				}
@@ -213,12 +213,11 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 			}
 
 			int p_count = p_node.Count;
-			// The body child at the index equal to the paragraph count is expected to hold the
-			// final section properties. This needs at least p_count + 1 children. Any w:fmt there
+			// The last body child is expected to hold the final section properties. Any w:fmt there
 			// counts as non-Arabic numbering, since decimal numbering needs no fmt attribute.
 			if (rootNode.subnodes.Count >= 64)
 			{
-				TORSALIONode right_there = rootNode.subnodes[p_count];
+				TORSALIONode right_there = rootNode.subnodes[rootNode.subnodes.Count - 1];
 				TORSALIONode format_num_1 = TORSALIONodeHelper.SearchNodeByName(right_there, "w:pgNumType");
 				TORSALIOAttribute attr = TORSALIONodeHelper.SearchAttrByAttrName(right_there, "w:pgNumType", "w:fmt");
 				if (attr != null)
@@ -329,11 +328,11 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 				for (int i = 50; i < p_node.Count; i++)
 				{
 					string nodeText = TORSALIONodeHelper.getNodeText(p_node[i - 1]);
-					if (nodeText.Contains("圖1：IEEE Spectrum ranking [1]"))
+					if (nodeText.Contains("圖 1：IEEE Spectrum ranking [1]"))
 					{
 						count++;
 					}
-					else if (nodeText.Contains("圖2：TIOBE程式語言熱門趨向 [2]"))
+					else if (nodeText.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
 					{
 						count++;
 					}
@@ -369,7 +368,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 					for (int i = 50; i < p_node.Count; i++)
 					{
 						string nodeText = TORSALIONodeHelper.getNodeText(p_node[i]);
-						if (nodeText.Contains("圖1：IEEE Spectrum ranking [1]"))
+						if (nodeText.Contains("圖 1：IEEE Spectrum ranking [1]"))
 						{
 							List<TORSALIONode> g_node = TORSALIONodeHelper.SearchNodesByName(p_node[i], "w:r");
 							int count_g = g_node.Count;
@@ -378,7 +377,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 							tmp_font = TORSALIONodeHelper.SearchNodeByAttrVal(g_node[count_g - 1], "w:rFonts", "w:eastAsia", "標楷體");
 							select_node = TORSALIONodeHelper.SearchNodeByName(g_node[count_g - 1], "w:sz");
 						}
-						else if (nodeText.Contains("圖2：TIOBE程式語言熱門趨向 [2]"))
+						else if (nodeText.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
 						{
 							List<TORSALIONode> f_node = TORSALIONodeHelper.SearchNodesByName(p_node[i], "w:r");
 							int count_o = f_node.Count;
@@ -452,10 +451,10 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 			}
 			//檢查圖目錄字型及字體大小
 			int count = 0;
-			// This scan uses a fixed window of runs 120 to 299, so r_node must hold at least 300
-			// runs. Upper-case "PECTRUM" or "RANKING" in the text counts as a caps effect and
-			// fails at once.
-			for (int i = 120; i < 300; i++)
+			// This scan uses a window of runs 120 to 299, or up to the run count when smaller.
+			// Upper-case "PECTRUM" or "RANKING" in the text counts as a caps effect and fails at
+			// once.
+			for (int i = 120; i < 300 && i < r_node.Count; i++)
 			{
 				string nodeText = TORSALIONodeHelper.getNodeText(r_node[i]);
 				if (nodeText.Contains("PECTRUM") || nodeText.Contains("RANKING"))
@@ -615,7 +614,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 				}
 			} else
 			{
-				count_toc1++;
+				count_toc2++;
 			}
 
 			// 目錄第三層的字型設定
@@ -938,16 +937,18 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 
 			int count = 0;
 			int count_m = 0;
-			// The heading 1 style must exist, because ParentNode is read without a null check. The
-			// same holds for heading 2 below.
-			TORSALIONode type_1 = TORSALIONodeHelper.SearchNodeByAttrVal(styles_node, "w:name", "w:val", "heading 1").ParentNode;
+			// ParentNode is read only when the heading 1 name is found, so a missing style counts as
+			// a failure. The same holds for heading 2 below.
+			TORSALIONode type_1 = TORSALIONodeHelper.SearchNodeByAttrVal(styles_node, "w:name", "w:val", "heading 1");
+			if (type_1 != null) type_1 = type_1.ParentNode;
 			TORSALIONode font_node = TORSALIONodeHelper.SearchNodeByAttrVal(type_1, "w:rFonts", "w:eastAsia", "標楷體");
 			TORSALIONode sz_node = TORSALIONodeHelper.SearchNodeByAttrVal(type_1, "w:sz", "w:val", "32");
 			if (font_node == null || sz_node == null)
 			{
 				count++;
 			}
-			TORSALIONode type_2 = TORSALIONodeHelper.SearchNodeByAttrVal(styles_node, "w:name", "w:val", "heading 2").ParentNode;
+			TORSALIONode type_2 = TORSALIONodeHelper.SearchNodeByAttrVal(styles_node, "w:name", "w:val", "heading 2");
+			if (type_2 != null) type_2 = type_2.ParentNode;
 			TORSALIONode font_node_e = TORSALIONodeHelper.SearchNodeByAttrVal(type_2, "w:rFonts", "w:eastAsia", "標楷體");
 			TORSALIONode sz_node_e = TORSALIONodeHelper.SearchNodeByAttrVal(type_2, "w:sz", "w:val", "28");
 			if (font_node_e == null || sz_node_e == null)
