@@ -628,10 +628,11 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             List<ResultInfo> result = new List<ResultInfo>();
 
             // The header is searched without the document node, so it does not depend on rootNode.
-            // Finding a w:jc node in the header is what lets the check go on, and a missing one
-            // returns at once.
+            // Finding a w:jc node set to right alignment in the header is what lets the check go
+            // on, and a missing or differently aligned one returns at once.
             TORSALIONode jcode = TORSALIONodeHelper.SearchHeaderNode("w:jc");
-            if (jcode == null)
+            TORSALIOAttribute jcval = jcode == null ? null : jcode.attributes.Find(jcode.ByAttrName("w:val"));
+            if (jcval == null || (jcval.value != "right" && jcval.value != "end"))
             {
                 result.Add(new ResultInfo("頁首應以「靠右對齊」方式，用10點字型大小顯示「您的座號」及「您的姓名」"));
                 return result;
