@@ -34,14 +34,14 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             return result;
         }
         /// <summary>
-        /// Header and footer checks. This switch compares scriptId without lower-casing it, so only
-        /// ids written in lower case match a case here. Any other id falls through and returns an
+        /// Header and footer checks. This switch lower-cases scriptId before matching, so ids in
+        /// any case match a case here. An unknown id falls through and returns an
         /// empty list.
         /// </summary>
         private static List<ResultInfo> q01c02(string scriptId, TORSALIONode rootNode)
         {
             List<ResultInfo> result = new List<ResultInfo>();
-            switch (scriptId)
+            switch (scriptId.ToLower())
             {
                 case "q01c02-01":
                     // Both part files must exist before either is parsed. If either one is
@@ -70,10 +70,11 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                             return result;
                         }
 
-                        // The header is checked only for its ASCII font. The footer below is
-                        // checked for both its ASCII and East Asian fonts. Each failure returns at
+                        // The header and the footer below are each checked for both their ASCII
+                        // and East Asian fonts. Each failure returns at
                         // once, so this case deducts at most -10.
-                        if (!TORSALIONodeHelper.CheckFont(headerNode, "w:ascii", "Times New Roman", 10))
+                        if (!TORSALIONodeHelper.CheckFont(headerNode, "w:ascii", "Times New Roman", 10)
+                            || !TORSALIONodeHelper.CheckFont(headerNode, "w:eastAsia", "新細明體&細明體", 10))
                         {
                             ResultInfo ri = new ResultInfo();
                             ri.TotalScores = -10;
