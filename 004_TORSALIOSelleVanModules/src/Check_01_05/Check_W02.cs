@@ -33,15 +33,14 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
         }
 
         /// <summary>
-        /// This group matches the full id case-sensitively, unlike the other groups, which
-        /// lower-case the id first. A mixed-case id therefore falls through and returns an empty
-        /// list.
+        /// Like the other groups, this group lower-cases the id before matching it. An unknown id
+        /// falls through and returns an empty list.
         /// </summary>
         private static List<ResultInfo> q02c02(string scriptId, TORSALIONode rootNode)
         {
             List<ResultInfo> list = new List<ResultInfo>();
 
-            switch (scriptId)
+            switch (scriptId.ToLower())
             {
                 /*
                  * 01-1	有設定頁首/頁尾
@@ -664,9 +663,9 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                         return list;
                     }
 
-                    // A border counts as present if the drawing has an a:solidFill or an
-                    // a:fillRect anywhere inside it.
-                    if (TORSALIONodeHelper.SearchNodeByName(pic, "a:solidFill") == null && TORSALIONodeHelper.SearchNodeByName(pic, "a:fillRect") == null)
+                    // A border counts as present if the drawing has an a:solidFill anywhere inside
+                    // it.
+                    if (TORSALIONodeHelper.SearchNodeByName(pic, "a:solidFill") == null)
                     {
                         ResultInfo re = new ResultInfo("圖片未設定框線", (-5), TORSALIONodeHelper.getPicture());
                         list.Add(re);
@@ -877,11 +876,11 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                     TORSALIONodeHelper.mergeResultList(list, TORSALIONodeHelper.checkTableCell(tableNode03, 2, 2, -10, "novmerge", "nogridspan", "noshd", "notl2br", "notr2bl",
                         "paragraph=二、企業曾受拒絕往來處分，但在暫予恢復往來期間內者。,hanging~2,jc~both"));
 
-                    // Cell 2,3 is checked twice with identical flags, so a failure there is
-                    // deducted twice. Cell 2,4 is not checked.
+                    // Cells 2,3 and 2,4 are checked with identical flags, both carrying the two
+                    // diagonal borders.
                     TORSALIONodeHelper.mergeResultList(list, TORSALIONodeHelper.checkTableCell(tableNode03, 2, 3, -10, "novmerge", "nogridspan", "noshd", "tl2br", "tr2bl"));
 
-                    TORSALIONodeHelper.mergeResultList(list, TORSALIONodeHelper.checkTableCell(tableNode03, 2, 3, -10, "novmerge", "nogridspan", "noshd", "tl2br", "tr2bl"));
+                    TORSALIONodeHelper.mergeResultList(list, TORSALIONodeHelper.checkTableCell(tableNode03, 2, 4, -10, "novmerge", "nogridspan", "noshd", "tl2br", "tr2bl"));
 
                     TORSALIONodeHelper.mergeResultList(list, TORSALIONodeHelper.checkTableCell(tableNode03, 3, 1, -10, "vmerge", "nogridspan", "noshd", "notl2br", "notr2bl"));
 
