@@ -50,9 +50,9 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
         {
             List<ResultInfo> result = new List<ResultInfo>();
 
-            // Unlike the other groups, this switch compares the ID without lower-casing it. An
-            // upper-case step ID therefore matches no case and yields no errors.
-            switch (scriptId)
+            // As in the other groups, this switch compares the lower-cased ID, so an upper-case
+            // step ID matches its case.
+            switch (scriptId.ToLower())
             {
                 case "q03c02-01":          //檢查是否有頁首及頁尾
                     // Both header1.xml and footer1.xml must exist in the unpacked document folder.
