@@ -49,9 +49,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             #region 檢查結果結構
             List<ResultInfo> results = new List<ResultInfo>();
             #endregion
-            // Unlike the other groups, this switch does not lowercase the id, so the case labels
-            // match only exact lowercase ids.
-            switch (scriptId)
+            // Like the other groups, this switch lowercases the id before matching the case labels.
+            switch (scriptId.ToLower())
             {
                 #region q04c02-01 查頁首、頁尾
                 case "q04c02-01":
