@@ -36,9 +36,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
         private static List<ResultInfo> q05c02(string scriptId, TORSALIONode rootNode)
         {
             List<ResultInfo> Infos = new List<ResultInfo>();
-            // Unlike the other handlers, this switch compares scriptId as given, without
-            // lowercasing. The sub-IDs must therefore arrive in lowercase to match.
-            switch (scriptId)
+            // Like the other handlers, this switch lowercases scriptId before matching.
+            switch (scriptId.ToLower())
             {
                 case "q05c02-01":
                     // Both part files must exist on disk. If either is missing, the result is a
@@ -469,10 +468,9 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                         {
                             // The part after the marker "不過它也有一些缺憾：" is compared. This matters
                             // when the candidate merged the two paragraphs. If the marker is
-                            // absent, IndexOf gives -1, so stindex becomes -1 plus the
-                            // 10-character marker length, which is 9, and comparison starts at the
-                            // 10th character.
-                            int stindex = vals.IndexOf("不過它也有一些缺憾：") + "不過它也有一些缺憾：".Length;
+                            // absent, comparison starts at the first character.
+                            int stindex = vals.IndexOf("不過它也有一些缺憾：");
+                            stindex = stindex < 0 ? 0 : stindex + "不過它也有一些缺憾：".Length;
                             string val = vals.Substring(stindex, vals.Length - stindex);
                             // compareText returns its own ResultInfo, which is added whether or
                             // not it carries a deduction.
@@ -589,7 +587,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                         // entry with the summed deduction.
                         for (int j = 0; j < v.Length; j++)
                         {
-                            if (v.Substring(j, 1) == " (" || v.Substring(j, 1) == ")")
+                            if (v.Substring(j, 1) == "(" || v.Substring(j, 1) == ")")
                             {
                                 peickfontcount -= 10;
                             }
@@ -717,7 +715,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                             {
                                 if (picnode.PreviousNode != null)
                                 {
-                                    string tmppre = TORSALIONodeHelper.getNodeText(picnode.NextNode).Replace(" ", "");
+                                    string tmppre = TORSALIONodeHelper.getNodeText(picnode.PreviousNode).Replace(" ", "");
                                     if (!tmppre.Contains("在世界各地") && !tmppre.Contains("它又如何能應付"))
                                         Infos.Add(info);
                                     else
