@@ -112,7 +112,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             if (ListPNode.Count >= 60)
             {
                 List<TORSALIONode> ListNode = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:lastRenderedPageBreak");
-                if (ListNode == null)
+                if (ListNode == null || ListNode.Count == 0)
                 {
                     rtnInfo.Add(new ResultInfo("未根據參考答案，製作封面頁，「報告文章實務 張三」為單一頁之封面內容，格式保持不變，參照「參考答案」", -10));
                     return rtnInfo;
@@ -133,9 +133,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             List<TORSALIONode> ListPNode = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");
             int count = 0;
             int count2 = 0;
-            // Scans paragraphs 1 to 24, so the document must have at least 25 paragraphs or the
-            // indexer throws.
-            for (int i = 1; i < 25; i++)
+            // Scans paragraphs 1 to 24, as far as the document has them.
+            for (int i = 1; i < 25 && i < ListPNode.Count; i++)
             {
                 string nodeVal = TORSALIONodeHelper.getNodeText(ListPNode[i]);
                 // "圖目錄" also contains "目錄", so both title paragraphs are counted in this first
@@ -230,10 +229,9 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             int count = ListPNode.Count;
             if (rootNode.subnodes.Count >= 60)
             {
-                // Uses the paragraph count as an index into the root's direct children.
-                // rootNode.subnodes must therefore hold more entries than there are w:p nodes in
-                // the whole tree.
-                TORSALIONode node8 = rootNode.subnodes[count];
+                // Uses the paragraph count as an index into the root's direct children, capped
+                // at the last child.
+                TORSALIONode node8 = rootNode.subnodes[Math.Min(count, rootNode.subnodes.Count - 1)];
                 TORSALIONode pgNumType1 = TORSALIONodeHelper.SearchNodeByName(node8, "w:pgNumType");
                 TORSALIOAttribute node2 = TORSALIONodeHelper.SearchAttrByAttrName(node8, "w:pgNumType", "w:fmt");
                 // An explicit w:fmt on the body section's page numbering is a deduction. Only a
@@ -265,12 +263,13 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             }
 
             TORSALIOAttribute attrFont = TORSALIONodeHelper.SearchAttrByAttrName(footerDoc, "w:rFonts", "w:ascii");
+            TORSALIONode fontTnr = TORSALIONodeHelper.SearchNodeByAttrVal(footerDoc, "w:rFonts", "w:ascii", "Times New Roman");
             // w:sz is stored in half-points, so "28" means 14 pt.
             TORSALIONode font = TORSALIONodeHelper.SearchNodeByAttrVal(footerDoc, "w:sz", "w:val", "28");
 
-            // An explicit w:ascii font on the footer counts as a failure. Only a footer without
-            // its own Latin font passes the font part.
-            if (footerCenter == null || attrFont != null || font == null)
+            // An explicit w:ascii font other than Times New Roman on the footer counts as a
+            // failure.
+            if (footerCenter == null || (attrFont != null && fontTnr == null) || font == null)
             {
                 rtnInfo.Add(new ResultInfo("未將所有「頁碼」位置設定於頁尾置中，字型設定為「Times New Roman」，字體大小設定為 14 點", -10));
             }
@@ -298,7 +297,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 TORSALIONode node2 = node.ParentNode;
                 TORSALIONode node3 = TORSALIONodeHelper.SearchNodeByAttrVal(node2, "w:jc", "w:val", "center");
                 TORSALIONode node4 = TORSALIONodeHelper.SearchParentNodeByName(node, "w:p");
-                if (TORSALIONodeHelper.getNodeText(TORSALIONodeHelper.SearchParentNodeByName(node, "w:p")) == null || node3 == null)
+                if (string.IsNullOrEmpty(TORSALIONodeHelper.getNodeText(TORSALIONodeHelper.SearchParentNodeByName(node, "w:p"))) || node3 == null)
                 {
                     rtnInfo.Add(new ResultInfo("未在每一頁的頁首以置中方式，輸入「您的座號」及「您的姓名」", -10));
                 }
@@ -351,11 +350,11 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                     // The caption must match exactly: the number, a full-width colon, then the
                     // figure title with no spaces around the colon. Each caption adds one, and the
                     // rule expects exactly two.
-                    if (txt.Contains("圖1：IEEE Spectrum ranking [1]"))
+                    if (txt.Contains("圖 1：IEEE Spectrum ranking [1]"))
                     {
                         countChar++;
                     }
-                    else if (txt.Contains("圖2：TIOBE月報程式語言熱門程度 [2]"))
+                    else if (txt.Contains("圖 2：TIOBE月報程式語言熱門程度 [2]"))
                     {
                         countChar++;
                     }
@@ -381,7 +380,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                     for (int i = 50; i < ListPNode.Count; i++)
                     {
                         string txt = TORSALIONodeHelper.getNodeText(ListPNode[i]);
-                        if (txt.Contains("圖1：IEEE Spectrum ranking [1]"))
+                        if (txt.Contains("圖 1：IEEE Spectrum ranking [1]"))
                         {
                             List<TORSALIONode> list = TORSALIONodeHelper.SearchNodesByName(ListPNode[i], "w:r");
                             int count1 = list.Count;
@@ -390,7 +389,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                             styled1Font = TORSALIONodeHelper.SearchNodeByAttrVal(list[count1 - 1], "w:rFonts", "w:eastAsia", "標楷體");
                             style1Sz = TORSALIONodeHelper.SearchNodeByName(list[count1 - 1], "w:sz");
                         }
-                        else if (txt.Contains("圖2：TIOBE月報程式語言熱門程度 [2]"))
+                        else if (txt.Contains("圖 2：TIOBE月報程式語言熱門程度 [2]"))
                         {
                             List<TORSALIONode> list = TORSALIONodeHelper.SearchNodesByName(ListPNode[i], "w:r");
                             int count1 = list.Count;
@@ -466,8 +465,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             }
 
             int count = 0;
-            // Reads runs 120 to 299, so the document must hold at least 300 runs.
-            for (int k = 120; k < 300; k++)
+            // Reads runs 120 to 299, stopping early at the last run.
+            for (int k = 120; k < 300 && k < ListRNode.Count; k++)
             {
                 string str = TORSALIONodeHelper.getNodeText(ListRNode[k]);
                 // Upper-case "PECTRUM" or "RANKING" in a run means a caps effect was applied as
@@ -754,12 +753,6 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             {
                 rtnInfo.Add(new ResultInfo("未將目錄及圖目錄製作於同一頁，中文字型為「標楷體」，英文及數字字型為「Times New Roman」", -10));
             }
-            else
-            {
-                // When section 3 finds no problem, the method returns here. Sections 4 to 7 below
-                // therefore run only after section 3 has already added a deduction.
-                return rtnInfo;
-            }
             #endregion
             //a06c0107 4.未將目錄第一層標題格式為「壹、」、「貳、」、…等，字體大小設定為 16 點
             #region a06c0107 4
@@ -946,9 +939,11 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             #region a06c0108 size
             int count = 0;
             int count1 = 0;
-            // The heading style must exist, because ParentNode is read from the search result
-            // without a null check. Heading 1 needs 標楷體 at 16 pt and heading 2 needs 14 pt.
-            TORSALIONode nodeComp1 = TORSALIONodeHelper.SearchNodeByAttrVal(nodeStyle, "w:name", "w:val", "heading 1").ParentNode;
+            // A missing heading style counts as a style problem. Heading 1 needs 標楷體 at 16 pt
+            // and heading 2 needs 14 pt.
+            TORSALIONode nodeComp1 = TORSALIONodeHelper.SearchNodeByAttrVal(nodeStyle, "w:name", "w:val", "heading 1");
+            if (nodeComp1 != null)
+                nodeComp1 = nodeComp1.ParentNode;
             TORSALIONode nodeComp1Font = TORSALIONodeHelper.SearchNodeByAttrVal(nodeComp1, "w:rFonts", "w:eastAsia", "標楷體");
             TORSALIONode nodeComp1Size = TORSALIONodeHelper.SearchNodeByAttrVal(nodeComp1, "w:sz", "w:val", "32");
             if (nodeComp1Font == null || nodeComp1Size == null)
@@ -957,7 +952,9 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             }
 
 
-            TORSALIONode nodeComp2 = TORSALIONodeHelper.SearchNodeByAttrVal(nodeStyle, "w:name", "w:val", "heading 2").ParentNode;
+            TORSALIONode nodeComp2 = TORSALIONodeHelper.SearchNodeByAttrVal(nodeStyle, "w:name", "w:val", "heading 2");
+            if (nodeComp2 != null)
+                nodeComp2 = nodeComp2.ParentNode;
             TORSALIONode nodeComp2Font = TORSALIONodeHelper.SearchNodeByAttrVal(nodeComp2, "w:rFonts", "w:eastAsia", "標楷體");
             TORSALIONode nodeComp2Size = TORSALIONodeHelper.SearchNodeByAttrVal(nodeComp2, "w:sz", "w:val", "28");
             if (nodeComp2Font == null || nodeComp2Size == null)
