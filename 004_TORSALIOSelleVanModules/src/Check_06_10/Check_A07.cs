@@ -68,9 +68,9 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             if (ps.Count >= 60)
             {
                 List<TORSALIONode> nodeList = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:lastRenderedPageBreak");
-                // SearchNodesByName returns a list. The penalty here depends only on that list
-                // being null, not on it being empty.
-                if (nodeList == null)
+                // SearchNodesByName returns a list. The penalty here is given when that list is
+                // null or empty.
+                if (nodeList == null || nodeList.Count == 0)
                 {
                     m_Results.Add(new ResultInfo("未根據參考答案，製作封面頁，「報告文章實務 張三」為單一頁之封面內容，格式保持不變，參照「參考答案」", TORSALIO.Buffer.BufferDefine.PENALTY_10));
                 }
@@ -82,8 +82,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             return m_Results;
         }
         /// <summary>
-        /// Looks for the "目錄" and "圖目錄" headings among paragraphs 1 to 24. The document must have
-        /// at least 25 w:p paragraphs, or the indexing throws. s counts the headings found. count
+        /// Looks for the "目錄" and "圖目錄" headings among paragraphs 1 to 24. Only paragraphs that
+        /// exist are read. s counts the headings found. count
         /// counts the headings that carry centring, the 標楷體 font or size 32 (16 pt). Only one of
         /// these three is needed.
         /// </summary>
@@ -93,7 +93,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             List<TORSALIONode> ps = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");
                 
             int count = 0,s=0;
-            for(int i=1;i<25;i++)
+            for(int i=1;i<25 && i<ps.Count;i++)
             {
                 string getT = TORSALIONodeHelper.getNodeText(ps[i]);
                 if (getT.Contains("目錄"))
@@ -188,9 +188,9 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             if(rootNode.subnodes.Count >= 60)
             {
                 // The index is the number of w:p paragraphs, applied to the direct children of the
-                // root. The child it reaches depends on how many non-paragraph children come
-                // before it.
-                TORSALIONode chPg = rootNode.subnodes[chPs];
+                // root and capped at the last child. The child it reaches depends on how many
+                // non-paragraph children come before it.
+                TORSALIONode chPg = rootNode.subnodes[Math.Min(chPs, rootNode.subnodes.Count - 1)];
                 TORSALIONode chPgN = TORSALIONodeHelper.SearchNodeByName(chPg, "w:pgNumType");
                 TORSALIOAttribute attr = TORSALIONodeHelper.SearchAttrByAttrName(chPg, "w:pgNumType", "w:fmt");
                 if(attr!=null)//暫時無法偵測
@@ -204,16 +204,23 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             }
             TORSALIONode node = null, node1 = null;
             // Only the first footer file that GetFiles returns is inspected. An empty footer list
-            // would make this index fail.
+            // gets the footer message at once.
+            if (filenames.Length == 0)
+            {
+                m_Results.Add(new ResultInfo("未將所有「頁碼」位置設定於頁尾置中，字型設定為「Times New Roman」，字體大小設定為 14 點", TORSALIO.Buffer.BufferDefine.PENALTY_10));
+                return m_Results;
+            }
             node = TORSALIONodeHelper.getNode(filenames[0], "w:ftr");
             List<TORSALIONode> fnodes = TORSALIONodeHelper.SearchNodesByName(node, "w:pPr");
             node1 = TORSALIONodeHelper.SearchNodeByAttrVal(fnodes[0], "w:jc", "w:val", "center");
             TORSALIOAttribute attr2 = TORSALIONodeHelper.SearchAttrByAttrName(node, "w:rFonts", "w:ascii");
+            TORSALIONode tnr = TORSALIONodeHelper.SearchNodeByAttrVal(node, "w:rFonts", "w:ascii", "Times New Roman");
             // w:sz is given in half-points, so 28 means 14 pt.
             TORSALIONode fn = TORSALIONodeHelper.SearchNodeByAttrVal(node, "w:sz", "w:val", "28");
             // To pass, the footer needs three things: centred alignment in its first paragraph
-            // properties, no explicit w:ascii font, and a size of 28. The empty branch means pass.
-            if(node1 != null && attr2 == null && fn != null)
+            // properties, no explicit w:ascii font other than Times New Roman, and a size of 28.
+            // The empty branch means pass.
+            if(node1 != null && (attr2 == null || tnr != null) && fn != null)
             {
 
             }
@@ -247,7 +254,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 TORSALIONode pn = hf.ParentNode;
                 TORSALIONode cen = TORSALIONodeHelper.SearchNodeByAttrVal(pn,"w:jc","w:val","center");
                 TORSALIONode headp = TORSALIONodeHelper.SearchParentNodeByName(hf, "w:p");
-                if (TORSALIONodeHelper.getNodeText(TORSALIONodeHelper.SearchParentNodeByName(hf, "w:p")) == null || cen == null)
+                if (string.IsNullOrEmpty(TORSALIONodeHelper.getNodeText(TORSALIONodeHelper.SearchParentNodeByName(hf, "w:p"))) || cen == null)
                 {
                     m_Results.Add(new ResultInfo("未在每一頁的頁首以置中方式，輸入「您的座號」及「您的姓名」", TORSALIO.Buffer.BufferDefine.PENALTY_10));
                 }
@@ -299,11 +306,11 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 for (int i = 50; i < ps.Count; i++)
                 {
                     string chT = TORSALIONodeHelper.getNodeText(ps[i - 1]);
-                    if (chT.Contains("圖1：IEEE Spectrum ranking [1]"))
+                    if (chT.Contains("圖 1：IEEE Spectrum ranking [1]"))
                     {
                         chF++;
                     }
-                    else if (chT.Contains("圖2：TIOBE月報程式語言熱門程度 [2]"))
+                    else if (chT.Contains("圖 2：TIOBE月報程式語言熱門程度 [2]"))
                     {
                         chF++;
                     }
@@ -332,7 +339,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                     for(int i=50; i < ps.Count; i++)
                     {
                         string chT = TORSALIONodeHelper.getNodeText(ps[i]);
-                        if (chT.Contains("圖1：IEEE Spectrum ranking [1]"))
+                        if (chT.Contains("圖 1：IEEE Spectrum ranking [1]"))
                         {
                             List<TORSALIONode> chNodes = TORSALIONodeHelper.SearchNodesByName(ps[i], "w:r");
                             int chC= chNodes.Count;
@@ -342,7 +349,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                             pj2 = TORSALIONodeHelper.SearchNodeByAttrVal(chNodes[chC-1], "w:rFonts", "w:eastAsia", "標楷體");
                             Nsz2 = TORSALIONodeHelper.SearchNodeByName(chNodes[chC - 1], "w:sz");
                         }
-                        else if (chT.Contains("圖2：TIOBE月報程式語言熱門程度 [2]"))
+                        else if (chT.Contains("圖 2：TIOBE月報程式語言熱門程度 [2]"))
                         {
                             List<TORSALIONode> chNodes2 = TORSALIONodeHelper.SearchNodesByName(ps[i], "w:r");
                             int chC2 = chNodes2.Count;
@@ -391,8 +398,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
         }
         /// <summary>
         /// Checks the contents and the figure list. ps here holds w:r runs, not paragraphs, so all
-        /// the indexes below count runs. The loop from 120 to 299 needs at least 300 runs, or the
-        /// indexing throws.
+        /// the indexes below count runs. The loop from 120 to 299 stops at the last run when there
+        /// are fewer runs.
         /// </summary>
         private static List<ResultInfo> a07c0107(TORSALIONode rootNode)
         {
@@ -416,7 +423,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             }
             int c = 0;
             
-            for (int j = 120; j < 300; j++)
+            for (int j = 120; j < 300 && j < ps.Count; j++)
             {
                 string ch = TORSALIONodeHelper.getNodeText(ps[j]);
                 if(idn==false)
@@ -711,15 +718,10 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                     CK1123++;
                 }
             }
-            // If this check passes, the method returns here. The heading-level checks below run
-            // only when this message has just been added.
+            // The heading-level checks below run whether or not this message is added.
             if (CK1123 != 0 || yn != 2)
             {
                 m_Results.Add(new ResultInfo("未將目錄及圖目錄製作於同一頁，中文字型為「標楷體」，英文及數字字型為「Times New Roman」", TORSALIO.Buffer.BufferDefine.PENALTY_10));
-            }
-            else
-            {
-                return m_Results;
             }
             //13-------------------------
             int po = 0;
@@ -924,19 +926,18 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             int c = 0;
             int ss = 0;
             Good = TORSALIONodeHelper.SearchNodeByAttrVal(node, "w:name", "w:val", "heading 1");
-            // ParentNode is taken without a null test. A styles.xml without a "heading 1" or
-            // "heading 2" name throws here.
-            Good2= Good.ParentNode;
-            Good3 = TORSALIONodeHelper.SearchNodeByAttrVal(Good2, "w:rFonts", "w:eastAsia", "標楷體");
-            Good4 = TORSALIONodeHelper.SearchNodeByAttrVal(Good2, "w:sz", "w:val", "32");
+            // A styles.xml without a "heading 1" or "heading 2" name counts as a failed style.
+            Good2= Good != null ? Good.ParentNode : null;
+            Good3 = Good2 != null ? TORSALIONodeHelper.SearchNodeByAttrVal(Good2, "w:rFonts", "w:eastAsia", "標楷體") : null;
+            Good4 = Good2 != null ? TORSALIONodeHelper.SearchNodeByAttrVal(Good2, "w:sz", "w:val", "32") : null;
             if(Good3==null || Good4 == null)
             {
                 c++;
             }
             Good = TORSALIONodeHelper.SearchNodeByAttrVal(node, "w:name", "w:val", "heading 2");
-            Good2 = Good.ParentNode;
-            Good3 = TORSALIONodeHelper.SearchNodeByAttrVal(Good2, "w:rFonts", "w:eastAsia", "標楷體");
-            Good5 = TORSALIONodeHelper.SearchNodeByAttrVal(Good2, "w:sz", "w:val", "28");
+            Good2 = Good != null ? Good.ParentNode : null;
+            Good3 = Good2 != null ? TORSALIONodeHelper.SearchNodeByAttrVal(Good2, "w:rFonts", "w:eastAsia", "標楷體") : null;
+            Good5 = Good2 != null ? TORSALIONodeHelper.SearchNodeByAttrVal(Good2, "w:sz", "w:val", "28") : null;
             if (Good3 == null || Good5 == null)
             {
                 c++;
