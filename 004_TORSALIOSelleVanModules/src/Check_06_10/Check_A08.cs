@@ -103,7 +103,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             if (P_nodes.Count >= 60)
             {
                 List<TORSALIONode> lastRenderedPageBreak_nodes = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:lastRenderedPageBreak");
-                if (lastRenderedPageBreak_nodes == null)
+                if (lastRenderedPageBreak_nodes == null || lastRenderedPageBreak_nodes.Count == 0)
                 {
                     result.Add(new ResultInfo("未根據參考答案，製作封面頁，「報告文章實務 張三」為單一頁之封面內容，格式保持不變，參照「參考答案」", -10));
                 }
@@ -125,9 +125,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             List<TORSALIONode> P_nodes = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");
             int centerAlign = 0;
             int targetStrCnt = 0;
-            // Scans paragraphs 1 through 24 only. The document must contain at least 25 w:p nodes,
-            // or P_nodes[i] throws.
-            for (int i = 1; i < 25; i++)
+            // Scans paragraphs 1 through 24 only, as far as the document has them.
+            for (int i = 1; i < 25 && i < P_nodes.Count; i++)
             {
                 string startNodeText = TORSALIONodeHelper.getNodeText(P_nodes[i]);
                 if (startNodeText.Contains("目錄"))
@@ -233,9 +232,9 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             int ppNodesCount = P_nodes.Count;
             if (rootNode.subnodes.Count >= 60)
             {
-                // Indexes rootNode.subnodes by the total paragraph count. This assumes subnodes
-                // has more entries than the number of w:p nodes found by the deep search.
-                TORSALIONode firstPageNode = rootNode.subnodes[ppNodesCount];
+                // Indexes rootNode.subnodes by the total paragraph count, capped at the last
+                // subnode when the deep search finds more w:p nodes than there are subnodes.
+                TORSALIONode firstPageNode = rootNode.subnodes[Math.Min(ppNodesCount, rootNode.subnodes.Count - 1)];
                 TORSALIONode pgNumTypeNode = TORSALIONodeHelper.SearchNodeByName(firstPageNode, "w:pgNumType");
                 TORSALIOAttribute numTypeAttr = TORSALIONodeHelper.SearchAttrByAttrName(firstPageNode, "w:pgNumType", "w:fmt");
                 // Any explicit w:fmt on the body section counts as a deduction. Only the default
@@ -261,10 +260,11 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 pPrNode = TORSALIONodeHelper.SearchNodeByAttrVal(pPrNodes[0], "w:jc", "w:val", "center");
             }
             TORSALIOAttribute rFontNode = TORSALIONodeHelper.SearchAttrByAttrName(footerNode, "w:rFonts", "w:ascii");
+            TORSALIONode rFontTnr = TORSALIONodeHelper.SearchNodeByAttrVal(footerNode, "w:rFonts", "w:ascii", "Times New Roman");
             TORSALIONode szNode = TORSALIONodeHelper.SearchNodeByAttrVal(footerNode, "w:sz", "w:val", "28");
-            // Passes only if the first paragraph is centred, no w:ascii font override is present,
-            // and the size is 28 half-points (14 pt).
-            if (!(pPrNode != null && rFontNode == null && szNode != null))
+            // Passes only if the first paragraph is centred, no w:ascii font other than Times New
+            // Roman is set, and the size is 28 half-points (14 pt).
+            if (!(pPrNode != null && (rFontNode == null || rFontTnr != null) && szNode != null))
             {
                 result.Add(new ResultInfo("未將所有「頁碼」位置設定於頁尾置中，字型設定為「Times New Roman」，字體大小設定為 14 點", -10));
             }
@@ -292,9 +292,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 TORSALIONode szParentNode = nextNode.ParentNode;
                 TORSALIONode szParentNode_1 = TORSALIONodeHelper.SearchNodeByAttrVal(szParentNode, "w:jc", "w:val", "center");
                 TORSALIONode jcParentNode = TORSALIONodeHelper.SearchParentNodeByName(nextNode, "w:p");
-                // The text of the enclosing paragraph is compared with null, not with an empty
-                // string.
-                if (TORSALIONodeHelper.getNodeText(TORSALIONodeHelper.SearchParentNodeByName(nextNode, "w:p")) == null || szParentNode_1 == null)
+                // The enclosing paragraph must hold some text.
+                if (string.IsNullOrEmpty(TORSALIONodeHelper.getNodeText(TORSALIONodeHelper.SearchParentNodeByName(nextNode, "w:p"))) || szParentNode_1 == null)
                 {
                     result.Add(new ResultInfo("未在每一頁的頁首以置中方式，輸入「您的座號」及「您的姓名」", -10));
                 }
@@ -340,11 +339,11 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                     // This loop reads P_Nodes[i-1], so it covers paragraphs 49 through Count-2.
                     // The second loop below reads P_Nodes[i] and covers 50 through Count-1.
                     string nodeText = TORSALIONodeHelper.getNodeText(P_Nodes[i-1]);
-                    if (nodeText.Contains("圖1：IEEE Spectrum ranking [1]"))
+                    if (nodeText.Contains("圖 1：IEEE Spectrum ranking [1]"))
                     {
                         satisfiedTextCnt++;
                     }
-                    else if (nodeText.Contains("圖2：TIOBE程式語言熱門趨向 [2]"))
+                    else if (nodeText.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
                     {
                         satisfiedTextCnt++;
                     }
@@ -375,7 +374,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                     for (int i = 50; i < P_Nodes.Count; i++)
                     {
                         string nodeText = TORSALIONodeHelper.getNodeText(P_Nodes[i]);
-                        if (nodeText.Contains("圖1：IEEE Spectrum ranking [1]"))
+                        if (nodeText.Contains("圖 1：IEEE Spectrum ranking [1]"))
                         {
                             List<TORSALIONode> rNodes = TORSALIONodeHelper.SearchNodesByName(P_Nodes[i], "w:r");
                             int nodeCount = rNodes.Count;
@@ -385,7 +384,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                             projTORSALIOPicNode = TORSALIONodeHelper.SearchNodeByAttrVal(rNodes[nodeCount - 1], "w:rFonts", "w:eastAsia", "標楷體");
                             projszTORSALIOPicNode = TORSALIONodeHelper.SearchNodeByName(rNodes[nodeCount - 1], "w:sz");
                         }
-                        else if(nodeText.Contains("圖2：TIOBE程式語言熱門趨向 [2]"))
+                        else if(nodeText.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
                         {
                             List<TORSALIONode> rNodes = TORSALIONodeHelper.SearchNodesByName(P_Nodes[i], "w:r");
                             int nodeCount = rNodes.Count;
@@ -457,10 +456,10 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             }
 
             int strCore = 0;
-                // Indexes the runs from 120 through 299 without a bounds guard, so the document
-                // must contain at least 300 w:r runs. Text in upper case, "PECTRUM" or "RANKING",
+                // Indexes the runs from 120 through 299, stopping early at the last w:r run.
+                // Text in upper case, "PECTRUM" or "RANKING",
                 // means caps were applied and counts as one fault.
-                for(int i = 120; i < 300; i++)
+                for(int i = 120; i < 300 && i < Nodes.Count; i++)
                 {
                     string nodeText = TORSALIONodeHelper.getNodeText(Nodes[i]);
                     if (nodeText.Contains("PECTRUM") || nodeText.Contains("RANKING"))
@@ -727,13 +726,9 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                     tagReturnValue++;
                 }
             }
-            // Early return: when the fonts pass and both headings are on the page, the first-level
-            // and second-level checks below are skipped entirely.
-            if (tagReturnValue == 0 && returnValue == 2)
-            {
-                return result;
-            }
-            else
+            // The first-level and second-level checks below run whether or not this message is
+            // added.
+            if (tagReturnValue != 0 || returnValue != 2)
             {
                 result.Add(new ResultInfo("未將目錄及圖目錄製作於同一頁，中文字型為「標楷體」，英文及數字字型為「Times New Roman」", -10));
             }
@@ -903,16 +898,16 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             TORSALIONode stylesXMLRoot = TORSALIONodeHelper.getNode(files[0], "w:styles");
             int tagReturnValue = 0;
             int tagReturnValue2 = 0;
-            // ParentNode is taken without a null check. A styles.xml with no "heading 1" name
-            // throws here, and the same applies to "heading 2" below.
-            TORSALIONode styleLanguageHeading1 = TORSALIONodeHelper.SearchNodeByAttrVal(stylesXMLRoot, "w:name", "w:val", "heading 1").ParentNode;
+            // A styles.xml with no "heading 1" name leaves the style null, and the same applies
+            // to "heading 2" below.
+            TORSALIONode styleLanguageHeading1 = TORSALIONodeHelper.SearchNodeByAttrVal(stylesXMLRoot, "w:name", "w:val", "heading 1")?.ParentNode;
             TORSALIONode sanguageValRPH = TORSALIONodeHelper.SearchNodeByAttrVal(styleLanguageHeading1, "w:rFonts", "w:eastAsia", "標楷體");
             TORSALIONode styleJVSTHea1 = TORSALIONodeHelper.SearchNodeByAttrVal(styleLanguageHeading1, "w:sz", "w:val", "32");
             if (sanguageValRPH == null || styleJVSTHea1 == null)
             {
                 tagReturnValue2++;
             }
-            TORSALIONode styleLanguageHeading2 = TORSALIONodeHelper.SearchNodeByAttrVal(stylesXMLRoot, "w:name", "w:val", "heading 2").ParentNode;
+            TORSALIONode styleLanguageHeading2 = TORSALIONodeHelper.SearchNodeByAttrVal(stylesXMLRoot, "w:name", "w:val", "heading 2")?.ParentNode;
             TORSALIONode sanguageValHeadingRPH = TORSALIONodeHelper.SearchNodeByAttrVal(styleLanguageHeading2, "w:rFonts", "w:eastAsia", "標楷體");
             TORSALIONode styleOldeValHeadingH2 = TORSALIONodeHelper.SearchNodeByAttrVal(styleLanguageHeading2, "w:sz", "w:val", "28");
             if (sanguageValHeadingRPH == null || styleOldeValHeadingH2 == null)
