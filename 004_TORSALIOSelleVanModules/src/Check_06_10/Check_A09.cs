@@ -106,9 +106,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             if (nodes.Count >= 60)
             {
                 List<TORSALIONode> nodesLast = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:lastRenderedPageBreak");
-                // Only a null result from the search counts as missing. An empty list leaves googd
-                // at 0, so this test never looks at the number of breaks.
-                if (nodesLast == null)
+                // A null or empty result from the search counts as missing.
+                if (nodesLast == null || nodesLast.Count == 0)
                 {
                     googd = 1;
                 }
@@ -137,9 +136,9 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             List<TORSALIONode> nodes = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");
             int googd = 0;
             int countTitle = 0;
-            // Paragraphs 1 to 24 are read by index, so the document needs at least 25 paragraphs.
+            // Paragraphs 1 to 24 are read by index, as far as the document has them.
             // Paragraph 0 is skipped.
-            for (int i = 1; i < 25; i++)
+            for (int i = 1; i < 25 && i < nodes.Count; i++)
             {
                 TORSALIONode itemNode = nodes[i];
                 string itemNodeTemp = TORSALIONodeHelper.getNodeText(itemNode);
@@ -248,9 +247,9 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             {
                 InfoList.Add(new ResultInfo("未將目錄及圖目錄之頁碼格式為半形大寫羅馬字(格式為「I, II, III…」)", -10));
             }
-            int lastPosition = nodes.Count;
+            int lastPosition = rootNode.subnodes.Count - 1;
             // The threshold is on the root's direct subnodes, not on the w:p list. The element
-            // read sits at the index equal to the paragraph count. A w:fmt attribute on its
+            // read is the root's last subnode. A w:fmt attribute on its
             // pgNumType means a non-default format was set, so the Arabic-numeral rule fails.
             if (rootNode.subnodes.Count >= 60)
             {
@@ -278,11 +277,12 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 hdrNode1 = TORSALIONodeHelper.SearchNodeByAttrVal(footerP[0], "w:jc", "w:val", "center");
             }
             TORSALIOAttribute attrNode1 = TORSALIONodeHelper.SearchAttrByAttrName(hdrNode, "w:rFonts", "w:ascii");
+            TORSALIONode tnrNode1 = TORSALIONodeHelper.SearchNodeByAttrVal(hdrNode, "w:rFonts", "w:ascii", "Times New Roman");
             TORSALIONode hdrNode2 = TORSALIONodeHelper.SearchNodeByAttrVal(hdrNode, "w:sz", "w:val", "28");
             // Passes only when the first footer paragraph is centred, that footer sets no w:ascii
-            // font of its own, and it has w:sz = 28. The size is in half-points, so 28 means 14
-            // pt.
-            if (!((hdrNode1 != null) && (attrNode1 == null)) || hdrNode2 == null)
+            // font other than Times New Roman, and it has w:sz = 28. The size is in half-points,
+            // so 28 means 14 pt.
+            if (!((hdrNode1 != null) && (attrNode1 == null || tnrNode1 != null)) || hdrNode2 == null)
             {
                 InfoList.Add(new ResultInfo("未將所有「頁碼」位置設定於頁尾置中，字型設定為「Times New Roman」，字體大小設定為 14 點", -10));
 
@@ -316,7 +316,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 TORSALIONode pnode = TORSALIONodeHelper.SearchParentNodeByName(rootNode1, "w:p");
                 // The header counts as answered when the enclosing paragraph's text is not null
                 // and a centred w:jc sits next to it. An empty string passes this test.
-                if (TORSALIONodeHelper.getNodeText(TORSALIONodeHelper.SearchParentNodeByName(rootNode1, "w:p")) == null || Node1 == null)
+                if (string.IsNullOrEmpty(TORSALIONodeHelper.getNodeText(TORSALIONodeHelper.SearchParentNodeByName(rootNode1, "w:p"))) || Node1 == null)
                 {                    
                     InfoList.Add(new ResultInfo("未在每一頁的頁首以置中方式，輸入「您的座號」及「您的姓名」", -10));
                 }
@@ -377,11 +377,11 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                     // Captions must match the exact text, including the full-width colon and no
                     // space after "圖". goodnum must be exactly 2, so a caption found twice also
                     // fails.
-                    if (itemNodeTemp.Contains("圖1：IEEE Spectrum ranking [1]"))
+                    if (itemNodeTemp.Contains("圖 1：IEEE Spectrum ranking [1]"))
                     {
                         goodnum++;
                     }
-                    else if (itemNodeTemp.Contains("圖2：TIOBE程式語言熱門趨向 [2]"))
+                    else if (itemNodeTemp.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
 
                     {
                         goodnum++;
@@ -416,7 +416,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                     {
                         TORSALIONode itemNode = nodes[n];
                         string itemNodeTemp = TORSALIONodeHelper.getNodeText(itemNode);
-                        if (itemNodeTemp.Contains("圖1：IEEE Spectrum ranking [1]"))
+                        if (itemNodeTemp.Contains("圖 1：IEEE Spectrum ranking [1]"))
                         {
                             List<TORSALIONode> Node0 = TORSALIONodeHelper.SearchNodesByName(itemNode, "w:r");
                             int tempNumber = Node0.Count;
@@ -425,7 +425,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                             Node4 = TORSALIONodeHelper.SearchNodeByAttrVal(Node0[tempNumber - 1], "w:rFonts", "w:eastAsia", "標楷體");
                             Node6 = TORSALIONodeHelper.SearchNodeByName(Node0[tempNumber - 1], "w:sz");
                         }
-                        else if (itemNodeTemp.Contains("圖2：TIOBE程式語言熱門趨向 [2]"))
+                        else if (itemNodeTemp.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
 
                         {
                             List<TORSALIONode> Node0 = TORSALIONodeHelper.SearchNodesByName(itemNode, "w:r");
@@ -507,10 +507,10 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 }
             }
             int googd1 = 0;
-            // Indexes 120 to 299 are read directly, so at least 300 runs are needed. The first
+            // Indexes 120 to 299 are read, as far as the run count allows. The first
             // match ends the loop: any upper-case "PECTRUM" or "RANKING" counts as a font-effect
             // change.
-            for (int i = 120; i < 300; i++)
+            for (int i = 120; i < 300 && i < nodes.Count; i++)
             {
                 TORSALIONode itemNode = nodes[i];
                 string n = TORSALIONodeHelper.getNodeText(itemNode);
@@ -812,15 +812,10 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 }
             }
 
-            // If this section passes, the method returns at once and sections 4 and onward are
-            // skipped. They run only after this 10-point deduction.
+            // Sections 4 and onward run whether or not this section adds its deduction.
             if (goodnum != 0 || goodnum9 != 2)
             {
                 InfoList.Add(new ResultInfo("未將目錄及圖目錄製作於同一頁，中文字型為「標楷體」，英文及數字字型為「Times New Roman」", -10));
-            }
-            else
-            {
-                return InfoList;
             }
 
             //4.參考答案
@@ -1027,9 +1022,10 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             string[] files = System.IO.Directory.GetFiles(tmpFolder + "word", "styles.xml");
             TORSALIONode styleNode = TORSALIONodeHelper.getNode(files[0], "w:styles");
             int angoodnum = 0;
-            // ParentNode is taken right away, so the heading 1 and heading 2 style names must be
-            // present in styles.xml.
-            TORSALIONode nn = TORSALIONodeHelper.SearchNodeByAttrVal(styleNode, "w:name", "w:val", "heading 1").ParentNode;
+            // A missing heading 1 or heading 2 style name leaves its style node null, which fails
+            // that style's check.
+            TORSALIONode nn = TORSALIONodeHelper.SearchNodeByAttrVal(styleNode, "w:name", "w:val", "heading 1");
+            nn = nn == null ? null : nn.ParentNode;
 
             TORSALIONode Node1 = TORSALIONodeHelper.SearchNodeByAttrVal(nn, "w:rFonts", "w:eastAsia", "標楷體");
             TORSALIONode Node2 = TORSALIONodeHelper.SearchNodeByAttrVal(nn, "w:sz", "w:val", "32");
@@ -1037,7 +1033,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             {
                 angoodnum++;
             }
-            TORSALIONode nn1 = TORSALIONodeHelper.SearchNodeByAttrVal(styleNode, "w:name", "w:val", "heading 2").ParentNode;
+            TORSALIONode nn1 = TORSALIONodeHelper.SearchNodeByAttrVal(styleNode, "w:name", "w:val", "heading 2");
+            nn1 = nn1 == null ? null : nn1.ParentNode;
 
             TORSALIONode Node11 = TORSALIONodeHelper.SearchNodeByAttrVal(nn1, "w:rFonts", "w:eastAsia", "標楷體");
             TORSALIONode Node12 = TORSALIONodeHelper.SearchNodeByAttrVal(nn1, "w:sz", "w:val", "28");
