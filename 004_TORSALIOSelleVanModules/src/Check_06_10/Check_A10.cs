@@ -64,9 +64,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             if (pNodes.Count >= 60)
             {
                 List<TORSALIONode> pageBreak = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:lastRenderedPageBreak");
-                // This branch only deducts when the search result itself is null. An empty list is
-                // not null, so a document with no rendered page breaks passes here.
-                if (pageBreak == null)
+                // A null or empty search result means no rendered page breaks, which is deducted.
+                if (pageBreak == null || pageBreak.Count == 0)
                 {
                     stepResult.Add(new ResultInfo("未根據參考答案，製作封面頁，「報告文章實務 張三」為單一頁之封面內容，格式保持不變，參照「參考答案」", -10));
                 }
@@ -87,8 +86,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             int sameNodes1 = 0;
             int titleNodes = 0;
             // Only paragraphs 1 to 24 are scanned for the two titles, which assumes the contents
-            // page sits near the top. Fewer than 25 paragraphs throws an index error.
-            for (int i = 1; i < 25; i++)
+            // page sits near the top. A shorter document is scanned to its end.
+            for (int i = 1; i < 25 && i < pNodes.Count; i++)
             {
                 string text = TORSALIONodeHelper.getNodeText(pNodes[i]);
                 // Any paragraph containing "圖目錄" also contains "目錄", so it is counted by this
@@ -187,13 +186,13 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 stepResult.Add(new ResultInfo("未將目錄及圖目錄之頁碼格式為半形大寫羅馬字(格式為「I, II, III…」)", -10));
             }
 
-            int firstNodes = pNodes.Count;
+            int firstNodes = Math.Min(pNodes.Count, rootNode.subnodes.Count - 1);
             // A body needs at least 65 top-level subnodes. Any fewer is reported as missing Arabic
             // body numbering.
             if (rootNode.subnodes.Count >= 65) // 設定本文頁碼格式起頭前ㄧ頁要如下
             {
-                // Indexes the root's subnodes with the paragraph count. It throws if there are
-                // fewer subnodes than paragraphs.
+                // Indexes the root's subnodes with the paragraph count, capped at the last
+                // subnode.
                 TORSALIONode first_1 = rootNode.subnodes[firstNodes];
                 TORSALIONode t5 = TORSALIONodeHelper.SearchNodeByName(first_1, "w:pgNumType");
                 TORSALIOAttribute t51 = TORSALIONodeHelper.SearchAttrByAttrName(first_1, "w:pgNumType", "w:fmt");
@@ -222,10 +221,11 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             // If no footer was loaded, t3 is null here and the font and size lookups run on a null
             // node.
             TORSALIOAttribute rFonts2 = TORSALIONodeHelper.SearchAttrByAttrName(t3, "w:rFonts", "w:ascii");
+            TORSALIONode rFontsTnr = TORSALIONodeHelper.SearchNodeByAttrVal(t3, "w:rFonts", "w:ascii", "Times New Roman");
             TORSALIONode sz = TORSALIONodeHelper.SearchNodeByAttrVal(t3, "w:sz", "w:val", "28");
-            // Fails when the footer is not centred, when it sets an explicit ascii font, or when
-            // size 28 (14 pt) is missing.
-            if (t4 == null || rFonts2 != null || sz == null)
+            // Fails when the footer is not centred, when it sets an explicit ascii font other than
+            // Times New Roman, or when size 28 (14 pt) is missing.
+            if (t4 == null || (rFonts2 != null && rFontsTnr == null) || sz == null)
             {
                 stepResult.Add(new ResultInfo("未將所有「頁碼」位置設定於頁尾置中，字型設定為「Times New Roman」，字體大小設定為 14 點", -10));
             }
@@ -252,7 +252,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 TORSALIONode jcNode = TORSALIONodeHelper.SearchNodeByAttrVal(sameNode1, "w:jc", "w:val", "center");
                 // parentPNode is never used; the next condition repeats the same lookup.
                 TORSALIONode parentPNode = TORSALIONodeHelper.SearchParentNodeByName(sameNodes1, "w:p");
-                if (TORSALIONodeHelper.getNodeText(TORSALIONodeHelper.SearchParentNodeByName(sameNodes1, "w:p")) == null || jcNode == null)
+                if (string.IsNullOrEmpty(TORSALIONodeHelper.getNodeText(TORSALIONodeHelper.SearchParentNodeByName(sameNodes1, "w:p"))) || jcNode == null)
                 {
                     stepResult.Add(new ResultInfo("未在每一頁的頁首以置中方式，輸入「您的座號」及「您的姓名」", -10));
                 }
@@ -303,13 +303,13 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 for (int i = 50; i < pNodes.Count; i++) //因為第一張圖片在50段附近
                 {
                     string text = TORSALIONodeHelper.getNodeText(pNodes[i - 1]);
-                    // Caption text is matched with no space between "圖" and the number. Each
+                    // Caption text is matched with a space between "圖" and the number. Each
                     // caption adds 1, so exactly 2 means both were found once.
-                    if (text.Contains("圖1：IEEE Spectrum ranking [1]"))
+                    if (text.Contains("圖 1：IEEE Spectrum ranking [1]"))
                     {
                         sameNodes1++;
                     }
-                    else if (text.Contains("圖2：TIOBE程式語言熱門趨向 [2]"))
+                    else if (text.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
                     {
                         sameNodes1++;
                     }
@@ -342,7 +342,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                     {
                         string text = TORSALIONodeHelper.getNodeText(pNodes[i]);
                         {
-                            if (text.Contains("圖1：IEEE Spectrum ranking [1]"))
+                            if (text.Contains("圖 1：IEEE Spectrum ranking [1]"))
                             {
 
                                 List<TORSALIONode> runNodes = TORSALIONodeHelper.SearchNodesByName(pNodes[i], "w:r");
@@ -353,7 +353,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                                 // No w:i node is read for the first caption, so iNode7 stays null.
                                 szNode7 = TORSALIONodeHelper.SearchNodeByName(runNodes[runNodesFinalIndex - 1], "w:sz");
                             }
-                            else if (text.Contains("圖2：TIOBE程式語言熱門趨向 [2]"))
+                            else if (text.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
                             {
 
                                 List<TORSALIONode> runNodes = TORSALIONodeHelper.SearchNodesByName(pNodes[i], "w:r");
@@ -426,9 +426,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             //1.目錄及圖目錄的字型種類及字體大小需依照本文且不得變更
             //2.並請勿勾選任何字型效果
             int sameNodes1 = 0;
-            // Indexes up to 299 with no bounds check. A document with 300 runs or fewer throws if
-            // "ranking" is not found earlier.
-            for (int i = 120; i < 300; i++) // 範圍從目錄開始到本文
+            // Indexes up to 299, stopping early at the end of the run list.
+            for (int i = 120; i < 300 && i < rNodes.Count; i++) // 範圍從目錄開始到本文
             {
                 string text = TORSALIONodeHelper.getNodeText(rNodes[i]);
                 // Upper-case text means a capitals effect was applied or typed, which counts as
@@ -614,15 +613,14 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             #region 中文字型設定
             List<TORSALIONode> pNodes = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");
             int[] textcount = { 5, 8, 11, 12, 13, 14, 15, 16, 17 };
-            // Reads pNodes[i - 1], the paragraph before each matched heading, and needs at least
-            // 30 paragraphs.
+            // Reads pNodes[i], the matched heading paragraph, and needs at least 30 paragraphs.
             for (int i = 2; i < 30; i++) // 檢驗標題壹及貳，標楷體
             {
                 string nodeText = TORSALIONodeHelper.getNodeText(pNodes[i]);
                 if (nodeText.Contains("壹、前言"))
                 {
-                    TORSALIONode t1 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode t2 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode t1 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode t2 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (t1 == null || t2 == null)
                     {
                         text1++;
@@ -630,8 +628,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 }
                 else if (nodeText.Contains("貳、電信服務"))
                 {
-                    TORSALIONode t3 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode t4 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode t3 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode t4 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (t3 == null || t4 == null)
                     {
                         text1++;
@@ -728,7 +726,6 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             {
                 stepResult.Add(new ResultInfo("未將目錄及圖目錄製作於同一頁，中文字型為「標楷體」，英文及數字字型為「Times New Roman」", -10));
             }
-            else { return stepResult; }
 
             int sameNodes7 = 0;
             List<TORSALIONode> pNodes1 = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p"); //文件內所有<w:p
@@ -907,16 +904,16 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             TORSALIONode stylesNode = TORSALIONodeHelper.getNode(stylesXmlFiles[0], "w:styles");
             int stylesNodes = 0;
             int sameNodes44 = 0;
-            // Assumes "heading 1" and "heading 2" style names exist. If either is missing,
-            // .ParentNode on null throws.
-            TORSALIONode rfonts1 = TORSALIONodeHelper.SearchNodeByAttrVal(stylesNode, "w:name", "w:val", "heading 1").ParentNode;
+            // A missing "heading 1" or "heading 2" style name leaves its style null, which fails
+            // that style's check.
+            TORSALIONode rfonts1 = TORSALIONodeHelper.SearchNodeByAttrVal(stylesNode, "w:name", "w:val", "heading 1")?.ParentNode;
             TORSALIONode t1 = TORSALIONodeHelper.SearchNodeByAttrVal(rfonts1, "w:rFonts", "w:eastAsia", "標楷體");
             TORSALIONode sz = TORSALIONodeHelper.SearchNodeByAttrVal(rfonts1, "w:sz", "w:val", "32");
             if (t1 == null || sz == null)
             {
                 stylesNodes++;
             }
-            TORSALIONode rfonts2 = TORSALIONodeHelper.SearchNodeByAttrVal(stylesNode, "w:name", "w:val", "heading 2").ParentNode;
+            TORSALIONode rfonts2 = TORSALIONodeHelper.SearchNodeByAttrVal(stylesNode, "w:name", "w:val", "heading 2")?.ParentNode;
             TORSALIONode t2 = TORSALIONodeHelper.SearchNodeByAttrVal(rfonts2, "w:rFonts", "w:eastAsia", "標楷體");
             TORSALIONode sz1 = TORSALIONodeHelper.SearchNodeByAttrVal(rfonts2, "w:sz", "w:val", "28");
             if (t2 == null || sz1 == null)
