@@ -334,13 +334,13 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             List<TORSALIONode> allTableRow = TORSALIONodeHelper.SearchNodesByName(table, "w:tr");
             for (int iRow = 8; iRow < allTableRow.Count; iRow++)
             {
-                // The ninth row still holds two real labels. So only its cells at index 5 and
+                // The ninth row still holds two real labels. So only its cells at index 4 and
                 // beyond are checked for leftover text, and each non-empty cell there costs -10 at
                 // that cell's location.
                 if (iRow == 8)
                 {
                     List<TORSALIONode> allCell = TORSALIONodeHelper.SearchNodesByName(allTableRow[iRow], "w:tc");
-                    for (int iCol = 5; iCol < allCell.Count; iCol++)
+                    for (int iCol = 4; iCol < allCell.Count; iCol++)
                     {
                         if (TORSALIONodeHelper.getNodeText(allCell[iCol]) != "")
                             resultList.Add(new ResultInfo("表格第【" + (iRow + 1) + "】列未有資料之標籤，其欄位名稱及冒號均需直接刪除",
@@ -404,19 +404,20 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
         private static List<ResultInfo> m06c0113(TORSALIONode rootNode, TORSALIONode mergeMain)
         {
             List<ResultInfo> resultList = new List<ResultInfo>();
-            // What decides this step is whether a w:jc node exists in the header. If there is
-            // none, the whole step costs -10.
+            // What decides this step is whether the header's w:jc node sets centre alignment. If
+            // it is missing or not centred, the whole step costs -10.
             TORSALIONode header = TORSALIONodeHelper.SearchHeaderNode("w:jc");
-            if (header == null)
+            TORSALIOAttribute jcAttr = header == null ? null : header.attributes.Find(header.ByAttrName("w:val"));
+            if (jcAttr == null || jcAttr.value != "center")
             {
-                resultList.Add(new ResultInfo("頁首應以「靠右對齊」方式，用10點字型大小顯示「您的座號」及「您的姓名」", -10, ""));
+                resultList.Add(new ResultInfo("頁首應以「置中對齊」方式，用10點字型大小顯示「您的座號」及「您的姓名」", -10, ""));
             }
             else
             {
                 // The font is checked on the paragraph that contains the alignment node, not on
                 // the alignment node itself.
                 TORSALIONode tempNode = TORSALIONodeHelper.SearchParentNodeByName(header,"w:p");
-                if (TORSALIONodeHelper.getNodeText(TORSALIONodeHelper.SearchParentNodeByName(header, "w:p")) == null)
+                if (string.IsNullOrEmpty(TORSALIONodeHelper.getNodeText(TORSALIONodeHelper.SearchParentNodeByName(header, "w:p"))))
                 {
                     resultList.Add(new ResultInfo("找不到「您的座號」及「您的姓名」", -10, ""));
                 }
