@@ -112,14 +112,14 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                         // Scanning stops at the first one found.
                         if (paraText.Contains("新北市") || paraText.Contains("基隆市中正區") || paraText.Contains("基隆市仁二路") || paraText.Contains("基隆市仁五路") || paraText.Contains("基隆市仁愛區") || paraText.Contains("安樂區") || paraText.Contains("信二路") || paraText.Contains("信義區") || paraText.Contains("新西街"))
                         {
-                            haveValue = false;
+                            haveValue = true;
                             BoxResultInfo.Add(new ResultInfo("「住址」應是「基隆市中山區」的資料，實際：未篩選", -20, ""));
                             break;
                         }
                         else if (paraText.Contains("基隆市中山區"))
                         {
-                            // This is set only when some paragraph holds 基隆市中山區 and no excluded
-                            // address came before it, so a document with no matching address is
+                            // When no excluded address is found, this is set only when some paragraph
+                            // holds 基隆市中山區, so a document with no matching address is
                             // also penalised.
                             haveValue = true;
                         }
