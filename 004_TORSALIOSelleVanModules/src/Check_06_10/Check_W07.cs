@@ -47,9 +47,9 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
         {
             List<ResultInfo> i_Result = new List<ResultInfo>();
 
-            // Unlike the other groups, this switch uses the ID without lowercasing it, so these
-            // cases match only lowercase IDs.
-            switch (scriptId)
+            // Like the other groups, this switch lowercases the ID, so these cases match whatever
+            // the case of the ID.
+            switch (scriptId.ToLower())
             {
                 case "q07c02-01":
                     // Both part files must exist before either one is parsed. If either is
@@ -198,9 +198,6 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                         i_Result.Add(tempError);
 
                         tempError = TORSALIONodeHelper.checkParagraphFont(rootNode, "●　SCTE（Society of Cable Telecommunications Engineers），即ANSI之標準。", "w:eastAsia", "標楷體", 12, -5);
-                        i_Result.Add(tempError);
-
-                        tempError = TORSALIONodeHelper.checkParagraphFont(rootNode, "另一個主要制定互通性標準的機構是MCNS，主要的成員多為有線電視廠商，有Comcast、Cox、TCI、CableLabs、Media One，Rogers Cable systems以及Time Warner。MCNS制訂的規格為DOCSIS（Data-Over-Cable Interface Specification），這套規格在今年六月已有草案，包含的項目有RF介面、資料介面、運作支援系統介面、電話線路返回介面（MCNS提供HFC或電話線兩種上行頻道介面）以及安全管理介面，預計今年年底可以完成全部草案。至於Continental公司主導的SCTE在這方面起步較晚，主要是安全系統方面。另一組織IETF（Internet Engineering Task Force）則專注於網路層，預計1997年12月完成IPCDN（IP over Cable Data Network）的規格製訂。", "w:eastAsia", "細明體&新細明體", 12, -5);
                         i_Result.Add(tempError);
 
                         tempError = TORSALIONodeHelper.checkParagraphFont(rootNode, "另一個主要制定互通性標準的機構是MCNS，主要的成員多為有線電視廠商，有Comcast、Cox、TCI、CableLabs、Media One，Rogers Cable systems以及Time Warner。MCNS制訂的規格為DOCSIS（Data-Over-Cable Interface Specification），這套規格在今年六月已有草案，包含的項目有RF介面、資料介面、運作支援系統介面、電話線路返回介面（MCNS提供HFC或電話線兩種上行頻道介面）以及安全管理介面，預計今年年底可以完成全部草案。至於Continental公司主導的SCTE在這方面起步較晚，主要是安全系統方面。另一組織IETF（Internet Engineering Task Force）則專注於網路層，預計1997年12月完成IPCDN（IP over Cable Data Network）的規格製訂。", "w:eastAsia", "細明體&新細明體", 12, -5);
