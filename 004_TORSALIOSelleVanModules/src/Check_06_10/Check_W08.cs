@@ -38,9 +38,9 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
         {
             List<ResultInfo> resList = new List<ResultInfo>();
 
-            // Unlike the other groups, this switch compares scriptId without lower-casing it, so
-            // its cases match only in lower case.
-            switch (scriptId)
+            // Like the other groups, this switch lower-cases scriptId before comparing, so its
+            // cases match whatever the case of the ID.
+            switch (scriptId.ToLower())
             {
                 case "q08c02-01":
                     //01-01.請檢查是否啟用頁首頁尾
@@ -894,7 +894,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
 
                     //圖片框線虛線
                     if (TORSALIONodeHelper.SearchNodeByAttrVal(img, "a:prstDash", "val", "lgDash") == null &&
-                        TORSALIONodeHelper.SearchNodeByAttrVal(img, "a:prstDash", "val", "Dash") == null)
+                        TORSALIONodeHelper.SearchNodeByAttrVal(img, "a:prstDash", "val", "dash") == null)
                     {
                         ResultInfo res = new ResultInfo("圖片框線須設定為虛線外框", -5, TORSALIONodeHelper.getPicture());
                         resList.Add(res);
