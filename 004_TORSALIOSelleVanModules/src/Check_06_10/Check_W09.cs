@@ -32,14 +32,14 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
         }
 
         /// <summary>
-        /// Header and footer checks. The id is compared exactly as given, so callers must pass it
-        /// lower-case for a case to match.
+        /// Header and footer checks. The id is lower-cased before it is compared, like in the other
+        /// groups.
         /// </summary>
         private static List<ResultInfo> q09c02(string scriptId, TORSALIONode rootNode)
         {
             List<ResultInfo> result = new List<ResultInfo>();
             #region 3 Items
-            switch (scriptId)
+            switch (scriptId.ToLower())
             {
                 case "q09c02-01":
                     #region 頁尾與頁首檢查
@@ -1234,7 +1234,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                         TORSALIONodeHelper.mergeResultList(result, TORSALIONodeHelper.checkTableCell(tblNode1, 5, 2, -10,
                         "novmerge", "nogridspan", "noshd", "notl2br", "notr2bl", "paragraph=IBM推出較成熟之14吋密封型磁碟機3350型，記憶容量317.5 MB。,jc~both"));
                         TORSALIONodeHelper.mergeResultList(result, TORSALIONodeHelper.checkTableCell(tblNode1, 5, 3, -10,
-                        "novmerge", "nogridspan", "noshd", "tl2br", "tl2br"));
+                        "novmerge", "nogridspan", "noshd", "tl2br", "tr2bl"));
                         TORSALIONodeHelper.mergeResultList(result, TORSALIONodeHelper.checkTableCell(tblNode1, 6, 1, -10,
                         "novmerge", "nogridspan", "noshd", "notl2br", "notr2bl", "paragraph=1979,jc~center"));
                         TORSALIONodeHelper.mergeResultList(result, TORSALIONodeHelper.checkTableCell(tblNode1, 6, 2, -10,
