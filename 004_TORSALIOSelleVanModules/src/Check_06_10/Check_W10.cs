@@ -59,11 +59,10 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
         /// </summary>
         private static List<ResultInfo> q10c02(string scriptId, TORSALIONode rootNode)
         {
-            // Unlike the other handlers, this switch compares the ID exactly as passed, without
-            // lowering its case. An ID in a different case matches no branch and returns an empty
-            // list.
+            // Like the other handlers, this switch lowers the ID's case before matching, so the
+            // case labels must stay in lower case.
             List<ResultInfo> ReturnValue = new List<ResultInfo>();
-            switch (scriptId)
+            switch (scriptId.ToLower())
             {
                 case "q10c02-01":
                     // Becomes true only when some header file holds non-blank text. This lets a
@@ -524,10 +523,10 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                         else
                         {
                             // The comparison starts right after the previous paragraph's closing
-                            // sentence. If that sentence is absent, IndexOf returns -1 and the
-                            // start becomes 6, so the comparison begins from the paragraph's
-                            // seventh character.
-                            int start = s1.IndexOf("可以為所欲為。") + "可以為所欲為。".Length;
+                            // sentence. If that sentence is absent, the comparison begins from
+                            // the paragraph's first character.
+                            int prevEnd = s1.IndexOf("可以為所欲為。");
+                            int start = prevEnd < 0 ? 0 : prevEnd + "可以為所欲為。".Length;
                             string part = s1.Substring(start, s1.Length - start);
                             ReturnValue.Add(TORSALIONodeHelper.compareText(part, ec, -3));
                         }
@@ -1095,7 +1094,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                     // Cells in rows 3 and 4 that continue a vertical merge are given no text
                     // check.
                     TORSALIONodeHelper.mergeResultList(rltList, TORSALIONodeHelper.checkTableCell(tbl4, 3, 4, -10, "text=別名"));
-                    TORSALIONodeHelper.mergeResultList(rltList, TORSALIONodeHelper.checkTableCell(tbl4, 4, 1, -10, "text=學籍檔"));
+                    TORSALIONodeHelper.mergeResultList(rltList, TORSALIONodeHelper.checkTableCell(tbl4, 4, 4, -10, "text=學籍檔"));
                     return rltList;
             }
             return rltList;
