@@ -99,9 +99,9 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             if (paragraph.Count >= 60)
             {
                 List<TORSALIONode> pagebreak = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:lastRenderedPageBreak");
-                // An empty list is not null, so this deduction applies only when the search itself
-                // returns null.
-                if (pagebreak == null)
+                // A null or empty list means no page-break markers were found, so the deduction
+                // applies.
+                if (pagebreak == null || pagebreak.Count == 0)
                 {
                     finalResult.Add(new ResultInfo("未根據參考答案，製作封面頁，「報告文章實務 張三」為單一頁之封面內容，格式保持不變，參照「參考答案」", -10));
                 }
@@ -121,9 +121,9 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             List<TORSALIONode> paragraph = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");
             int attercnt = 0;
             int attrchk = 0;
-            // Paragraphs 1 to 24 are read by index, so the document must have at least 25
-            // paragraphs.
-            for (int i = 1; i < 25; i++)
+            // Paragraphs 1 to 24 are read by index. A shorter document is scanned up to its last
+            // paragraph.
+            for (int i = 1; i < 25 && i < paragraph.Count; i++)
             {
                 string paragraphText = TORSALIONodeHelper.getNodeText(paragraph[i]);
                 // A paragraph containing "圖目錄" also contains "目錄", so this branch counts it.
@@ -231,7 +231,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             // numbering.
             if (rootNode.subnodes.Count >= 60)
             {
-                TORSALIONode childNode = rootNode.subnodes[count];
+                TORSALIONode childNode = rootNode.subnodes[rootNode.subnodes.Count - 1];
                 TORSALIONode pgnum = TORSALIONodeHelper.SearchNodeByName(childNode, "w:pgNumType");
                 TORSALIOAttribute fmt = TORSALIONodeHelper.SearchAttrByAttrName(childNode, "w:pgNumType", "w:fmt");
                 if (fmt != null)
@@ -248,6 +248,11 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             TORSALIONode nodes = null;
             TORSALIONode nodess = null;
             // Only the first footer part found is inspected for alignment, font, size and dashes.
+            if (footers.Length == 0)
+            {
+                finalResult.Add(new ResultInfo("未將所有「頁碼」前後皆有半形的空白及減號，位置設定於頁尾靠左，字型設定為「Times New Roman」，字體大小設定為 14 點", -10));
+                return finalResult;
+            }
             nodes = TORSALIONodeHelper.getNode(footers[0], "w:ftr");
             List<TORSALIONode> alignm = TORSALIONodeHelper.SearchNodesByName(nodes, "w:pPr");
             // The first w:pPr of the footer must exist. A footer with no paragraph properties
@@ -355,11 +360,11 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     string paragraphText = TORSALIONodeHelper.getNodeText(paragraph[c - 1]);
                     // Each caption text found adds one. chk must be exactly 2, so a duplicated
                     // caption also fails.
-                    if (paragraphText.Contains("圖1：IEEE Spectrum ranking [1]"))
+                    if (paragraphText.Contains("圖 1：IEEE Spectrum ranking [1]"))
                     {
                         chk++;
                     }
-                    else if (paragraphText.Contains("圖2：TIOBE月報程式語言熱門程度 [2]"))
+                    else if (paragraphText.Contains("圖 2：TIOBE月報程式語言熱門程度 [2]"))
                     {
                         chk++;
                     }
@@ -391,7 +396,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     for (int c = 50; c < paragraph.Count; c++)
                     {
                         string paragraphText = TORSALIONodeHelper.getNodeText(paragraph[c]);
-                        if (paragraphText.Contains("圖1：IEEE Spectrum ranking [1]"))
+                        if (paragraphText.Contains("圖 1：IEEE Spectrum ranking [1]"))
                         {
                             //擷取最後一個文字，檢查其字型、字體大小
                             List<TORSALIONode> NodeRun = TORSALIONodeHelper.SearchNodesByName(paragraph[c], "w:r");
@@ -399,7 +404,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                             fonts = TORSALIONodeHelper.SearchNodeByAttrVal(NodeRun[length - 1], "w:rFonts", "w:eastAsia", "標楷體");
                             sizes = TORSALIONodeHelper.SearchNodeByName(NodeRun[length - 1], "w:sz");
                         }
-                        else if (paragraphText.Contains("圖2：TIOBE月報程式語言熱門程度 [2]"))
+                        else if (paragraphText.Contains("圖 2：TIOBE月報程式語言熱門程度 [2]"))
                         {
                             //擷取最後一個文字，檢查其字型、是否為斜體、字體大小
                             List<TORSALIONode> NodeRun = TORSALIONodeHelper.SearchNodesByName(paragraph[c], "w:r");
@@ -465,8 +470,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             }
 
             int chk1 = 0;
-            // Runs 120 to 299 are read by index, so the document must have at least 300 runs.
-            for (int i = 120; i < 300; i++)
+            // Runs 120 to 299 are read by index, stopping early at the last run.
+            for (int i = 120; i < 300 && i < sttacnode.Count; i++)
             {
                 string text = TORSALIONodeHelper.getNodeText(sttacnode[i]);
                 // Upper-case "PECTRUM" or "RANKING" in the text means a caps effect was typed or
@@ -929,8 +934,9 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             TORSALIONode rootNodes = TORSALIONodeHelper.getNode(fileStyles[0], "w:styles");
             int chk1 = 0;
 
-            // The heading style must exist, because ParentNode is read without a null check.
-            TORSALIONode heading1 = TORSALIONodeHelper.SearchNodeByAttrVal(rootNodes, "w:name", "w:val", "heading 1").ParentNode;
+            // A missing heading style leaves the node null and counts as a style failure.
+            TORSALIONode heading1 = TORSALIONodeHelper.SearchNodeByAttrVal(rootNodes, "w:name", "w:val", "heading 1");
+            if (heading1 != null) heading1 = heading1.ParentNode;
             TORSALIONode font1 = TORSALIONodeHelper.SearchNodeByAttrVal(heading1, "w:rFonts", "w:eastAsia", "標楷體");
             // Heading 1 needs 32 (16 pt) and heading 2 needs 28 (14 pt). PreformattedText needs
             // 細明體 at 20 (10 pt).
@@ -939,7 +945,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             {
                 chk1++;
             }
-            TORSALIONode heading2 = TORSALIONodeHelper.SearchNodeByAttrVal(rootNodes, "w:name", "w:val", "heading 2").ParentNode;
+            TORSALIONode heading2 = TORSALIONodeHelper.SearchNodeByAttrVal(rootNodes, "w:name", "w:val", "heading 2");
+            if (heading2 != null) heading2 = heading2.ParentNode;
             TORSALIONode font2 = TORSALIONodeHelper.SearchNodeByAttrVal(heading2, "w:rFonts", "w:eastAsia", "標楷體");
             TORSALIONode size2 = TORSALIONodeHelper.SearchNodeByAttrVal(heading2, "w:sz", "w:val", "28");
             if (font2 == null || size2 == null)
