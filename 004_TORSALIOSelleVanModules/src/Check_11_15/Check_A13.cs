@@ -94,11 +94,11 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             List<TORSALIONode> pTextNodes = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");
             int cnt = pTextNodes.Count;
             // A cover page is assumed only when the document has at least 60 paragraphs and the
-            // search for rendered page breaks gives back a list.
+            // search finds rendered page breaks.
             if (pTextNodes.Count >= 60)
             {
                 List<TORSALIONode> lrpbNodes = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:lastRenderedPageBreak");
-                if (lrpbNodes == null)
+                if (lrpbNodes == null || lrpbNodes.Count == 0)
                 {
                     // The same message and -10 apply to both branches, so a missing page break and
                     // a too-short document are not told apart.
@@ -120,9 +120,9 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
 
             var topCnt = 0;
             var cnt = 0;
-            // Only paragraphs 1 to 24 are scanned, and index 0 is skipped. The document must have
-            // at least 25 paragraphs, or pTextNodes[i] throws ArgumentOutOfRangeException.
-            for (int i = 1; i < 25; i++)
+            // Only paragraphs 1 to 24 are scanned, and index 0 is skipped. A shorter document is
+            // scanned only up to its last paragraph.
+            for (int i = 1; i < 25 && i < pTextNodes.Count; i++)
             {
                 string textPTitle = TORSALIONodeHelper.getNodeText(pTextNodes[i]);
                 if (textPTitle.Contains("目錄"))
@@ -229,13 +229,12 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 infoCf.Add(new ResultInfo("未將目錄及圖目錄之頁碼格式為半形大寫羅馬字(格式為「- I -, - II -, - III -…」)", -10, ""));
             }
             int standard = pTextNodes.Count;
-            // The body child at the index equal to the total w:p count is taken as the section
-            // break. This only lines up when body children and paragraphs are counted the same way
-            // before that point.
+            // The last body child, the final section properties, is taken as the body's section
+            // break.
             if (rootNode.subnodes.Count >= 60)
             {
                 // 此index為本文內容間的分節符號
-                TORSALIONode sectionNode = rootNode.subnodes[standard];
+                TORSALIONode sectionNode = rootNode.subnodes[rootNode.subnodes.Count - 1];
                 TORSALIONode pgNumType = TORSALIONodeHelper.SearchNodeByName(sectionNode, "w:pgNumType");
                 TORSALIOAttribute attrValue = TORSALIONodeHelper.SearchAttrByAttrName(sectionNode, "w:pgNumType", "w:fmt");
                 // Any explicit w:fmt on that section's page numbering counts as a deduction,
@@ -362,11 +361,11 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 for (int i = 50; i < pList.Count; i++)
                 {
                     string paText3 = TORSALIONodeHelper.getNodeText(pList[i-1]);
-                    if (paText3.Contains("圖1：IEEE Spectrum ranking [1]"))
+                    if (paText3.Contains("圖 1：IEEE Spectrum ranking [1]"))
                     {
                         cnt++;
                     }
-                    else if (paText3.Contains("圖2：TIOBE程式語言熱門趨向 [2]"))
+                    else if (paText3.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
                     {
                         cnt++;
                     }
@@ -399,7 +398,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                         // counting loop above, which reads the one before it.
                         string paTitle = TORSALIONodeHelper.getNodeText(pList[i]);
                         
-                        if (paTitle.Contains("圖1：IEEE Spectrum ranking [1]"))
+                        if (paTitle.Contains("圖 1：IEEE Spectrum ranking [1]"))
                         {
                             List<TORSALIONode> pTextNodes = TORSALIONodeHelper.SearchNodesByName(pList[i], "w:r");
                             int standard = pTextNodes.Count;
@@ -408,7 +407,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                             //判斷字型大小
                             szNode1 = TORSALIONodeHelper.SearchNodeByName(pTextNodes[standard - 1], "w:sz");
                         }
-                        else if (paTitle.Contains("圖2：TIOBE程式語言熱門趨向 [2]"))
+                        else if (paTitle.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
                         {
                             List<TORSALIONode> pTextNodes = TORSALIONodeHelper.SearchNodesByName(pList[i], "w:r");
                             int standard = pTextNodes.Count;
@@ -482,9 +481,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             }
             int it = 0;
             // This scan stops at the first run containing "ranking" or an upper-case form of the
-            // title. It indexes up to run 299, so a document whose first matching run lies beyond
-            // that, or with fewer than 300 runs before a match, goes past the end of the list.
-            for (int i = 120; i < 300; i++)
+            // title. It stops at run 299 or at the last run, whichever comes first.
+            for (int i = 120; i < 300 && i < pTextNodes.Count; i++)
             {
                 string paText = TORSALIONodeHelper.getNodeText(pTextNodes[i]);
 
@@ -1006,7 +1004,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             int top5 = 0;
 
             // 判斷第一階段
-            TORSALIONode title1 = TORSALIONodeHelper.SearchNodeByAttrVal(rootStyleNode, "w:name", "w:val", "heading 1").ParentNode;
+            TORSALIONode title1 = TORSALIONodeHelper.SearchNodeByAttrVal(rootStyleNode, "w:name", "w:val", "heading 1");
+            if (title1 != null) title1 = title1.ParentNode;
             TORSALIONode title1RFontsEastAsia = TORSALIONodeHelper.SearchNodeByAttrVal(title1, "w:rFonts", "w:eastAsia", "標楷體");
             // The second lookup reads w:sz 32 (16 pt), not a font.
             TORSALIONode title1RFontsAscii = TORSALIONodeHelper.SearchNodeByAttrVal(title1, "w:sz", "w:val", "32");
@@ -1016,7 +1015,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             }
 
             // 判斷第二階段
-            TORSALIONode title2 = TORSALIONodeHelper.SearchNodeByAttrVal(rootStyleNode, "w:name", "w:val", "heading 2").ParentNode;
+            TORSALIONode title2 = TORSALIONodeHelper.SearchNodeByAttrVal(rootStyleNode, "w:name", "w:val", "heading 2");
+            if (title2 != null) title2 = title2.ParentNode;
             TORSALIONode title2RFontsEastAsia = TORSALIONodeHelper.SearchNodeByAttrVal(title2, "w:rFonts", "w:eastAsia", "標楷體");
             // w:sz 28 here is 14 pt for second-level headings.
             TORSALIONode title2RFontsAscii = TORSALIONodeHelper.SearchNodeByAttrVal(title2, "w:sz", "w:val", "28");
