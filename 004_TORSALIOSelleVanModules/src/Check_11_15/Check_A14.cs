@@ -115,7 +115,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             if (paraLst.Count >= 60 )
             {
                 List<TORSALIONode> pageBreakLst = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:lastRenderedPageBreak");
-                if (pageBreakLst == null)
+                if (pageBreakLst == null || pageBreakLst.Count == 0)
                 {
                     checkResult.Add(new ResultInfo("未根據參考答案，製作封面頁，「報告文章實務 張三」為單一頁之封面內容，格式保持不變，參照「參考答案」", -10));
                 }
@@ -132,9 +132,9 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             List<ResultInfo> checkResult = new List<ResultInfo>();
             List<TORSALIONode> paraLst1 = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");
             int n1 = 0, m1=0;
-            // Scans paragraphs 1 to 24 and skips index 0, the cover. The document must have at
-            // least 25 paragraphs or the indexer throws.
-            for (int i = 1; i < 25; i++)
+            // Scans paragraphs 1 to 24 and skips index 0, the cover. A shorter document is scanned
+            // up to its last paragraph.
+            for (int i = 1; i < 25 && i < paraLst1.Count; i++)
             {
                 string paraLstNodeValue = TORSALIONodeHelper.getNodeText(paraLst1[i]);
                 // Any text containing "圖目錄" also contains "目錄", so this first branch counts both
@@ -229,12 +229,11 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 checkResult.Add(new ResultInfo("未將目錄及圖目錄之頁碼格式為半形大寫羅馬字(格式為「- I -, - II -, - III -…」)", -10));
             }
             int pNumber = paraLst.Count;
-            // This counts the root's direct children, not paragraphs. The child at index pNumber
-            // (the paragraph count) is read as the body section, so the root must have more than
-            // pNumber children.
+            // This counts the root's direct children, not paragraphs. The last child, the final
+            // section properties, is read as the body section.
             if (rootNode.subnodes.Count >= 60)
             {
-                TORSALIONode n4 = rootNode.subnodes[pNumber];
+                TORSALIONode n4 = rootNode.subnodes[rootNode.subnodes.Count - 1];
                 TORSALIONode n3 = TORSALIONodeHelper.SearchNodeByName(n4, "w:pgNumType");
                 TORSALIOAttribute numberFormat = TORSALIONodeHelper.SearchAttrByAttrName(n4, "w:pgNumType", "w:fmt");
                 // Any explicit w:fmt on this section counts as non-Arabic. Arabic numerals are the
@@ -355,11 +354,11 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 for (int i = 50; i < paraLst1.Count; i++)
                 {
                     string paraLst1NodeValue = TORSALIONodeHelper.getNodeText(paraLst1[i - 1]);
-                    if (paraLst1NodeValue.Contains("圖1：IEEE Spectrum ranking [1]"))
+                    if (paraLst1NodeValue.Contains("圖 1：IEEE Spectrum ranking [1]"))
                     {
                         n++;
                     }
-                    else if (paraLst1NodeValue.Contains("圖2：TIOBE程式語言熱門趨向 [2]"))
+                    else if (paraLst1NodeValue.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
                     {
                         n++;
                     }
@@ -386,7 +385,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     for (int x = 50; x < paraLst1.Count; x++)
                     {
                         string paraLst1NodeValue = TORSALIONodeHelper.getNodeText(paraLst1[x]);
-                        if (paraLst1NodeValue.Contains("圖1：IEEE Spectrum ranking [1]"))
+                        if (paraLst1NodeValue.Contains("圖 1：IEEE Spectrum ranking [1]"))
                         {
                             List<TORSALIONode> w1 = TORSALIONodeHelper.SearchNodesByName(paraLst1[x], "w:r");
                             int w1n = w1.Count;
@@ -394,9 +393,10 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                             // run. A caption paragraph with no runs makes w1n - 1 equal -1 and
                             // throws.
                             c1 = TORSALIONodeHelper.SearchNodeByAttrVal(w1[w1n - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                            i1 = TORSALIONodeHelper.SearchNodeByName(w1[w1n - 1], "w:i");
                             f1 = TORSALIONodeHelper.SearchNodeByName(w1[w1n - 1], "w:sz");
                         }
-                        else if (paraLst1NodeValue.Contains("圖2：TIOBE程式語言熱門趨向 [2]"))
+                        else if (paraLst1NodeValue.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
                         {
                             List<TORSALIONode> w1 = TORSALIONodeHelper.SearchNodesByName(paraLst1[x], "w:r");
                             int w1n = w1.Count;
@@ -460,9 +460,9 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 }
             } 
             int m1 = 0;
-            // The upper bound 300 is fixed, so the document must have at least 300 runs. Only the
+            // The scan stops at run 300 or at the last run, whichever comes first. Only the
             // first run with PECTRUM, RANKING or ranking is judged, and then the loop stops.
-            for (int i = 120; i < 300; i++)
+            for (int i = 120; i < 300 && i < paraLstr.Count; i++)
             {
                 string paraLstrValue = TORSALIONodeHelper.getNodeText(paraLstr[i]);
                 if (paraLstrValue.Contains("PECTRUM") || paraLstrValue.Contains("RANKING"))
@@ -945,16 +945,18 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
 
             int a3 = 0;
             int c5 = 0;
-            // ParentNode is read directly, so the document must define the heading 1 and heading 2
-            // styles or this throws.
-            TORSALIONode c6 = TORSALIONodeHelper.SearchNodeByAttrVal(startNode, "w:name", "w:val", "heading 1").ParentNode;
+            // A missing heading 1 or heading 2 style leaves the style node null and counts as a
+            // style failure.
+            TORSALIONode c6n = TORSALIONodeHelper.SearchNodeByAttrVal(startNode, "w:name", "w:val", "heading 1");
+            TORSALIONode c6 = c6n == null ? null : c6n.ParentNode;
             TORSALIONode c6a = TORSALIONodeHelper.SearchNodeByAttrVal(c6, "w:rFonts", "w:eastAsia", "標楷體");
             TORSALIONode c6b = TORSALIONodeHelper.SearchNodeByAttrVal(c6, "w:sz", "w:val", "32");
             if (c6a == null || c6b == null)
             {
                 a3++;
             }
-            TORSALIONode c7 = TORSALIONodeHelper.SearchNodeByAttrVal(startNode, "w:name", "w:val", "heading 2").ParentNode;
+            TORSALIONode c7n = TORSALIONodeHelper.SearchNodeByAttrVal(startNode, "w:name", "w:val", "heading 2");
+            TORSALIONode c7 = c7n == null ? null : c7n.ParentNode;
             TORSALIONode c7a = TORSALIONodeHelper.SearchNodeByAttrVal(c7, "w:rFonts", "w:eastAsia", "標楷體");
             TORSALIONode c7b = TORSALIONodeHelper.SearchNodeByAttrVal(c7, "w:sz", "w:val", "28");
             if (c7a == null || c7b == null)
