@@ -113,11 +113,11 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             List<TORSALIONode> pList = rootNode.SearchNodesByName("w:p");
             int p_count = pList.Count;
             // Fewer than 60 paragraphs is taken as a missing cover page. Above that, the only test
-            // is whether the page-break list is null.
+            // is whether any rendered page break exists.
             if (pList.Count >= 60)
             {
                 List<TORSALIONode> lastRenderedPageBreakList = rootNode.SearchNodesByName("w:lastRenderedPageBreak");
-                if (lastRenderedPageBreakList == null)
+                if (lastRenderedPageBreakList == null || lastRenderedPageBreakList.Count == 0)
                 {
                     score.Add(new ResultInfo("未根據參考答案，製作封面頁，「報告文章實務 張三」為單一頁之封面內容，格式保持不變，參照「參考答案」", -10));
                 }
@@ -141,10 +141,10 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             List<TORSALIONode> pList = rootNode.SearchNodesByName("w:p");
             int check_count = 0;
             int ph_count = 0;
-            // Scans paragraphs 1 to 24 only, so the document needs at least 25 paragraphs. Any
-            // text containing 圖目錄 also contains 目錄, so such a paragraph is counted by this first
+            // Scans paragraphs 1 to 24 only, stopping early at the last paragraph. Any text
+            // containing 圖目錄 also contains 目錄, so such a paragraph is counted by this first
             // branch.
-            for (int j = 1; j <25; j++)
+            for (int j = 1; j <25 && j < pList.Count; j++)
             {
                 TORSALIONode pNode = pList[j];
                 string t = TORSALIONodeHelper.getNodeText(pNode);
@@ -246,11 +246,11 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 score.Add(new ResultInfo("未將目錄及圖目錄之頁碼格式為半形大寫羅馬字(格式為「- I -, - II -, - III -…」)", -10));
             }
             int pListCounts = pList.Count;
-            // The threshold is tested on the direct child count, but the index used is the
-            // paragraph count. The node at index pListCounts is read as the final section.
+            // The threshold and the index both use the direct child count. The last child
+            // node is read as the final section.
             if (rootNode.subnodes.Count >= 60)
             {
-                TORSALIONode lastSect = rootNode.subnodes[pListCounts];
+                TORSALIONode lastSect = rootNode.subnodes[rootNode.subnodes.Count - 1];
                 TORSALIONode pgNumTypeNode = lastSect.SearchNodeByName("w:pgNumType");
                 TORSALIOAttribute attr_pgNumType = lastSect.SearchAttrByAttrName("w:pgNumType", "w:fmt");
                 // An explicit w:fmt on the final section deducts. Only an unset format, which Word
@@ -267,9 +267,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
 
             TORSALIONode footer = null;
             TORSALIONode jcNode = null;
-            // The footer is read from the first footer part only when more than one exists. The
-            // lines after this use footer without a null test, so at least two footer parts are
-            // assumed.
+            // The footer is read from the first footer part only when more than one exists.
+            // Fewer than two footer parts is scored as missing page numbers.
             if (footer_file_nopage.Length > 1)
             {
                 footer = TORSALIONodeHelper.getNode(footer_file_nopage[0], "w:ftr");
@@ -277,6 +276,11 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                  // Reads the first paragraph-property block of the footer. A w:jc there means the
                  // alignment was changed from the default left.
                  jcNode = footer_pPr[0].SearchNodeByName("w:jc"); //檢查置左
+            }
+            if (footer == null)
+            {
+                score.Add(new ResultInfo("未將所有「頁碼」前後皆有半形的空白及減號，位置設定於頁尾靠左，字型設定為「Times New Roman」，字體大小設定為 14 點", -10));
+                return score;
             }
             TORSALIOAttribute rFontsNode = footer.SearchAttrByAttrName("w:rFonts", "w:ascii");//字型檢查 Times New Roman
             // w:sz is in half-points, so "28" is 14 pt, "32" is 16 pt, "24" is 12 pt and "20" is
@@ -320,14 +324,14 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             string oriName = "";
             oriName = TORSALIONodeHelper.DocFileName;
             BufferManager bm = new BufferManager();
-            // The first header paragraph is searched through the helper. The next line
-            // dereferences it, so a header paragraph must exist.
+            // The first header paragraph is searched through the helper. The alignment test
+            // below is skipped when no header paragraph exists.
             TORSALIONode pHeader = TORSALIONodeHelper.SearchHeaderNode("w:p");
             if (pHeader == null)
             {
                 score.Add(new ResultInfo("找不到「您的座號」及「您的姓名」", -10));
             }
-            TORSALIONode jcNode = pHeader.SearchNodeByName("w:jc");
+            TORSALIONode jcNode = pHeader == null ? null : pHeader.SearchNodeByName("w:jc");
             // Any w:jc in the header paragraph is taken as "not left-aligned", because left is the
             // default when no w:jc is present.
             if (jcNode != null)
@@ -379,12 +383,12 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     TORSALIONode pNode = pList[j-1];
                     string t = TORSALIONodeHelper.getNodeText(pNode);
                     // Matches the caption text exactly, including the full-width colon and the
-                    // "[1]" reference. A half-width colon or an added space fails.
-                    if (t.Contains("圖1：IEEE Spectrum ranking [1]"))
+                    // "[1]" reference, with a space after 圖. A half-width colon fails.
+                    if (t.Contains("圖 1：IEEE Spectrum ranking [1]"))
                     {
                         ph_count++;
                     }
-                    else if (t.Contains("圖2：TIOBE程式語言熱門趨向 [2]"))
+                    else if (t.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
                     {
                         ph_count++;
                     }
@@ -415,7 +419,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     {
                         TORSALIONode pNode = pList[j];
                         string t = TORSALIONodeHelper.getNodeText(pNode);
-                        if (t.Contains("圖1：IEEE Spectrum ranking [1]"))
+                        if (t.Contains("圖 1：IEEE Spectrum ranking [1]"))
                         {
                             // Formatting is taken from the caption paragraph's last run, so the
                             // paragraph must contain at least one w:r.
@@ -424,7 +428,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                             rFontsNode1_1 = TORSALIONodeHelper.SearchNodeByAttrVal(styles_r[ic - 1], "w:rFonts", "w:eastAsia", "標楷體");//圖目錄文字樣式設定
                             szNode_sty1_1 = TORSALIONodeHelper.SearchNodeByName(styles_r[ic - 1], "w:sz");//圖目錄字體大小為 12 點
                         }
-                        else if (t.Contains("圖2：TIOBE程式語言熱門趨向 [2]"))
+                        else if (t.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
                         {
                             List<TORSALIONode> styles_r = TORSALIONodeHelper.SearchNodesByName(pNode, "w:r");
                             int ic = styles_r.Count;
@@ -493,9 +497,9 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     break;
                 }
             }
-            // Reads fixed run indexes 120 to 299, so the document needs at least 300 runs. Only
-            // the first run that mentions ranking in any casing is judged.
-            for (int i = 120; i < 300; i++)
+            // Reads run indexes 120 to 299, stopping early at the last run. Only the first run
+            // that mentions ranking in any casing is judged.
+            for (int i = 120; i < 300 && i < rList.Count; i++)
             {
                 TORSALIONode rNode = rList[i];
                 string t = TORSALIONodeHelper.getNodeText(rNode);
