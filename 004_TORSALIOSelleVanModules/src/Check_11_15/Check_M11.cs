@@ -127,6 +127,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                                 bool found586 = false;
                                 bool foundPCI = false;
                                 bool foundSCSIcard = false;
+                                bool foundSuperVGA = false;
                                 for (int i = 0; i < cells.Count; i++)
                                 {
                                     string nodetext = TORSALIONodeHelper.getNodeText(cells[i]);
@@ -134,8 +135,9 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                                     {
                                         ans.Add(new ResultInfo("「產品名稱」應不屬於「SuperVGA」的資料", -20,""));
                                         // Stops at the first excluded product found, so that case
-                                        // adds this fault once. The check after the loop can still
-                                        // add it a second time.
+                                        // adds this fault once and skips the check after the
+                                        // loop.
+                                        foundSuperVGA = true;
                                         break;
                                     }
                                     if (nodetext.Contains("486")) found486 = true;
@@ -143,7 +145,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                                     if (nodetext.Contains("PCI")) foundPCI = true;
                                     if (nodetext.Contains("SCSIcard")) foundSCSIcard = true;
                                 }
-                                if ((found486 && found586 && foundPCI && foundSCSIcard) == false)
+                                if (!foundSuperVGA && (found486 && found586 && foundPCI && foundSCSIcard) == false)
                                 {
                                     ans.Add(new ResultInfo("「產品名稱」應不屬於「SuperVGA」的資料", -20,""));
                                 }
