@@ -409,10 +409,10 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
 
                     for (var colIndex = 0; colIndex < lstCell.Count; colIndex++)
                     {
-                        // Only cells at 0-based index 4 and beyond are tested. A row with four or
-                        // fewer cells never produces a deduction, and each non-empty cell checked
-                        // adds its own 10-point deduction.
-                        if (colIndex > 3)
+                        // Only the label cells at even 0-based indexes are tested; the middle
+                        // spacer column is skipped. Each non-empty cell checked adds its own
+                        // 10-point deduction.
+                        if (colIndex % 2 == 0)
                         {
                             if (TORSALIONodeHelper.getNodeText(lstCell[colIndex]) != "")
                             {
