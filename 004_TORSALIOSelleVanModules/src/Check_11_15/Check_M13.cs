@@ -310,9 +310,9 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             }
 
             List<TORSALIONode> trList = TORSALIONodeHelper.SearchNodesByName(tbl, "w:tr");
-            // i is 0-based, so the check starts at the eighth row. j > 3 picks the fifth cell
+            // i is 0-based, so the check starts at the seventh row. j > 3 picks the fifth cell
             // onward. The message shows i + 1 so the row number reads 1-based.
-            for (int i = 7; i < trList.Count; i++)
+            for (int i = 6; i < trList.Count; i++)
             {
                 List<TORSALIONode> tcList = TORSALIONodeHelper.SearchNodesByName(trList[i], "w:tc");
                 for (int j = 0; j < tcList.Count; j++)
