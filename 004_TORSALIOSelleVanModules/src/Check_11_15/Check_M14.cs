@@ -408,9 +408,9 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 List<TORSALIONode> tcGroup = TORSALIONodeHelper.SearchNodesByName(trGroup[i], "w:tc");
                 for (int j = 0; j < tcGroup.Count; j++)
                 {
-                    // The first three cells of each row are skipped. Only cells from the fourth
+                    // The first cell of each row is skipped. Only cells from the second
                     // onward must be empty.
-                    if (j <= 2)
+                    if (j < 1)
                     {
                         continue;
                     }
