@@ -391,6 +391,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     for (int i = 0; i < oNodes1.Count; i++)
                     {
                         string strA = "";
+                        Score2 = 0;
                         for (int j = 0; j < oNodes1[i].subnodes.Count; j++)
                         {
                             TORSALIONode node = TORSALIONodeHelper.SearchNodeByName(oNodes1[i].subnodes[j], "w:t");
@@ -402,9 +403,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                         }
                         for (int k = 0; k < strA.Length; k++)
                         {
-                            // Each half-width parenthesis costs -10. Score2 is not reset between
-                            // paragraphs, so every later paragraph is reported with the running
-                            // total.
+                            // Each half-width parenthesis costs -10. Score2 is reset for each
+                            // paragraph, so every paragraph is reported with its own count.
                             if (strA.Substring(k, 1) == "(" || strA.Substring(k, 1) == ")") Score2 = Score2 - 10;
                         }
                         if (Score2 < 0) results.Add(new ResultInfo("所有半形 () 應取代為全形（）",  Score2, TORSALIONodeHelper.getParagraphNum(oNodes1[i])));
@@ -424,6 +424,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     for (int i = 0; i < oNodes.Count; i++)
                     {
                         string strA = "";
+                        Score3 = 0;
                         for (int j = 0; j < oNodes[i].subnodes.Count; j++)
                         {
                             TORSALIONode node = TORSALIONodeHelper.SearchNodeByName(oNodes[i].subnodes[j], "w:t");
@@ -435,8 +436,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                         }
                         for (int k = 0; k < strA.Length; k++)
                         {
-                            // Each half-width comma costs -10. Score3 carries across paragraphs in
-                            // the same way as in the parenthesis check.
+                            // Each half-width comma costs -10. Score3 is reset for each paragraph
+                            // in the same way as in the parenthesis check.
                             if (strA.Substring(k, 1) == ",") Score3 = Score3 - 10;
                         }
                         if (Score3 < 0) results.Add(new ResultInfo("所有半形, 應取代為全形，", Score3, TORSALIONodeHelper.getParagraphNum(oNodes[i])));
