@@ -546,13 +546,14 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     
                     // 九、本大題[全文]範圍內是否所有半形的(及)已取代為全形的（及）？
                     int listlvl_4010 = 0;
-                    // The running deduction is not reset between paragraphs. Each paragraph after
-                    // the first half-width hit therefore adds an entry carrying the total so far.
+                    // The running deduction is reset for each paragraph, so each entry carries
+                    // only that paragraph's deduction.
                     int Maxscore_4010 = 0;
                     List<TORSALIONode> nodeList_4010 = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");
                     
                         while(listlvl_4010 < nodeList_4010.Count) {
                        
+                            Maxscore_4010 = 0;
                             string paragraphstext_4010 = "";
                             for (int j = 0; j < nodeList_4010[listlvl_4010].subnodes.Count; j++)
                             {
@@ -846,7 +847,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     if (tbl_dds != null)
                     {
                         // Row 1 has only four cells because cell (1,2) spans two grid columns.
-                        // Each row loop stops at the first missing or empty cell.
+                        // Each row loop stops at the first missing or empty cell, except that
+                        // row 2 skips its empty merged cells.
                         for (int i = 1; i <= 4; i++)
                         {
                             TORSALIONode o3tb4l = TORSALIONodeHelper.getTableCell(tbl_dds, 1, i);
@@ -877,7 +879,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                             }
                             if (TORSALIONodeHelper.getNodeText(tb1l) == "")
                             {
-                                break;
+                                continue;
                             }
                             if (!TORSALIONodeHelper.checkCellFont(tb1l, "w:eastAsia", "標楷體", 12))
                             if (TORSALIONodeHelper.NewCheckFont(tb1l, "w:eastAsia", "標楷體", 12).Length > 0)
