@@ -57,9 +57,9 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
         private static List<ResultInfo> q13c02(string scriptId, TORSALIONode rootNode)
         {
             List<ResultInfo> returnResult = new List<ResultInfo>();
-            // This switch compares scriptId exactly as given. The other step methods lowercase it
-            // before matching, so here the case of the ID matters.
-            switch (scriptId)
+            // This switch lowercases scriptId before matching, like the other step methods, so
+            // the case of the ID does not matter.
+            switch (scriptId.ToLower())
             {
                 case "q13c02-01":
                     #region 01 頁首頁尾存在
