@@ -473,6 +473,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     List<TORSALIONode> dp1 = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");
                     for (int nn = 0; nn < dp1.Count; nn++)
                     {
+                        q09result2 = 0;
                         string pText = "";
                         for (int mm = 0; mm < dp1[nn].subnodes.Count; mm++)
                         {
@@ -489,9 +490,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                                 q09result2 -= 10;
                             }
                         }
-                        // The total carries over from one paragraph to the next. Once it is
-                        // negative, each later paragraph adds another entry holding the running
-                        // total.
+                        // The total is counted per paragraph. Each paragraph with half-width
+                        // parentheses adds one entry holding its own total.
                         if(q09result2<0){
                          ResultInfo q09error2 = new ResultInfo("所有半形 () 應取代為全形（）", q09result2, TORSALIONodeHelper.getParagraphNum(dp1[nn]));
                          ResultInfoList.Add(q09error2);
@@ -564,10 +564,10 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     for (int j = 0; j < bList.Count; j++)
                     {
                         string preFindNode = "", attFindNode="";
-                        // Neighbour texts are read only for indexes from 1 through Count-3.
+                        // Neighbour texts are read only for indexes from 1 through Count-2.
                         // Paragraphs outside that range keep empty neighbour texts and are never
                         // examined.
-                        if (j > 0 && j < bList.Count - 2)
+                        if (j > 0 && j < bList.Count - 1)
                         {
                             preFindNode = TORSALIONodeHelper.getNodeText(bList[j - 1]).Trim();
                             attFindNode = TORSALIONodeHelper.getNodeText(bList[j + 1]).Trim();
