@@ -499,6 +499,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     List<TORSALIONode> ps = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");
                     for (int i = 0; i < ps.Count; i++)
                     {
+                        diffCount = 0;
                         string pText = "";
                         for (int j = 0; j < ps[i].subnodes.Count; j++)
                         {
@@ -515,10 +516,10 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                                 diffCount -= 10;
                             }
                         }
-                        // diffCount is not reset for each paragraph. Once a paragraph has a
-                        // half-width bracket, every later paragraph adds a result carrying the
-                        // running total. For example, brackets in paragraph 2 (two of them, -20)
-                        // give -20 results for paragraph 2 and for each paragraph after it.
+                        // diffCount is reset for each paragraph. Each paragraph with a
+                        // half-width bracket adds a result carrying its own count. For example,
+                        // brackets in paragraph 2 (two of them, -20) give one -20 result for
+                        // paragraph 2.
                         if (diffCount < 0)
                         {
                             temp = new ResultInfo("所有半形 () 應取代為全形（）", diffCount, TORSALIONodeHelper.getParagraphNum(ps[i]));
