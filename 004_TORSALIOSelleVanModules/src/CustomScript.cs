@@ -19,7 +19,7 @@ namespace TORSALIO.SelleVan.Modules
     public class CustomScript
     {
         /// <summary>
-        /// Shared by CheckExam and LoadExam. CheckExam clears it on each call, while LoadExam
+        /// Shared by CheckExam and LoadExam. CheckExam starts a new list on each call, while LoadExam
         /// replaces it with each checker's own list.
         /// </summary>
         private static List<ResultInfo> lsRI = new List<ResultInfo>();
@@ -47,7 +47,7 @@ namespace TORSALIO.SelleVan.Modules
         public static void CheckExam(frmOnloading progressForm, int QuestionNum, String StepId, AxEDOffice EDOffice)
         {
             m_progressForm = progressForm;
-            lsRI.Clear();
+            lsRI = new List<ResultInfo>();
 
             // "W05C03" gives "5" and QuestionNum 4; "W12C01" gives "12" and QuestionNum 11.
             String tStepId = StepId.Substring(1, 1) == "1" ? StepId.Substring(1, 2) : StepId.Substring(2, 1);
