@@ -120,7 +120,7 @@ namespace TORSALIO.SelleVan.Modules
 
                         string[] spTexts = spliter(Text, 15);
                         for (int j = 0; j < spTexts.Length; j++) {
-                            if (PText.ToLower().IndexOf(spTexts.GetValue(j).ToString()) >= 0) {
+                            if (PText.ToLower().IndexOf(spTexts.GetValue(j).ToString().ToLower()) >= 0) {
                                 ParaSourceData newPSD = new ParaSourceData();
                                 newPSD.ParaNode = node;
                                 // The whole Text is located case-sensitively. If only a
@@ -132,7 +132,7 @@ namespace TORSALIO.SelleVan.Modules
                                 int WordCount = 0;
                                 bool matched = false;
 
-                                List<TORSALIONode> wrList = newPSD.ParaNode.subnodes.FindAll(newPSD.ParaNode.ByName("w:r"));
+                                List<TORSALIONode> wrList = SearchNodesByName(newPSD.ParaNode, "w:r");
                                 string nowtext = "";
                                 // Walk the runs to turn the character index of Text into a run
                                 // range. WordCount is the running character total and ChCount is
@@ -379,7 +379,7 @@ namespace TORSALIO.SelleVan.Modules
 
                     } else {
 
-                        return true;
+                        continue;
                     }
 
                 } else {
@@ -497,7 +497,7 @@ namespace TORSALIO.SelleVan.Modules
                     return rList;
                 }
             }
-            if (getNodeText(headerNode) == null) {
+            if (string.IsNullOrEmpty(getNodeText(headerNode))) {
                 rList.Add(new ResultInfo("找不到「您的座號」及「您的姓名」", -10, ""));
                 return rList;
             }
@@ -1008,7 +1008,7 @@ namespace TORSALIO.SelleVan.Modules
             int sWord = 0;
             bool final = false;
             int eWord = 0;
-            for (int i = 0; i < (str.Length - (startWord.Length > endWord.Length ? startWord.Length : endWord.Length)) && !final; i++) {
+            for (int i = 0; i <= (str.Length - (havefrom ? endWord.Length : startWord.Length)) && !final; i++) {
                 if (havefrom) {
                     if (str.Substring(i, endWord.Length) == endWord) {
                         final = true;
@@ -1025,7 +1025,7 @@ namespace TORSALIO.SelleVan.Modules
             // The text between the end of startWord and the start of endWord is compared with
             // toWord. Example: "ABCD" with start "A" and end "D" gives "BC". When neither marker
             // is found the segment is empty, and the message names fromWord as the actual text.
-            string inScore = str.Substring(sWord, eWord - sWord);
+            string inScore = str.Substring(sWord, (final ? eWord : sWord) - sWord);
             string msgForClass = "";
             // Finding fromWord still in place gives the short message, but whenever toWord differs
             // from the segment the detailed message replaces it.
@@ -1052,6 +1052,9 @@ namespace TORSALIO.SelleVan.Modules
             // PositionType value 0 selects wp:positionH; any other value selects wp:positionV.
             TORSALIONode posNode = SearchNodeByName(drawingNode, "wp:position" + ((int)pt == 0 ? "H" : "V"));
             TORSALIOAttribute relateFromAttr = SearchAttrByAttrName(drawingNode, "wp:position" + ((int)pt == 0 ? "H" : "V"), "relativeFrom");
+            // A picture placed inline with text has no position element, so it is not at any of
+            // the required positions.
+            if (relateFromAttr == null) return new ResultInfo((pt == PositionType.PositionH ? "水平" : "垂直") + "位置設定錯誤：未設定" + (pt == PositionType.PositionH ? "水平" : "垂直") + "位置", scores, getPicture());
             string value = relateFromAttr.value;
             OffsetPosType opt = OffsetPosType.Unknown;
             // The offset kind is decided in this order: absolute offset, alignment, then
@@ -2773,7 +2776,7 @@ namespace TORSALIO.SelleVan.Modules
                     }
                     if (hasSep) {
                         string no = "未設定分隔線";
-                        if (SearchNodeByAttrVal(nextNode, "w:cols", "w:num", num.ToString()) == null) ret.Add(new ResultInfo("段落【" + texts.GetValue(0).ToString() + "】未設定分隔線", scores, getParagraphNum(paraNode)));
+                        if (SearchAttrByAttrName(nextNode, "w:cols", "w:sep") == null) ret.Add(new ResultInfo("段落【" + texts.GetValue(0).ToString() + "】未設定分隔線", scores, getParagraphNum(paraNode)));
                     }
                     break;
                 }
@@ -2907,6 +2910,7 @@ namespace TORSALIO.SelleVan.Modules
                                     bfound = true;
                                     break;
                                 } else if (cLn != null) {
+                                    if (k == PNodes.Count) k--;
                                     TORSALIOAttribute colSepattr = cLn.attributes.Find(cLn.ByAttrName("w:sep"));
                                     if (colSepattr == null && hasSpline == 1) {
                                         string msg = getNodeText(PNodes[k]);
@@ -4042,7 +4046,7 @@ namespace TORSALIO.SelleVan.Modules
                             int WordCount = 0;
                             bool matched = false;
 
-                            List<TORSALIONode> wrList = newPSD.ParaNode.subnodes.FindAll(newPSD.ParaNode.ByName("w:r"));
+                            List<TORSALIONode> wrList = SearchNodesByName(newPSD.ParaNode, "w:r");
                             string nowtext = "";
                             for (int j = 0; j < wrList.Count; j++) {
                                 ChCount++;
