@@ -464,7 +464,7 @@ namespace TORSALIO.SelleVan.Modules.Check1
 
                                 // A record is chosen by a substring match of the sheet's name
                                 // against the whole record line, not against the name field alone.
-                                if (tb.Find(x => x.Contains(NameVal)) != null)
+                                if (NameVal != "" && tb.Find(x => x.Contains(NameVal)) != null)
                                 {
                                     String remStr = tb.Find(x => x.Contains(NameVal));
                                     string[] splitStr = remStr.Split(',');
@@ -516,7 +516,7 @@ namespace TORSALIO.SelleVan.Modules.Check1
                                 {
                                     // The heading cell itself contains 姓名 and is not reported as
                                     // an extra row.
-                                    if (!NameVal.Contains("姓名"))
+                                    if (NameVal != "" && !NameVal.Contains("姓名"))
                                     {
                                         // A name found in neither list is reported as extra
                                         // content and highlights the whole row. A name found in
