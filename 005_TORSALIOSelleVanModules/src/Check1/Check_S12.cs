@@ -286,7 +286,9 @@ namespace TORSALIO.SelleVan.Modules.Check1 {
                                     // A cell typed "s" is a shared string, so its text is compared
                                     // directly, for example "97.70%". Any other cell is read as a
                                     // number.
-                                    if (srcNode.attributes.Find(Cs1[i].ByAttrName("t")) != null && srcNode.attributes.Find(Cs1[i].ByAttrName("t")).value == "s") {
+                                    if (srcNode == null)
+                                        result.Add(new ResultInfo(Row1 + " 的 到課率 錯誤，應為：【" + val1 + "】", (int)ResultInfo.ErrorLevel.Point, "1-2-OK=" + KyeTo + "=" + KyeTo));
+                                    else if (srcNode.attributes.Find(Cs1[i].ByAttrName("t")) != null && srcNode.attributes.Find(Cs1[i].ByAttrName("t")).value == "s") {
                                         string val = TORSALIONodeHelper.getFieldValueString(StartNode, KyeTo).Replace(" ", "");
 
                                         if (val1 != val)
