@@ -218,7 +218,10 @@ namespace TORSALIO.SelleVan.Modules.Check1
 
                     }
 
-                    TORSALIONode TAxesX = TORSALIONodeHelper.SearchNodeByName(chValAx, "c:txPr");
+                    // Only a c:txPr directly under the axis is taken, so the axis title's own text
+                    // block is not examined as the tick labels.
+                    TORSALIONode TAxesX = null;
+                    for (int u = 0; u < chValAx.subnodes.Count; u++) if (chValAx.subnodes[u].name == "c:txPr") TAxesX = chValAx.subnodes[u];
                     if (TAxesX != null)
                     {
                         bool flag = false;
@@ -271,7 +274,8 @@ namespace TORSALIO.SelleVan.Modules.Check1
                             ResultInfo.Add(new ResultInfo("水平軸【標題】字型設定錯誤", -20, "1-3-OK=chart=AxesYtitle=xlDialogFontProperties"));
                     }
 
-                    TORSALIONode TAxesY = TORSALIONodeHelper.SearchNodeByName(chCatAx, "c:txPr");
+                    TORSALIONode TAxesY = null;
+                    for (int u = 0; u < chCatAx.subnodes.Count; u++) if (chCatAx.subnodes[u].name == "c:txPr") TAxesY = chCatAx.subnodes[u];
                     if (TAxesY != null)
                     {
                         bool flag = false;
@@ -345,6 +349,14 @@ namespace TORSALIO.SelleVan.Modules.Check1
                 {
                     strTemp = strTemp.Replace(strAnswer.Substring(i, 1), "");
                 }
+
+                // Each expected character absent from the title also costs 20 points.
+                string strMissing = strAnswer;
+                for (int i = 0; i < GetTitle.Length; i++)
+                {
+                    strMissing = strMissing.Replace(GetTitle.Substring(i, 1), "");
+                }
+                strTemp = strTemp + strMissing;
 
                 // An empty title counts as all 11 expected characters wrong: 11 × -20 = -220.
                 if (GetTitle == "")
@@ -542,36 +554,48 @@ namespace TORSALIO.SelleVan.Modules.Check1
                         // All four dictionaries share the same class keys, and a matched key is
                         // removed. The first series to match a class therefore consumes that class
                         // from dict1, and the next series falls through to dict2, and so on. This
-                        // only lines up when the series are in order 事假、病假、公假、曠課. A mismatch does
-                        // not remove the key, so the next series with that class is compared
-                        // against the same dictionary again.
+                        // only lines up when the series are in order 事假、病假、公假、曠課. A mismatch also
+                        // removes the key, so the next series with that class moves on to the next
+                        // dictionary.
                         if (dict1.ContainsKey(strTemp1))
                         {
                             if (dict1[strTemp1] == strTemp3)
                                 dict1.Remove(strTemp1);
                             else
+                            {
                                 ResultInfo.Add(new ResultInfo("班級" + strTemp1 + " - " + strSerName + strTemp2 + " 為錯誤的內容，應為：" + dict1[strTemp1], -50, "1-3-OK=chart=ChartArea=xlDialogChartSourceData"));
+                                dict1.Remove(strTemp1);
+                            }
                         }
                         else if (dict2.ContainsKey(strTemp1))
                         {
                             if (dict2[strTemp1] == strTemp3)
                                 dict2.Remove(strTemp1);
                             else
+                            {
                                 ResultInfo.Add(new ResultInfo("班級" + strTemp1 + " - " + strSerName + strTemp2 + " 為錯誤的內容，應為：" + dict2[strTemp1], -50, "1-3-OK=chart=ChartArea=xlDialogChartSourceData"));
+                                dict2.Remove(strTemp1);
+                            }
                         }
                         else if (dict3.ContainsKey(strTemp1))
                         {
                             if (dict3[strTemp1] == strTemp3)
                                 dict3.Remove(strTemp1);
                             else
+                            {
                                 ResultInfo.Add(new ResultInfo("班級" + strTemp1 + " - " + strSerName + strTemp2 + " 為錯誤的內容，應為：" + dict3[strTemp1], -50, "1-3-OK=chart=ChartArea=xlDialogChartSourceData"));
+                                dict3.Remove(strTemp1);
+                            }
                         }
                         else if (dict4.ContainsKey(strTemp1))
                         {
                             if (dict4[strTemp1] == strTemp3)
                                 dict4.Remove(strTemp1);
                             else
+                            {
                                 ResultInfo.Add(new ResultInfo("班級" + strTemp1 + " - " + strSerName + strTemp2 + " 為錯誤的內容，應為：" + dict4[strTemp1], -50, "1-3-OK=chart=ChartArea=xlDialogChartSourceData"));
+                                dict4.Remove(strTemp1);
+                            }
                         }
                         else
                             ResultInfo.Add(new ResultInfo("班級" + strTemp1 + " - " + strSerName + strTemp2 + " 為多的或錯誤的內容", -50, "1-3-OK=chart=ChartArea=xlDialogChartSourceData"));
