@@ -137,7 +137,7 @@ namespace TORSALIO.SelleVan.Modules.Check1
                     }
                     else if (IsLatin)
                         IsPass = true;
-                    else if (IsOnlyLatin)
+                    else if (IsOnlyLatin && IsOnlyEa)
                         IsPass = true;
 
                     if (!IsPass)
