@@ -531,9 +531,10 @@ namespace TORSALIO.SelleVan.Modules.Check1
                             }
                             // The header is two rows. R is advanced here so the second header row
                             // is checked in the same pass and the outer loop does not see it
-                            // again. If the first header row is the last row, ROWs[R] is out of
-                            // range.
+                            // again. If the first header row is the last row, the check stops
+                            // there.
                             R++;
+                            if (R >= ROWs.Count) break;
                             CELs = TORSALIONodeHelper.SearchNodesByName(ROWs[R], "w:tc");
                             if (CELs.Count > 9) Result.Add(new ResultInfo("第" + (R + 1) + "列(欄位列二) 應僅為：9 欄", -50, "table=1_" + (R + 1) + "_" + CELs.Count));
                             for (int C = 0; C < 9; C++)
@@ -1128,9 +1129,9 @@ namespace TORSALIO.SelleVan.Modules.Check1
                                 string[] parts = inners[cellstid].Split(',');
                                 string deptCode = parts.GetValue(0).ToString();
                                 string deptName = parts.GetValue(1).ToString();
-                                List<TORSALIONode> 科別代号CELS = TORSALIONodeHelper.SearchNodesByName(ROWs[R - 科別代號MergeR], "w:tc");
+                                List<TORSALIONode> 科別代号CELS = R - 科別代號MergeR < ROWs.Count ? TORSALIONodeHelper.SearchNodesByName(ROWs[R - 科別代號MergeR], "w:tc") : new List<TORSALIONode>();
                                 string 科別代號Cell = 科別代号CELS.Count > 科別代號InC ? TORSALIONodeHelper.getNodeText(科別代号CELS[科別代號InC]).Replace(" ", "") : "";
-                                List<TORSALIONode> 科別名稱CELs = TORSALIONodeHelper.SearchNodesByName(ROWs[R - 科別名稱MergeR], "w:tc");
+                                List<TORSALIONode> 科別名稱CELs = R - 科別名稱MergeR < ROWs.Count ? TORSALIONodeHelper.SearchNodesByName(ROWs[R - 科別名稱MergeR], "w:tc") : new List<TORSALIONode>();
                                 string 科別名稱Cell = 科別名稱CELs.Count > 科別名稱InC ? TORSALIONodeHelper.getNodeText(科別名稱CELs[科別名稱InC]).Replace(" ", "") : "";
                                 if (deptCode != 科別代號Cell) Result.Add(new ResultInfo("第 " + (R - 科別代號MergeR + 1) + " 列 第 " + (科別代號InC + 1) + " 欄 " + 科別代號Cell + " 錯誤，因學號：" + cellstid + "者，科別代號應為：" + deptCode, -10, "table=1_" + (R - 科別代號MergeR + 1) + "_" + (科別代號InC + 1)));
                                 if (deptName != 科別名稱Cell) Result.Add(new ResultInfo("第 " + (R - 科別名稱MergeR + 1) + " 列 第 " + (科別名稱InC + 1) + " 欄 " + 科別名稱Cell + " 錯誤，因學號：" + cellstid + "者，科別名稱應為：" + deptName, -10, "table=1_" + (R - 科別名稱MergeR + 1) + "_" + (科別名稱InC + 1)));
