@@ -95,13 +95,18 @@ namespace TORSALIO.SelleVan.Modules.Check1
                 for (int i = 0; i < Standard.Length; i++)
                     NewStr = NewStr.Replace(Standard.Substring(i, 1), "");
 
+                // Each standard character absent from the entry also costs 20 points.
+                string Missing = Standard;
+                for (int i = 0; i < Value.Length; i++)
+                    Missing = Missing.Replace(Value.Substring(i, 1), "");
+                NewStr = NewStr + Missing;
+
                 // An empty title makes NewStr the full 11-character standard. That gives 11 * -20
                 // = -220, the same as the no-chart branch below.
                 if (Value == "") NewStr = Standard;  //標題若未填寫，則顯示標準答案。
 
                 // The entry must differ from the standard and leave leftovers to be penalised. An
-                // entry using only the standard's characters in the wrong order, or with some
-                // dropped, is not penalised.
+                // entry using only the standard's characters in the wrong order is not penalised.
                 if (Value != "三月份各班曠缺課統計圖" && NewStr.Length>0)
                     Result.Add(new ResultInfo("標題錯誤，找到" + NewStr.Length +"個多餘或缺少的字", NewStr.Length * (-20), ""));
             }
@@ -144,7 +149,7 @@ namespace TORSALIO.SelleVan.Modules.Check1
                         // Sers[i] is overwritten in place, first with the series' c:tx node and
                         // then with its c:v node, so the list no longer holds the series nodes
                         // after this loop. A series without c:tx or c:v leaves null here, and
-                        // reading .value below would throw.
+                        // it is read below as an empty name.
                         Sers[i] = TORSALIONodeHelper.SearchNodeByName(Sers[i], "c:tx");
 
                         if (Sers[i] != null)
@@ -152,7 +157,8 @@ namespace TORSALIO.SelleVan.Modules.Check1
 
                         // Names are joined with "、" in document order. The comparison below is
                         // therefore exact in both order and count, and an extra series also fails.
-                        Sernames += Sernames == "" ? Sers[i].value : "、" + Sers[i].value;
+                        string SerName = Sers[i] != null ? Sers[i].value : "";
+                        Sernames += Sernames == "" ? SerName : "、" + SerName;
                     }
 
                     if (Sernames != "事假、病假、公假、曠課")
@@ -243,7 +249,7 @@ namespace TORSALIO.SelleVan.Modules.Check1
                     if (Sers[k] != null)
                         Sers[k] = TORSALIONodeHelper.SearchNodeByName(Sers[k], "c:v");
 
-                    ValueTitleStr = Sers[k].value;
+                    ValueTitleStr = Sers[k] != null ? Sers[k].value : "";
 
 
                     //無資料標籤
@@ -294,18 +300,17 @@ namespace TORSALIO.SelleVan.Modules.Check1
                         string CatCmpStr = ValStr.Replace(" ", "");
 
                         //班別事假
-                        if (Dicst1.ContainsKey(CatStr))
+                        if (ValueTitleStr == "事假" && Dicst1.ContainsKey(CatStr))
                         {
-                            // A wrong value leaves the entry in place. A later series with the
-                            // same class then lands in this same table again, which can cause
-                            // repeated deductions.
+                            // A wrong value leaves the entry in place, so it is also reported
+                            // as not found below.
                             if (Dicst1[CatStr] == CatCmpStr)
                                 Dicst1.Remove(CatStr);
                             else
                                 Result.Add(new ResultInfo("班級" + CatStr + " - " + ValueTitleStr + ValStr + " 為錯誤的內容，應為：" + Dicst1[CatStr], -50, ""));
                         }
                         //班別病假
-                        else if (Dicst2.ContainsKey(CatStr))
+                        else if (ValueTitleStr == "病假" && Dicst2.ContainsKey(CatStr))
                         {
                             if (Dicst2[CatStr] == CatCmpStr)
                                 Dicst2.Remove(CatStr);
@@ -313,7 +318,7 @@ namespace TORSALIO.SelleVan.Modules.Check1
                                 Result.Add(new ResultInfo("班級" + CatStr + " - " + ValueTitleStr + ValStr + " 為錯誤的內容，應為：" + Dicst2[CatStr], -50, ""));
                         }
                         //班別公假
-                        else if (Dicst3.ContainsKey(CatStr))
+                        else if (ValueTitleStr == "公假" && Dicst3.ContainsKey(CatStr))
                         {
                             if (Dicst3[CatStr] == CatCmpStr)
                                 Dicst3.Remove(CatStr);
@@ -321,7 +326,7 @@ namespace TORSALIO.SelleVan.Modules.Check1
                                 Result.Add(new ResultInfo("班級" + CatStr + " - " + ValueTitleStr + ValStr + " 為錯誤的內容，應為：" + Dicst3[CatStr], -50, ""));
                         }
                         //班別曠課
-                        else if (Dicst4.ContainsKey(CatStr))
+                        else if (ValueTitleStr == "曠課" && Dicst4.ContainsKey(CatStr))
                         {
                             if (Dicst4[CatStr] == CatCmpStr)
                                 Dicst4.Remove(CatStr);
