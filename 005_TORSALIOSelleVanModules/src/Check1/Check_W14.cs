@@ -392,11 +392,11 @@ namespace TORSALIO.SelleVan.Modules.Check1
                                 {
                                     findList.Add(studentNO);
                                     string msg = studentList[studentNO];
-                                    // This takes the two characters after "操行成績為", whose length is
+                                    // This takes up to two characters after "操行成績為", whose length is
                                     // 5. A score also passes when the expected value appears
                                     // anywhere else in the paragraph.
                                     int pointRow = nodeText.IndexOf("操行成績為");
-                                    string pointMsg = nodeText.Substring(pointRow + 5, 2);
+                                    string pointMsg = nodeText.Substring(pointRow + 5, Math.Min(2, nodeText.Length - (pointRow + 5)));
                                     if (pointMsg != (msg) && !nodeText.Contains(msg))
                                         Results.Add(new ResultInfo("第" + NumberTrans(letterNumber) + "封 " + "學生【" + studentNO.Replace("　", "") + "】的操行成績應為：" + msg, -50, "para=" + (x + 1)));
                                 }
