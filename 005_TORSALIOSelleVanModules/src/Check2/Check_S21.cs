@@ -1140,7 +1140,7 @@ namespace TORSALIO.SelleVan.Modules.Check2
                 TORSALIONode titleRow = StartNode.SearchNodeByAttrVal("row", "r", "1");
                 // Extra headings are counted from the cells of row 1 that hold a value. Empty
                 // styled cells are removed first, so they do not count as extra columns.
-                List<TORSALIONode> NodeC = titleRow.SearchNodesByName("c");
+                List<TORSALIONode> NodeC = titleRow != null ? titleRow.SearchNodesByName("c") : new List<TORSALIONode>();
                 for (int i = 0; i < NodeC.Count; i++)
                 {
                     TORSALIONode nodeV = NodeC[i].SearchNodeByName("v");
@@ -1417,7 +1417,9 @@ namespace TORSALIO.SelleVan.Modules.Check2
                         //跳出行
                         List<TORSALIONode> lastNode = new List<TORSALIONode>();
                         //往上一行找
-                        lastNode.Add(StartNode.SearchNodeByAttrVal("row", "r", (catchRow - 1).ToString()));
+                        TORSALIONode prevRow = StartNode.SearchNodeByAttrVal("row", "r", (catchRow - 1).ToString());
+                        if (prevRow != null)
+                            lastNode.Add(prevRow);
                         int tNotLastRow = 0;
                         for (int i = 0; i < lastNode.Count; i++)
                         {
