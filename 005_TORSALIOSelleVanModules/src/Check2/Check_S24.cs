@@ -211,9 +211,10 @@ namespace TORSALIO.SelleVan.Modules.Check2
 
                         if (!c4IsTrue) result.Add(new ResultInfo("垂直軸標題【薪資、獎金】字型設定錯誤", -20, "2-4-OK=chart=AxesXtitle=xlDialogFontProperties"));
                     }
-                    // The first c:txPr under the axis may belong to the axis title rather than the
-                    // tick labels. Whichever comes first in the axis is the one examined.
-                    TORSALIONode c4Temp0 = TORSALIONodeHelper.SearchNodeByName(c4, "c:txPr");
+                    // Only a c:txPr directly under the axis is taken, so the axis title's own text
+                    // block is not examined as the tick labels.
+                    TORSALIONode c4Temp0 = null;
+                    for (int u = 0; u < c4.subnodes.Count; u++) if (c4.subnodes[u].name == "c:txPr") c4Temp0 = c4.subnodes[u];
                     if (c4Temp0 != null)
                     {
                         bool c4Temp0IsTrue = false;
@@ -252,7 +253,8 @@ namespace TORSALIO.SelleVan.Modules.Check2
 
                         if (!c5IsTrue) result.Add(new ResultInfo("水平軸標題【部門名稱】字型設定錯誤", -20, "2-4-OK=chart=AxesYtitle=xlDialogFontProperties"));
                     }
-                    TORSALIONode c5Temp0 = TORSALIONodeHelper.SearchNodeByName(c5, "c:txPr");
+                    TORSALIONode c5Temp0 = null;
+                    for (int u = 0; u < c5.subnodes.Count; u++) if (c5.subnodes[u].name == "c:txPr") c5Temp0 = c5.subnodes[u];
                     if (c5Temp0 != null)
                     {
                         bool c5Temp0IsTrue = false;
@@ -578,10 +580,10 @@ namespace TORSALIO.SelleVan.Modules.Check2
                 List<TORSALIONode> l1 = TORSALIONodeHelper.SearchNodesByName(StartNode, "c:ser");
                 for (int i =0; i< l1.Count; i++)
                 {
-                    // Assumes every series has categories cached as strings (c:cat/c:strCache). A
-                    // category from a number cache gives an empty list here and the series is
-                    // skipped.
+                    // Categories are read from the string cache (c:cat/c:strCache), or from the
+                    // number cache when the series has no string cache.
                     TORSALIONode l2 = TORSALIONodeHelper.SearchNodeByName(TORSALIONodeHelper.SearchNodeByName(l1[i], "c:cat"), "c:strCache");
+                    if (l2 == null) l2 = TORSALIONodeHelper.SearchNodeByName(TORSALIONodeHelper.SearchNodeByName(l1[i], "c:cat"), "c:numCache");
                     List<TORSALIONode> l3 = TORSALIONodeHelper.SearchNodesByName(l2, "c:v");
                     TORSALIONode l4 = TORSALIONodeHelper.SearchNodeByName(TORSALIONodeHelper.SearchNodeByName(l1[i], "c:val"), "c:numCache");
                     List<TORSALIONode> l5 = TORSALIONodeHelper.SearchNodesByName(l4, "c:v");
@@ -603,21 +605,21 @@ namespace TORSALIO.SelleVan.Modules.Check2
                             ldValueX = Convert.ToDouble(ldBCChange);
                         }
 
-                        if (item1.ContainsKey(l6))
+                        // Allows ±1 after rounding. For example, a cached 33249.4 rounds to
+                        // 33249, and 33249 − 1 = 33248 matches. A matched department is
+                        // removed, so later series cannot match it again.
+                        if (item1.ContainsKey(l6) && (item1[l6] == ldBCChange || item1[l6] == (ldValueX - 1).ToString() || item1[l6] == (ldValueX + 1).ToString()))
                         {
-                            // Allows ±1 after rounding. For example, a cached 33249.4 rounds to
-                            // 33249, and 33249 − 1 = 33248 matches. A matched department is
-                            // removed, so later series cannot match it again.
-                            if (item1[l6] == ldBCChange || item1[l6] == (ldValueX - 1).ToString() || item1[l6] == (ldValueX + 1).ToString()) item1.Remove(l6);
+                            item1.Remove(l6);
                             //文章上出錯誤，故允許誤差兩三元
                         }
-                        else if (item2.ContainsKey(l6))
+                        else if (item2.ContainsKey(l6) && (item2[l6] == ldBCChange || item2[l6] == (ldValueX - 1).ToString() || item2[l6] == (ldValueX + 1).ToString()))
                         {
-                            if (item2[l6] == ldBCChange || item2[l6] == (ldValueX - 1).ToString() || item2[l6] == (ldValueX + 1).ToString()) item2.Remove(l6);
+                            item2.Remove(l6);
                         }
-                        else if (item3.ContainsKey(l6))
+                        else if (item3.ContainsKey(l6) && (item3[l6] == ldBCChange || item3[l6] == (ldValueX - 1).ToString() || item3[l6] == (ldValueX + 1).ToString()))
                         {
-                            if (item3[l6] == ldBCChange || item3[l6] == (ldValueX - 1).ToString() || item3[l6] == (ldValueX + 1).ToString()) item3.Remove(l6);
+                            item3.Remove(l6);
                         }
                         else
                         {
@@ -675,19 +677,23 @@ namespace TORSALIO.SelleVan.Modules.Check2
 
                 string data = "頂新資訊公司各部門人事支出分析圖";
                 string xx = lnsS;
+                string missing = "";
                 for (int i = 0; i < data.Length; i++)
                 {
-                    // Deletes every occurrence of each expected character. What is left is the
-                    // characters not in the expected title. For example, a title ending 分析表
-                    // instead of 分析圖 leaves "表" and costs -20.
-                    xx = xx.Replace(data.Substring(i, 1), "");
+                    // Deletes one occurrence of each expected character and notes each expected
+                    // character not found. What is left, plus those, is the extra and missing
+                    // characters. For example, a title ending 分析表 instead of 分析圖 leaves "表",
+                    // misses "圖" and costs -40.
+                    int p = xx.IndexOf(data[i]);
+                    if (p >= 0) xx = xx.Remove(p, 1); else missing += data[i];
                 }
+                xx += missing;
                 // An empty title counts as all 16 characters missing (-320). This matches the
                 // fixed deduction when the sheet itself is missing.
                 if (lnsS == "") xx = data;
 
-                // A title made only of expected characters, but reordered or with some missing,
-                // leaves xx empty and is not penalised.
+                // A title made of exactly the expected characters, only reordered, leaves xx
+                // empty and is not penalised.
                 if (lnsS != "頂新資訊公司各部門人事支出分析圖" && xx.Length != 0)
                 {
                     result.Add(new ResultInfo("標題錯誤，找到" + xx.Length + "個多餘或缺少的字", xx.Length * -20,
@@ -838,10 +844,10 @@ namespace TORSALIO.SelleVan.Modules.Check2
                     {
                         for (int i = 0; i < isSolidFill.Count; i++)
                         {
-                            // Assumes every a:solidFill under the title has an a:schemeClr child
-                            // with a val attribute.
+                            // An a:solidFill without an a:schemeClr val, such as a custom RGB
+                            // color, does not count as accent1.
                             TORSALIOAttribute attr = TORSALIONodeHelper.SearchAttrByAttrName(isSolidFill[i], "a:schemeClr", "val");
-                            if (attr.value.Equals("accent1"))
+                            if (attr != null && attr.value.Equals("accent1"))
                             {
                                 isSolidFillTrue = true;
                                 break;
