@@ -604,8 +604,8 @@ namespace TORSALIO.SelleVan.Modules.Check2
                 List<TORSALIONode> NodeList = TORSALIONodeHelper.SearchNodesByName(StartNode2, "w:tr");
 
                 string[] s1 = new string[] { "業務一課", "業務二課", "業務三課", "業務四課" };
-                // This index points at the next expected department. It stops at the last entry,
-                // so after the fourth label has been found it stays at 3.
+                // This index points at the next expected department. After the fourth label has
+                // been found it reaches 4, past the last entry.
                 int i = 0;
 
                 for (int j = 0; j < NodeList.Count; j++)
@@ -623,7 +623,7 @@ namespace TORSALIO.SelleVan.Modules.Check2
                             // Only the label expected next advances the index. A label that
                             // appears early or a second time falls to the else branch and is
                             // reported as a repeat.
-                            if (s == s1[i])
+                            if (i < s1.Length && s == s1[i])
                             {
                                 for (int k = 0; k < cellList.Count; k++)
                                 {
@@ -636,10 +636,9 @@ namespace TORSALIO.SelleVan.Modules.Check2
                                     }
                                 }
 
-                                // The index advances only while a later department exists. This
-                                // keeps s1[i] within bounds on later rows.
-                                if ((s1.Length - 1) > i)
-                                    i++;
+                                // The index advances past each matched department. The bounds
+                                // test above keeps s1[i] within range on later rows.
+                                i++;
                             }
                             else
                             {
@@ -651,9 +650,8 @@ namespace TORSALIO.SelleVan.Modules.Check2
                     }
                 }
 
-                // The index reaches 3 once the third label has been matched in order, and stays
-                // there after the fourth.
-                if (i != 3)
+                // The index reaches 4 only once all four labels have been matched in order.
+                if (i != 4)
                     rList.Add(new ResultInfo("找不到部門名稱或部門名稱重複或是順序錯誤", -50));
 
             }
