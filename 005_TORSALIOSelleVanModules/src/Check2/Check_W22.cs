@@ -94,9 +94,9 @@ namespace TORSALIO.SelleVan.Modules.Check2
                 List<TORSALIONode> trs = TORSALIONodeHelper.SearchNodesByName(table, "w:tr");
 
                 //如果有多餘列 則檢查是否為部門名稱
-                string[] strSource = { "研發一課", "研發二課", "研發三課" };
+                string[] strSource = { "研發一課", "研發二課", "研發三課", "" };
                 // Points at the next department name that is expected. It only moves forward and
-                // stops at the last element, so the last department can match more than once.
+                // stops at the empty last element, which it reaches once all three were matched.
                 int strSourceIndex = 0;
                 for (int i = 0; i < trs.Count; i++)
                 {
