@@ -86,7 +86,7 @@ namespace TORSALIO.SelleVan.Modules.Check2
                 int NdataCount = 0;
                 // These are the department names in the order they must appear down the first
                 // column.
-                string[] Cs = { "業務一課", "業務二課", "業務三課", "業務四課" };
+                string[] Cs = { "業務一課", "業務二課", "業務三課", "業務四課", "" };
                 int posCs = 0;
                 for (int i = 0; i < listtr.Count; i++)
                 {
@@ -115,8 +115,8 @@ namespace TORSALIO.SelleVan.Modules.Check2
                                     }
                                 }
                                 // posCs is capped at the last index so that Cs[posCs] never goes
-                                // out of range. Once the fourth name is reached, the index stays
-                                // at 3.
+                                // out of range. The trailing "" lets the index reach 4 only after
+                                // the fourth name matches.
                                 if (Cs.Length - 1 > posCs)
                                     posCs++;
                             }
@@ -137,7 +137,7 @@ namespace TORSALIO.SelleVan.Modules.Check2
                     }
                 }
                 // This summary finding is added unless posCs reached the last index, which
-                // requires the first three departments to have been matched in order.
+                // requires all four departments to have been matched in order.
                 if (NdataCount > 0 || posCs != (Cs.Length - 1))
                     Result.Add(new ResultInfo("找不到部門名稱或部門名稱重複或是順序錯誤", -50, ""));
             }
@@ -1581,12 +1581,12 @@ namespace TORSALIO.SelleVan.Modules.Check2
                 }
                 else
                 {
-                    // Data starts at the third row. Only columns 3 to 7 (indices 2 to 6), which
-                    // are the amount columns, are checked.
+                    // Data starts at the third row, and heading rows are skipped. Only columns 3
+                    // to 7 (indices 2 to 6), which are the amount columns, are checked.
                     for (int i = 2; i < listtr.Count; i++)
                     {
                         List<TORSALIONode> listc = TORSALIONodeHelper.SearchNodesByName(listtr[i], "w:tc");
-                        if (listc.Count > 4)
+                        if (listc.Count > 4 && !TORSALIONodeHelper.getNodeText(listtr[i]).Replace(" ", "").Contains("姓名"))
                         {                            
                             for (int j = 2; j < listc.Count; j++)
                             {
