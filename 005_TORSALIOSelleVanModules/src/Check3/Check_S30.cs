@@ -431,10 +431,9 @@ namespace TORSALIO.SelleVan.Modules.Check3
 
                         TORSALIOAttribute attr = nodeCs[j].attributes.Find(nodeCs[j].ByAttrName("r"));
 
-                        // This condition holds for nearly every reference. A reference that
-                        // contains no "I" always passes, so columns A to H are searched here as
-                        // well.
-                        if (attr != null && (!(attr.value.Contains("A") && attr.value.Contains("B") && attr.value.Contains("C") && attr.value.Contains("D") && attr.value.Contains("E") && attr.value.Contains("F") && attr.value.Contains("G") && attr.value.Contains("H")) || !attr.value.Contains("I")))
+                        // Columns A to I hold the staff headers, so only references that contain
+                        // none of those letters are searched here.
+                        if (attr != null && !(attr.value.Contains("A") || attr.value.Contains("B") || attr.value.Contains("C") || attr.value.Contains("D") || attr.value.Contains("E") || attr.value.Contains("F") || attr.value.Contains("G") || attr.value.Contains("H") || attr.value.Contains("I")))
                         {
                             for (int k = 0; k < exist.Count(); k++)
                             {
