@@ -94,9 +94,9 @@ namespace TORSALIO.SelleVan.Modules.Check3
                     // Both ASCII spaces and full-width spaces are removed, so a cell holding only
                     // either kind counts as blank.
                     string value = TORSALIONodeHelper.getFieldValueString(StartNode, r).Replace(" ", "").Replace("　", "");
-                    // The row number is read as everything after the first character, so this
-                    // expects a one-letter column. For example, "B12" gives 12.
-                    int r_num = Convert.ToInt32(r.Substring(1, r.Length - 1));
+                    // The row number is the reference from its first digit onward, so "B12" gives
+                    // 12 and "AA5" gives 5.
+                    int r_num = Convert.ToInt32(r.Substring(r.IndexOfAny("0123456789".ToCharArray())));
                     if (value.Length > 0)
                     {
                         // Any non-blank cell outside columns A to E, or at row 9 or below, must be
@@ -641,7 +641,7 @@ namespace TORSALIO.SelleVan.Modules.Check3
                                         break;
                                     }
                                 }
-                                if(flag == false)
+                                if(flag == false && check.Length > 0)
                                     resultList.Add(new ResultInfo("【" + attr.value + "：" + check + "】列未符合人事資料遴選條件中的歷練", -50, "3-1-OK=" + attr.value.Replace(a, "") + ":" + attr.value.Replace(a, "") + "=Type.Missing"));
                             }
                         }
@@ -733,7 +733,7 @@ namespace TORSALIO.SelleVan.Modules.Check3
                                         break;
                                     }
                                 }
-                                if (flag == false)
+                                if (flag == false && check.Length > 0)
                                     resultList.Add(new ResultInfo("【" + attr.value + "：" + check + "】列未符合人事資料遴選條件中的專長", -50, "3-1-OK=" + attr.value.Replace(a, "") + ":" + attr.value.Replace(a, "") + "=Type.Missing"));
                             }
                         }
