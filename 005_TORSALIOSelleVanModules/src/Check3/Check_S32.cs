@@ -128,10 +128,9 @@ namespace TORSALIO.SelleVan.Modules.Check3
                     // Both ASCII spaces and full-width spaces are stripped, so a cell holding only
                     // padding counts as blank.
                     String tmpDNode = TORSALIONodeHelper.getFieldValueString(StartNode, Address).Replace(" ", "").Replace("　", "");
-                    // The row number is the reference with its first character cut off. This
-                    // assumes a one-letter column, so a reference like "AA5" would leave "A5" and
-                    // fail to convert.
-                    int countA = Convert.ToInt32(Address.Substring(1,Address.Length-1));
+                    // The row number is the reference from its first digit onward, so a
+                    // reference like "AA5" gives 5.
+                    int countA = Convert.ToInt32(Address.Substring(Address.IndexOfAny("0123456789".ToCharArray())));
                     //排除其他網底資料(批次填寫除外)
                     if (tmpDNode.Length > 0) {
                         // Only non-blank cells in columns A to F on rows 1 to 21 are allowed.
