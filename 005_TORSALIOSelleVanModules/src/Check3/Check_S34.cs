@@ -182,10 +182,11 @@ namespace TORSALIO.SelleVan.Modules.Check3
 
                     #region 判斷垂直軸刻度字型是否為Times
 
-                    // The value-axis tick labels must use a Times Latin font. If the axis has no
-                    // c:txPr, the chart default decides: there is a deduction only when the Latin
-                    // default is not Times.
-                    TORSALIONode txPrNode = TORSALIONodeHelper.SearchNodeByName(valAx, "c:txPr");
+                    // The value-axis tick labels must use a Times Latin font. Only a c:txPr directly
+                    // under the axis counts, not the title's own. If the axis has none, the chart
+                    // default decides: there is a deduction only when the Latin default is not Times.
+                    TORSALIONode txPrNode = null;
+                    for (int u = 0; u < valAx.subnodes.Count; u++) if (valAx.subnodes[u].name == "c:txPr") txPrNode = valAx.subnodes[u];
                     if (txPrNode != null)
                     {
                         bool pass = false;
@@ -381,8 +382,7 @@ namespace TORSALIO.SelleVan.Modules.Check3
         }
 
         /// <summary>
-        /// Checks the chart title text. The penalty is -20 for each character left over after the
-        /// expected characters are removed.
+        /// Checks the chart title text. The penalty is -20 for each extra or missing character.
         /// </summary>
         private static List<ResultInfo> s3401_02(TORSALIONode StartNode)
         {
@@ -408,11 +408,13 @@ namespace TORSALIO.SelleVan.Modules.Check3
                 //--------找出不同的和一樣的將不一樣的印出來--------------
                 string oldresult = "90年業務部門各課業績分析圖";
                 string newresult = allresult;
-                // This is a set difference on characters. Every occurrence of each expected
-                // character is removed, and what remains is the extra text. For example,
-                // "90年業務部門各課業績分析表" leaves "表" and scores -20. Missing or reordered characters
-                // leave nothing, so they are not counted.
-                for (int i = 0; i < oldresult.Length; i++) { newresult = newresult.Replace(oldresult.Substring(i, 1), ""); }
+                // One occurrence of each expected character is removed, and each expected
+                // character not found is noted. What is left, plus those, is the extra and missing
+                // text. For example, "90年業務部門各課業績分析表" leaves "表", misses "圖" and scores
+                // -40. Reordered characters leave nothing, so they are not counted.
+                string missing = "";
+                for (int i = 0; i < oldresult.Length; i++) { int p = newresult.IndexOf(oldresult[i]); if (p >= 0) newresult = newresult.Remove(p, 1); else missing += oldresult[i]; }
+                newresult += missing;
                 // An empty title counts as all 14 expected characters being wrong, which gives
                 // -280.
                 if (allresult == "")
@@ -631,9 +633,9 @@ namespace TORSALIO.SelleVan.Modules.Check3
                         }
                     }
                 }
-                // This check runs only when the axis has no c:txPr and the chart default size is
-                // not 12 pt.
-                if (nodetxPr == null && tx != "1200")
+                // An axis with no c:txPr is already judged above by the chart default size, so
+                // this check adds no second deduction for it.
+                if (nodessx.Count > 0 && nodetxPr == null && tx != "1200")
                     if ((nodetxPr == null) || ((TORSALIONodeHelper.SearchNodeByAttrVal(nodetxPr, "a:defRPr", "sz", "1200") == null) && (TORSALIONodeHelper.SearchNodeByAttrVal(nodetxPr, "a:rPr", "sz", "1200") == null)))
                         if ((nodetxPr == null) || (TORSALIONodeHelper.SearchNodeByName(nodetxPr, "a:defRPr") != null && (TORSALIONodeHelper.SearchNodeByName(nodetxPr, "a:defRPr")).attributes.Find(TORSALIONodeHelper.SearchNodeByName(nodetxPr, "a:defRPr").ByAttrName("sz")) != null))
                             results.Add(new ResultInfo("縱軸座標數字刻度應為12 點字型", -10, "3-4-OK=chart=AxesX=xlDialogFontProperties"));
