@@ -507,7 +507,7 @@ namespace TORSALIO.SelleVan.Modules.Check3
                             infos.Add(new ResultInfo("找不到 總計金額-90年業績：【1066234352】", -50, "table=1_" + (j + 1) + "_4"));
 
                         // 應為空白
-                        if (TORSALIONodeHelper.getNodeText(tcs[tcs.Count - 2]).Replace(" ", "").Length > 0)
+                        if (tcs.Count > 1 && TORSALIONodeHelper.getNodeText(tcs[tcs.Count - 2]).Replace(" ", "").Length > 0)
                             infos.Add(new ResultInfo("總計金額-業績達成率：應為空白", -50, "table=1_" + (j + 1) + "_" + (tcs.Count - 1)));
                         
                         if (!sFindStr.Contains("458533660"))
