@@ -65,7 +65,7 @@ namespace TORSALIO.SelleVan.Modules.Check3
                 int intcount = 0;
                 // This array is both the expected set and the expected order. intindex points at
                 // the next name expected in the first column.
-                string[] rightString = new string[4] { "業務一課", "業務二課", "業務三課", "業務四課" };
+                string[] rightString = new string[5] { "業務一課", "業務二課", "業務三課", "業務四課", "" };
                 int intindex = 0;
                 for (int i = 0; i < Rows.Count; i++)
                 {
@@ -95,7 +95,7 @@ namespace TORSALIO.SelleVan.Modules.Check3
                                     }
                                 }
                             }
-                            // The index stops at the last slot (3) instead of moving past the
+                            // The index stops at the last, empty slot (4) instead of moving past the
                             // array. The later rightString[intindex] lookup then stays in range
                             // however many rows match.
                             if (rightString.Length - 1 > intindex) intindex += 1;
@@ -126,9 +126,9 @@ namespace TORSALIO.SelleVan.Modules.Check3
                         }
                     }
                 }
-                // intindex equals 3 only once the fourth name has been reached. Because the index
-                // is capped, a complete set in order ends at 3, not 4.
-                if (intcount > 0 || intindex != 3)
+                // intindex equals 4 only once the fourth name has been matched. The empty last
+                // entry lets a complete set in order end at 4.
+                if (intcount > 0 || intindex != 4)
                 {
                     ret.Add(new ResultInfo("找不到部門名稱或部門名稱重複或是順序錯誤", -50, ""));
                 }
