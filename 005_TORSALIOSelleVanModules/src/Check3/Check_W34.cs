@@ -159,18 +159,19 @@ namespace TORSALIO.SelleVan.Modules.Check3
                             else
                             {
                                 // With no c:numFmt, the format codes cached in the series data are
-                                // checked instead. For these, "0.0" and "0.0_" are both accepted.
+                                // checked instead. For these, "0.0" and "0.0_" are both accepted, and
+                                // "General" when every value in that cache has one decimal place.
                                 List<TORSALIONode> NodesFormatCode = TORSALIONodeHelper.SearchNodesByName(NodesSer[m], "c:formatCode");
                                 for (int n = 0; n < NodesFormatCode.Count; n++)
                                 {
-                                    if (NodesFormatCode[n].value != "0.0" && NodesFormatCode[n].value != "0.0_")
+                                    if (NodesFormatCode[n].value != "0.0" && NodesFormatCode[n].value != "0.0_" && NodesFormatCode[n].value != "General")
                                     {
                                         resultlist.Add(new ResultInfo("資料標記未計算到小數點第一位，並將第二位四捨五入", -50, ""));
                                     }
                                     else if (NodesFormatCode[n].value == "General")
                                     {
                                         int times = 0;
-                                        List<TORSALIONode> NodesV = TORSALIONodeHelper.SearchNodesByName(NodesFormatCode[n], "c:v");
+                                        List<TORSALIONode> NodesV = TORSALIONodeHelper.SearchNodesByName(NodesFormatCode[n].ParentNode, "c:v");
                                         for (int j = 0; j < NodesV.Count; j++)
                                         {
                                             if (!NodesV[j].value.Contains(".")) times++;
@@ -208,14 +209,17 @@ namespace TORSALIO.SelleVan.Modules.Check3
                 chkValue = chkValue.Replace("\u00A0", "");
                 string chkSource = "90年業務部門各課業績分析圖";
                 string chkTarget = chkValue;
-                // Every character of the expected title is deleted from the submitted text, all
-                // copies at once. What is left is the set of extra characters. For example,
-                // "90年業務部門各課業績分析圖表" leaves "表", which costs -20. A missing character leaves
-                // nothing, so it is not counted here.
+                // One occurrence of each character of the expected title is deleted from the
+                // submitted text, and each one not found is added. What is left is the extra and
+                // missing characters. For example, "90年業務部門各課業績分析圖表" leaves "表", which costs
+                // -20, and "90年業務部門各課業績分析表" also misses 圖, for -40.
+                string chkMissing = "";
                 for (int n = 0; n < chkSource.Length; n++)
                 {
-                    chkTarget = chkTarget.Replace(chkSource.Substring(n, 1), "");
+                    int p = chkTarget.IndexOf(chkSource[n]);
+                    if (p >= 0) chkTarget = chkTarget.Remove(p, 1); else chkMissing += chkSource[n];
                 }
+                chkTarget += chkMissing;
                 // An empty title is treated as missing all 14 expected characters: 14 × -20 =
                 // -280. This matches the deduction when no chart is found.
                 if (chkValue == "") chkTarget = chkSource;
