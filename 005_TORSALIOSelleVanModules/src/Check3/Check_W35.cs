@@ -515,22 +515,21 @@ namespace TORSALIO.SelleVan.Modules.Check3
                 else
                 {
                     // Counts how far the title text is from the target. Each target character
-                    // removes every occurrence of itself from txt1 if present, otherwise it is
+                    // removes one occurrence of itself from txt1 if present, otherwise it is
                     // appended, and what is left counts as extra or missing characters. The target
-                    // holds 業 twice: the first pass deletes all 業, so the second appends one. An
-                    // exact title therefore leaves 1 character (-20), and only the txt != fix test
-                    // below keeps a correct title from being penalised.
+                    // holds 業 twice and each pass removes one 業, so an exact title leaves
+                    // nothing.
                     for (int i = 0; i < fix.Length; i++)
                     {
                         if (txt1.Contains(fix.Substring(i, 1)))
-                            txt1 = txt1.Replace(fix.Substring(i, 1), "");
+                            txt1 = txt1.Remove(txt1.IndexOf(fix[i]), 1);
                         else
                             txt1 = txt1 + fix.Substring(i, 1);
                     }
                 }
 
-                // 20 points per leftover character. Example: "90年公司業務部門報告" (績 missing) leaves 業
-                // and 績, so -40 and a message of 2 characters.
+                // 20 points per leftover character. Example: "90年公司業務部門業報告" (績 missing) leaves 績,
+                // so -20 and a message of 1 character.
                 countError = countError - txt1.Length * 20;
 
                 if ((countError < 0) && (txt!= fix) )
@@ -725,8 +724,9 @@ namespace TORSALIO.SelleVan.Modules.Check3
                             if (cy != null && Convert.ToInt32(cy.value) > 710000 && Convert.ToInt32(cy.value) < 730000) check1 = true;
                             TORSALIONode positionH = TORSALIONodeHelper.SearchNodeByName(draws[j], "wp:positionH");
                             TORSALIONode positionV = TORSALIONodeHelper.SearchNodeByName(draws[j], "wp:positionV");
-                            // Unlike d3501_03, positionH and positionV are not null-checked here,
-                            // so a text box without both position elements throws.
+                            // A text box without both position elements ends the loop with its
+                            // position left unchecked.
+                            if (positionH == null || positionV == null) break;
                             TORSALIOAttribute attRelativeFromH = positionH.attributes.Find(positionH.ByAttrName("relativeFrom"));
                             TORSALIOAttribute attRelativeFromV = positionV.attributes.Find(positionV.ByAttrName("relativeFrom"));
                             string HType = positionH.subnodes[0].name;
@@ -879,6 +879,7 @@ namespace TORSALIO.SelleVan.Modules.Check3
                                 if (cy != null && Convert.ToInt32(cy.value) > 710000 && Convert.ToInt32(cy.value) < 730000) check1 = true;
                                 TORSALIONode positionH = TORSALIONodeHelper.SearchNodeByName(draws1[j], "wp:positionH");
                                 TORSALIONode positionV = TORSALIONodeHelper.SearchNodeByName(draws1[j], "wp:positionV");
+                                if (positionH == null || positionV == null) break;
                                 TORSALIOAttribute attRelativeFromH = positionH.attributes.Find(positionH.ByAttrName("relativeFrom"));
                                 TORSALIOAttribute attRelativeFromV = positionV.attributes.Find(positionV.ByAttrName("relativeFrom"));
                                 string HType = positionH.subnodes[0].name;
@@ -1017,7 +1018,7 @@ namespace TORSALIO.SelleVan.Modules.Check3
             // This font-size pass runs for every subnode, even when indentation or text box
             // messages were already added.
             int count1 = 0;
-            for (int i = 0; i < StartNode.subnodes.Count; i++)
+            for (int i = 0; StartNode != null && i < StartNode.subnodes.Count; i++)
             {
                 List<TORSALIONode> szCS = TORSALIONodeHelper.SearchNodesByName(StartNode.subnodes[i], "w:szCs");
                 for (int j=0;j<szCS.Count;j++)
