@@ -324,12 +324,12 @@ namespace TORSALIO.SelleVan.Modules.Check4
                     }
                     else
                     {
-                        // A column headed "業績" takes precedence over one headed "達成業績" when both
+                        // A column headed "達成業績" takes precedence over one headed "業績" when both
                         // exist.
-                        if (keyValue業績 != null && keyValue業績 != "")//如果keyValue業績有值
-                            col = keyValue業績.Substring(0, 1);//取得key值
-                        else
+                        if (keyValue達成業績 != null && keyValue達成業績 != "")//如果keyValue達成業績有值
                             col = keyValue達成業績.Substring(0, 1);//取得key值
+                        else
+                            col = keyValue業績.Substring(0, 1);//取得key值
 
                         // This is the answer key for the achieved-sales column. Values are
                         // compared as exact strings, so a cell must hold the same digits with no
