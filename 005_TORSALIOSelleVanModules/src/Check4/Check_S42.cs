@@ -422,7 +422,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                         // 檢查該寶號之前是否有被空白兩列相隔
                         TORSALIONode Node2 = StartNode.SearchNodeByAttrVal("row", "r", (RowId - 2).ToString());
                         // If the row two above is also blank, the gap is two rows instead of one.
-                        if (Node2 != null)
+                        if ((Node2 != null) && (!ShouldExit))
                         {
                             List<TORSALIONode> ColNodeList2 = Node2.SearchNodesByName("c");
                             for (int j = 0; j < ColNodeList2.Count; j++)
