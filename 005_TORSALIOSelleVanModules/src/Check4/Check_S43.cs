@@ -309,9 +309,11 @@ namespace TORSALIO.SelleVan.Modules.Check4
 
                     #region 縱軸座標刻度數字應為：Times New Roman
 
-                    // A value axis with no c:txPr passes only when the chart default Latin face is
-                    // Times.
-                    TORSALIONode nodeTxPr = TORSALIONodeHelper.SearchNodeByName(nodeCValAx, "c:txPr"); //txPr
+                    // Only a c:txPr directly under the axis is taken, so the axis title's own text
+                    // block is not examined as the tick labels. A value axis with no c:txPr passes
+                    // only when the chart default Latin face is Times.
+                    TORSALIONode nodeTxPr = null; //txPr
+                    for (int u = 0; u < nodeCValAx.subnodes.Count; u++) if (nodeCValAx.subnodes[u].name == "c:txPr") nodeTxPr = nodeCValAx.subnodes[u];
                     if (nodeTxPr != null)
                     {
                         bool boolGood = false;
@@ -367,15 +369,14 @@ namespace TORSALIO.SelleVan.Modules.Check4
 
                     #region 圖表橫軸座標刻度數字應為：新細明體或細明體
 
-                    TORSALIONode nodeTxPr = TORSALIONodeHelper.SearchNodeByName(nodeCCatAx, "c:txPr"); //txPr
+                    TORSALIONode nodeTxPr = null; //txPr
+                    for (int u = 0; u < nodeCCatAx.subnodes.Count; u++) if (nodeCCatAx.subnodes[u].name == "c:txPr") nodeTxPr = nodeCCatAx.subnodes[u];
                     if (nodeTxPr != null)
                     {
                         bool boolGood = false;
-                        // This lookup searches nodeCTitle1, the axis title, rather than nodeTxPr,
-                        // and it reads its a:ea node. The tick-label result therefore follows the
-                        // axis title's East Asian face. If the title is missing, the result
-                        // depends on the helper's handling of a null parent.
-                        TORSALIONode nodeALatin = TORSALIONodeHelper.SearchNodeByName(nodeCTitle1, "a:ea");
+                        // This lookup reads the a:ea node of the tick-label text properties, so
+                        // the result follows the tick labels' East Asian face.
+                        TORSALIONode nodeALatin = TORSALIONodeHelper.SearchNodeByName(nodeTxPr, "a:ea");
                         if (nodeALatin != null)
                         {
                             TORSALIOAttribute atttypeface = nodeALatin.attributes.Find(nodeALatin.ByAttrName("typeface"));
@@ -467,10 +468,10 @@ namespace TORSALIO.SelleVan.Modules.Check4
                     TORSALIONode nodeNumCache = TORSALIONodeHelper.SearchNodeByName(TORSALIONodeHelper.SearchNodeByName(nodeCSers[i], "c:val"), "c:numCache");
                     List<TORSALIONode> nodeCValV = TORSALIONodeHelper.SearchNodesByName(nodeNumCache, "c:v");
 
-                    // Categories and values are paired by position. nodeCValV[j] assumes the value
-                    // cache holds at least as many points as the category cache. A value that is
+                    // Categories and values are paired by position. Categories past the end of the
+                    // value cache are skipped. A value that is
                     // not a number keeps its raw text, and dCv stays 0.
-                    for (int j = 0; j < nodeCCatV.Count; j++)
+                    for (int j = 0; j < nodeCCatV.Count && j < nodeCValV.Count; j++)
                     {
                         string cv = nodeCCatV[j].value; //部門名稱
                         double dOldCv; //數值
@@ -588,9 +589,8 @@ namespace TORSALIO.SelleVan.Modules.Check4
                 for (int i = 0; i < nodeCSers.Count; i++)
                 {
                     TORSALIONode nodeV = TORSALIONodeHelper.SearchNodeByName(TORSALIONodeHelper.SearchNodeByName(nodeCSers[i], "c:tx"), "c:v");
-                    // nodeV is dereferenced without a check, so every series here is expected to
-                    // have a c:tx/c:v name.
-                    string sern = nodeV.value;
+                    // A series without a c:tx/c:v name is reported with an empty name.
+                    string sern = nodeV == null ? "" : nodeV.value;
                     TORSALIONode nodeNumFmt = TORSALIONodeHelper.SearchNodeByName(nodeCSers[i], "c:numFmt");
                     // A c:numFmt on the series, usually the label format, must contain "0.00_".
                     // Without one, every c:formatCode under the series must be exactly "0.00" or
@@ -642,14 +642,16 @@ namespace TORSALIO.SelleVan.Modules.Check4
                 sT = sT.Replace("\x00A0", ""); //去掉空白，視為不變
                 string correctTitle = "90年公司營業部門之業績目標、達成業績、毛利比較圖";
                 string originalTitle = sT; //表格原文
-                // Every character that appears in the correct title is removed from the submitted
-                // text, so what is left counts the extra characters. This is a set test. Missing
-                // characters and reordered text are not counted, so a title holding only part of
-                // the expected characters passes with zero left over.
+                // One occurrence of each character of the correct title is removed from the
+                // submitted text, and each one not found is noted. What is left, plus those, counts
+                // the extra and missing characters. Reordered text is not counted.
+                string missing = "";
                 for (int i = 0; i < correctTitle.Length; i++)
                 {
-                    originalTitle = originalTitle.Replace(correctTitle.Substring(i, 1), "");
+                    int p = originalTitle.IndexOf(correctTitle[i]);
+                    if (p >= 0) originalTitle = originalTitle.Remove(p, 1); else missing += correctTitle[i];
                 }
+                originalTitle += missing;
                 // An empty title counts as the whole expected title missing: 25 characters, so
                 // -500.
                 if (sT == "") originalTitle = correctTitle;
@@ -676,9 +678,9 @@ namespace TORSALIO.SelleVan.Modules.Check4
                 if (spPr != null)
                 {
                     TORSALIONode ln = TORSALIONodeHelper.SearchNodeByName(spPr, "a:ln");
-                    // This assumes the c:spPr has an a:ln with a numeric w attribute. A border
-                    // without an explicit width is not handled here.
-                    int nodelinewidth = Convert.ToInt32(ln.attributes.Find(ln.ByAttrName("w")).value);
+                    // A border that is missing or has no explicit width counts as too thin.
+                    TORSALIOAttribute atW = ln == null ? null : ln.attributes.Find(ln.ByAttrName("w"));
+                    int nodelinewidth = atW == null ? 0 : Convert.ToInt32(atW.value);
                     if (nodelinewidth < 38100)
                         lri.Add(new ResultInfo("圖表需加粗外框", -10, "4-3-OK=chart=ChartArea=0"));
                 }
@@ -1154,7 +1156,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                     TORSALIONode nodeV = TORSALIONodeHelper.SearchNodeByName(TORSALIONodeHelper.SearchNodeByName(nodeCSers[i], "c:tx"), "c:v");
                     // The series name is read before the null test below, and that test never
                     // fails for items of the returned list.
-                    string sern = nodeV.value;
+                    string sern = nodeV == null ? "" : nodeV.value;
                     if (nodeCSers[i] != null)
                     {
                         TORSALIONode nodeDLbls = TORSALIONodeHelper.SearchNodeByName(nodeCSers[i], "c:dLbls");
@@ -1167,7 +1169,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                                         "a:defRPr").ByAttrName("sz")) !=
                             null))
                                     if (TORSALIONodeHelper.SearchNodeByAttrVal(StartNode,
-                            "c:showVal", "val", "1") == null)
+                            "c:showVal", "val", "1") == null || nodeDLbls != null)
                                         lri.Add(new ResultInfo("【" + sern + "】每條立體長條圖資料標記之字型格式為10點字型", -10, "4-3-OK=chart=SeriesCollectionLabel=" + i + "=0"));
                     }
                     else
