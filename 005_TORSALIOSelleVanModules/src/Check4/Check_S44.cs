@@ -709,6 +709,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                         // Convert.ToInt32 throws if that attribute is missing or not numeric.
                         int numLook = Convert.ToInt32(CNodes[j].ParentNode.attributes.Find(CNodes[j].ParentNode.ByAttrName("r")).value);
                         string valLook = TORSALIONodeHelper.getFieldValueString(StartNode, CNodes[j].attributes.Find(CNodes[j].ByAttrName("r")).value);
+                        valLook += TORSALIONodeHelper.getFieldValueString(StartNode, "D" + numLook) + TORSALIONodeHelper.getFieldValueString(StartNode, "E" + numLook);
                         TORSALIONode ROWnumMinus1 = TORSALIONodeHelper.SearchNodeByAttrVal(StartNode, "row", "r", (numLook - 1).ToString());
                         bool isSecondThrid = false;
                         if (ROWnumMinus1 != null)
@@ -728,11 +729,13 @@ namespace TORSALIO.SelleVan.Modules.Check4
                                     i--; continue;
                                 }
                             }
-                            // A non-empty row directly above means no blank separator. A cell
-                            // whose text contains "部門" is exempt, because the total row sits
-                            // directly under data.
+                            // A non-empty row directly above means no blank separator. A row
+                            // whose F, D or E text contains "部門" is exempt, because the total row sits
+                            // directly under data, and the two-row test below is then skipped too.
                             if (CNodesMinus1.Count != 0 && !valLook.Contains("部門"))
                             { Result.Add(new ResultInfo("每一筆資料記錄應以一空白列相隔開", -10, "4-4-OK=" + numLook + ":" + numLook + "=Type.Missing")); isSecondThrid = true; }
+                            else if (CNodesMinus1.Count != 0)
+                                isSecondThrid = true;
                         }
 
                         TORSALIONode ROWnumMinus2 = TORSALIONodeHelper.SearchNodeByAttrVal(StartNode, "row", "r", (numLook - 2).ToString());
