@@ -99,10 +99,10 @@ namespace TORSALIO.SelleVan.Modules.Check4
             {
                 List<TORSALIO.Core.TORSALIONode> listtr = TORSALIONodeHelper.SearchNodesByName(StartNode, "w:tr");
                 int iErr = 0;
-                // The cursor iArrDepartment walks through these four names in order. It stops at
-                // the last index, so the later test for 3 passes once the cursor has reached the
-                // final entry.
-                string[] arr_sDepartments = { "業務一課", "業務二課", "業務三課", "業務四課" };
+                // The cursor iArrDepartment walks through these four names in order. The trailing
+                // empty string is a sentinel that sDepartment never equals, so the cursor reaches 4
+                // only after all four names were seen in order.
+                string[] arr_sDepartments = { "業務一課", "業務二課", "業務三課", "業務四課", "" };
                 int iArrDepartment = 0;
                 int iDepatmentSum = 0;
                 // The list is consumed as managers are found. Whatever remains at the end is
@@ -271,9 +271,9 @@ namespace TORSALIO.SelleVan.Modules.Check4
                     }
                 }
 
-                // This passes only when the department cursor reached its last index. Departments
-                // that are absent, repeated before the end, or out of order keep it below 3.
-                if (iErr > 0 || iArrDepartment != 3)
+                // This passes only when the department cursor reached the sentinel. Departments
+                // that are absent, repeated before the end, or out of order keep it below 4.
+                if (iErr > 0 || iArrDepartment != 4)
                     listResult.Add(new ResultInfo("找不到部門名稱或部門名稱重複或是順序錯誤", -50, ""));
 
                 if (iDepatmentSum == 0)
