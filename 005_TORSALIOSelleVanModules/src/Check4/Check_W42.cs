@@ -86,9 +86,10 @@ namespace TORSALIO.SelleVan.Modules.Check4
                 // reported to the student as row i + 1.
                 for (int i = 3; i < Records.Count; i++)
                 {                    
-                    // Fields[1] assumes every row from index 3 on has at least two cells. A
-                    // single-cell row, such as a merged note row, would throw here.
+                    // Fields[1] needs at least two cells. A single-cell row, such as a merged
+                    // note row, is skipped.
                     List<TORSALIONode> Fields = TORSALIONodeHelper.SearchNodesByName(Records[i], "w:tc");
+                    if (Fields.Count < 2) continue;
                     string text = TORSALIONodeHelper.getNodeText(Fields[1]);
                                         
                     // Only ASCII spaces are removed; other whitespace remains and counts toward
@@ -374,9 +375,9 @@ namespace TORSALIO.SelleVan.Modules.Check4
                     }                  
                 }
 
-                // The shortfall is measured against 8, not 9, so a table with exactly eight
-                // records gets no shortage penalty. For example, five records give "缺少3筆".
-                if (SearchForValueByRow < 8) ResultList.Add(new ResultInfo("表格內容不足，還缺少" + (8 - (SearchForValueByRow)) + "筆資料", -50, ""));
+                // The shortfall is measured against the nine expected records, so a table with
+                // exactly eight records gets a shortage penalty. For example, five records give "缺少4筆".
+                if (SearchForValueByRow < 9) ResultList.Add(new ResultInfo("表格內容不足，還缺少" + (9 - (SearchForValueByRow)) + "筆資料", -50, ""));
 
             }
             else ResultList.Add(new ResultInfo("找不到表格", -10, ""));
