@@ -250,9 +250,9 @@ namespace TORSALIO.SelleVan.Modules.Check4
                 for (int i = 0; i < serList.Count; i++)
                 {
                     TORSALIONode txNode = TORSALIONodeHelper.SearchNodeByName(TORSALIONodeHelper.SearchNodeByName(serList[i], "c:tx"), "c:v");
-                    // This assumes every series has a c:tx/c:v name, which is used in the
-                    // messages.
-                    string title = txNode.value;
+                    // The series name from c:tx/c:v is used in the messages, and a missing name
+                    // reads as "".
+                    string title = txNode == null ? "" : txNode.value;
                     TORSALIONode numFmtNode = TORSALIONodeHelper.SearchNodeByName(serList[i], "c:numFmt");
                     // A series-level numFmt only needs a format code containing "0.00_". Without
                     // one, every formatCode cached in the series must be exactly "0.00" or
@@ -308,14 +308,17 @@ namespace TORSALIO.SelleVan.Modules.Check4
                 //檢查標題
                 string tA = "90年公司營業部門之業績目標、達成業績、毛利比較圖";
                 string d = title;
-                // Every character found in the expected title is removed, so d keeps only
-                // characters the expected title does not contain. For example,
+                // One occurrence of each expected character is removed, and each one not found is
+                // added, so d keeps the extra and missing characters. For example,
                 // "90年公司營業部門X之業績目標、達成業績、毛利比較圖" leaves "X", which is a -20 deduction. Characters
-                // that are only reordered or dropped leave d empty and cost nothing.
+                // that are only reordered leave d empty and cost nothing.
+                string missing = "";
                 for (int i = 0; i < tA.Length; i++)
                 {
-                    d = d.Replace(tA.Substring(i, 1), "");
+                    int p = d.IndexOf(tA[i]);
+                    if (p >= 0) d = d.Remove(p, 1); else missing += tA[i];
                 }
+                d += missing;
                 // An empty title counts as every expected character missing: 25 characters at -20
                 // each gives -500, matching the no-chart penalty below.
                 if (title == "") d = tA;
@@ -350,9 +353,10 @@ namespace TORSALIO.SelleVan.Modules.Check4
                 if (spPr != null)
                 {
                     TORSALIONode spPrLine = TORSALIONodeHelper.SearchNodeByName(spPr, "a:ln");
-                    int w = System.Convert.ToInt32(spPrLine.attributes.Find(spPrLine.ByAttrName("w")).value);
+                    TORSALIOAttribute wAttr = spPrLine == null ? null : spPrLine.attributes.Find(spPrLine.ByAttrName("w"));
+                    int w = wAttr == null ? 0 : System.Convert.ToInt32(wAttr.value);
                     // Line width is in EMU, 12700 per point, so 38100 is 3 pt. Anything thinner
-                    // counts as not bold. The spPr is expected to hold an a:ln with a w attribute.
+                    // counts as not bold, and so does a missing a:ln or w attribute.
                     if (w < 38100)
                     {
                         resultList.Add(new ResultInfo("圖表需加粗外框", -10, ""));
@@ -998,9 +1002,9 @@ namespace TORSALIO.SelleVan.Modules.Check4
                 for (int i = 0; i < serList.Count; i++)
                 {
                     TORSALIONode txNode = TORSALIONodeHelper.SearchNodeByName(TORSALIONodeHelper.SearchNodeByName(serList[i], "c:tx"), "c:v");
-                    // This assumes every series has a c:tx/c:v name, which is used in the
-                    // messages.
-                    string title = txNode.value;
+                    // The series name from c:tx/c:v is used in the messages, and a missing name
+                    // reads as "".
+                    string title = txNode == null ? "" : txNode.value;
                     if (serList[i] != null)
                     {
                         TORSALIONode dLbls = TORSALIONodeHelper.SearchNodeByName(serList[i], "c:dLbls");
@@ -1011,7 +1015,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                             if (fontSize != "1000")
                             {
                                 if (dLbls == null || (TORSALIONodeHelper.SearchNodeByName(dLbls, "a:defRPr") != null && TORSALIONodeHelper.SearchNodeByName(dLbls, "a:defRPr").attributes.Find(TORSALIONodeHelper.SearchNodeByName(dLbls, "a:defRPr").ByAttrName("sz")) != null))
-                                    if (TORSALIONodeHelper.SearchNodeByAttrVal(step3, "c:showVal", "val", "1") == null) resultList.Add(new ResultInfo("【" + title + "】每條立體長條圖資料標記之字型格式為10點字型", -10, ""));
+                                    if (TORSALIONodeHelper.SearchNodeByAttrVal(step3, "c:showVal", "val", "1") == null || dLbls != null) resultList.Add(new ResultInfo("【" + title + "】每條立體長條圖資料標記之字型格式為10點字型", -10, ""));
                             }
                         }
                     }
