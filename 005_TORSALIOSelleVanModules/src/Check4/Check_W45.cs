@@ -445,7 +445,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                                     // between 234315 and 434340. If the effectExtent element is
                                     // missing, effectExt is null.
                                     TORSALIOAttribute effectExt = TORSALIONodeHelper.SearchAttrByAttrName(drawings, "wp:effectExtent", "b");
-                                    if (!effectExt.value.Equals("0"))
+                                    if (effectExt != null && !effectExt.value.Equals("0"))
                                     {
                                         if (hTagVal == "right" && Convert.ToString(tmpPosInt) == "253365")
                                             tmpPosInt = 59055;
@@ -591,14 +591,14 @@ namespace TORSALIO.SelleVan.Modules.Check4
                     else
                     {
                         // This is a rough character diff. Each expected character found in the
-                        // text is removed everywhere in the text, and each one that is missing is
+                        // text is removed from it once, and each one that is missing is
                         // appended. What remains counts as extra or missing characters, at 20
                         // points each. For example, if "報告" is missing, tmpTxt ends as "報告", which
                         // gives 2 characters and -40 points.
                         for (int i = 0; i < opstTxt.Length; i++)
                         {
                             if (tmpTxt.Contains(opstTxt.Substring(i, 1)))
-                                tmpTxt = tmpTxt.Replace(opstTxt.Substring(i, 1), "");
+                                tmpTxt = tmpTxt.Remove(tmpTxt.IndexOf(opstTxt[i]), 1);
                             else
                                 tmpTxt += opstTxt.Substring(i, 1);
                         }
@@ -626,7 +626,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                         for (int i = 0; i < opstTxt.Length; i++)
                         {
                             if (tmpTxt.Contains(opstTxt.Substring(i, 1)))
-                                tmpTxt = tmpTxt.Replace(opstTxt.Substring(i, 1), "");
+                                tmpTxt = tmpTxt.Remove(tmpTxt.IndexOf(opstTxt[i]), 1);
                             else
                                 tmpTxt += opstTxt.Substring(i, 1);
                         }
@@ -669,13 +669,16 @@ namespace TORSALIO.SelleVan.Modules.Check4
                 allText = allText.Replace("\u00A0", "");
                 string opstTxt = "營業部門達成業績比例圖";
                 string tmpTxt = allText;
-                // Unlike d4501_05, only extra characters are counted here: expected characters are
-                // stripped from the text and nothing is appended. Missing characters are only
-                // charged when the whole title is empty, in which case all 11 count.
+                // As in d4501_05, one occurrence of each expected character is removed from the
+                // text and each one not found is appended, so extra and missing characters are
+                // both counted. An empty title counts all 11.
+                string missing = "";
                 for (int i = 0; i < opstTxt.Length; i++)
                 {
-                    tmpTxt = tmpTxt.Replace(opstTxt.Substring(i, 1), "");
+                    int p = tmpTxt.IndexOf(opstTxt[i]);
+                    if (p >= 0) tmpTxt = tmpTxt.Remove(p, 1); else missing += opstTxt[i];
                 }
+                tmpTxt += missing;
                 if (allText == "")
                     tmpTxt = opstTxt;
                 if (allText != "營業部門達成業績比例圖" && tmpTxt.Length != 0)
@@ -812,7 +815,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                         for (int i = 0; i < opstTxt.Length; i++)
                         {
                             if (tmpTxt.Contains(opstTxt.Substring(i, 1)))
-                                tmpTxt = tmpTxt.Replace(opstTxt.Substring(i, 1), "");
+                                tmpTxt = tmpTxt.Remove(tmpTxt.IndexOf(opstTxt[i]), 1);
                             else
                                 tmpTxt += opstTxt.Substring(i, 1);
                         }
