@@ -439,7 +439,7 @@ namespace TORSALIO.SelleVan.Modules.Check5
                         string FieldContentB = TORSALIONodeHelper.getFieldValueString(StartNode, aa.value).Replace(" ", "").Replace("　", "");
                         // Cells containing any of these characters are headings or total labels,
                         // so they are left out of the duplicate test.
-                        if (FieldContentB.Contains("姓") || FieldContentB.Contains("計") || FieldContentB.Contains("記") || FieldContentB.Contains("總"))
+                        if (FieldContentB.Length == 0 || FieldContentB.Contains("姓") || FieldContentB.Contains("計") || FieldContentB.Contains("記") || FieldContentB.Contains("總"))
                         {
                             #region 不用判斷前三筆或是最後三筆姓名
                             #endregion
