@@ -95,9 +95,9 @@ namespace TORSALIO.SelleVan.Modules.Check5
                         // The cells are visited in the order SearchNodesByName returns them, and
                         // each match moves the expected product forward by one, so the names must
                         // appear in the same order as this array.
-                        if (TORSALIONodeHelper.SearchFieldContent(StartNode, r.value, products[productoffset]) != null)
+                        if (productoffset < products.Length && TORSALIONodeHelper.SearchFieldContent(StartNode, r.value, products[productoffset]) != null)
                         {
-                            if (products.Length - 1 > productoffset)
+                            if (products.Length > productoffset)
                                 productoffset++;
                         }
                         else
@@ -113,10 +113,10 @@ namespace TORSALIO.SelleVan.Modules.Check5
                         }
                     }
                 }
-                // productoffset only advances while it is below products.Length - 1, so it stops
-                // at 18 even if the last product matches again; reaching 18 means every product up
-                // to the last was found in order.
-                if (error > 0 || productoffset != 18)
+                // productoffset only advances while it is below products.Length, so it stops at
+                // products.Length; reaching it means every product, the last included, was found
+                // in order.
+                if (error > 0 || productoffset != products.Length)
                 {
                     lstResult.Add(new ResultInfo("產品名稱錯誤或產品名稱順序錯誤", -50, "5-3-OK=A:A=Type.Missing"));
                 }
@@ -579,9 +579,9 @@ namespace TORSALIO.SelleVan.Modules.Check5
                     if (lstCell[i].attributes.Find(lstCell[i].ByAttrName("r")) != null)
                     {
                         string row = lstCell[i].attributes.Find(lstCell[i].ByAttrName("r")).value;
-                        // Any reference that contains the digit 1 is skipped, not only row 1, so
-                        // rows such as 10 to 19 and 21 are also left out of these format checks.
-                        if (!row.Contains("1") &&
+                        // Only references in row 1 are skipped; every other row takes part in
+                        // these format checks.
+                        if (row.TrimStart("ABCDEFGHIJKLMNOPQRSTUVWXYZ".ToCharArray()) != "1" &&
                             (row.Contains("B") || row.Contains("C") || row.Contains("D") || row.Contains("F") || row.Contains("G"))
                             )
                         {
