@@ -453,14 +453,14 @@ namespace TORSALIO.SelleVan.Modules.Check5
                 List<TORSALIONode> tableRowList = tableNode.SearchNodesByName("w:tr");
 
                 // A table with fewer than three rows gets one deduction. Exactly three rows passes
-                // with nothing checked, since the loop starts at index 3.
+                // with nothing checked, since the loop starts at row 4.
                 if (tableRowList.Count < 3)
                     resultList.Add(new ResultInfo("找不到資料內容", -10, ""));
                 else
                 {
-                    // Row indexes from 3 on are passed to checkTableCell as they stand. Columns 1
+                    // One-based rows from 4 on are passed to checkTableCell. Columns 1
                     // and 2 must be left-aligned and columns 3 to 5 right-aligned.
-                    for (int r = 3; r < tableRowList.Count; r++)
+                    for (int r = 4; r <= tableRowList.Count; r++)
                     {
                         TORSALIONodeHelper.mergeResultList(resultList, TORSALIONodeHelper.checkTableCell(tableNode, r, 1, -10, new string[] { "paragraph=,jc~left" }));
                         TORSALIONodeHelper.mergeResultList(resultList, TORSALIONodeHelper.checkTableCell(tableNode, r, 2, -10, new string[] { "paragraph=,jc~left" }));
@@ -1189,7 +1189,7 @@ namespace TORSALIO.SelleVan.Modules.Check5
                 else
                 {
                     // This is the same alignment rule as d5101_09, applied to the same row range.
-                    for (int r = 3; r < tableRowList.Count; r++)
+                    for (int r = 4; r <= tableRowList.Count; r++)
                     {
                         TORSALIONodeHelper.mergeResultList(resultList, TORSALIONodeHelper.checkTableCell(tableNode, r, 1, -10, new string[] { "paragraph=,jc~left" }));
                         TORSALIONodeHelper.mergeResultList(resultList, TORSALIONodeHelper.checkTableCell(tableNode, r, 2, -10, new string[] { "paragraph=,jc~left" }));
