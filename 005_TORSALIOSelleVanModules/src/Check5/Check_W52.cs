@@ -1239,7 +1239,7 @@ namespace TORSALIO.SelleVan.Modules.Check5
                             || TORSALIONodeHelper.SearchNodeByAttrVal(node_cell[j], "w:bottom", "w:val", "single") == null
                             || TORSALIONodeHelper.SearchNodeByAttrVal(node_cell[j], "w:bottom", "w:sz", "18") == null
                             || TORSALIONodeHelper.SearchNodeByAttrVal(node_cell[j], "w:left", "w:val", "nil") == null
-                            && TORSALIONodeHelper.SearchNodeByName(node_cell[j], "w:right") != null
+                            && TORSALIONodeHelper.SearchNodeByName(node_cell[j], "w:left") != null
                             || TORSALIONodeHelper.SearchNodeByAttrVal(node_cell[j], "w:top", "w:val", "single") == null
                             || TORSALIONodeHelper.SearchNodeByAttrVal(node_cell[j], "w:top", "w:sz", "18") == null
                             )
@@ -1359,7 +1359,7 @@ namespace TORSALIO.SelleVan.Modules.Check5
                             if (TORSALIONodeHelper.SearchNodeByAttrVal(node_cell[j], "w:right", "w:val", "nil") == null
                                 && TORSALIONodeHelper.SearchNodeByName(node_cell[j], "w:right") != null
                                 || TORSALIONodeHelper.SearchNodeByAttrVal(node_cell[j], "w:left", "w:val", "nil") == null
-                                && TORSALIONodeHelper.SearchNodeByName(node_cell[j], "w:right") != null)
+                                && TORSALIONodeHelper.SearchNodeByName(node_cell[j], "w:left") != null)
                             {
                                 iErrorCnt++;
                                 result.Add(new ResultInfo("第" + (i + 1) + "列第" + (j + 1) + "欄 框線設定錯誤", -10, "table=1_" + (i + 1) + "_" + (j + 1)));
