@@ -858,7 +858,7 @@ namespace TORSALIO.SelleVan.Modules.Check5
                             && (TORSALIONodeHelper.SearchNodeByAttrVal(CelNodes[i], "w:bottom", "w:val", "single") != null
                             && TORSALIONodeHelper.SearchNodeByAttrVal(CelNodes[i], "w:bottom", "w:sz", "18") != null)
                             && (TORSALIONodeHelper.SearchNodeByAttrVal(CelNodes[i], "w:left", "w:val", "nil") != null
-                            || TORSALIONodeHelper.SearchNodeByName(CelNodes[i], "w:right") == null
+                            || TORSALIONodeHelper.SearchNodeByName(CelNodes[i], "w:left") == null
                               )
                             && (TORSALIONodeHelper.SearchNodeByAttrVal(CelNodes[i], "w:top", "w:val", "single") != null))
                             || TORSALIONodeHelper.SearchNodeByAttrVal(CelNodes[i], "w:top", "w:sz", "18") == null
@@ -1058,8 +1058,8 @@ namespace TORSALIO.SelleVan.Modules.Check5
                 {
                    
                     // Every cell of every row is checked. A cell passes when its right border is
-                    // nil or absent, and also when its left border is nil or it has no right
-                    // border. Otherwise it costs -10.
+                    // nil or absent, and also its left border is nil or absent. Otherwise it
+                    // costs -10.
                     for (int i = 0; i < LineNodes.Count; i++)
                     {
                             List<TORSALIONode> CelNodes = TORSALIONodeHelper.SearchNodesByName(LineNodes[i], "w:tc");
@@ -1068,7 +1068,7 @@ namespace TORSALIO.SelleVan.Modules.Check5
                                 if (!(TORSALIONodeHelper.SearchNodeByAttrVal(CelNodes[j], "w:right", "w:val", "nil") != null 
                                     || TORSALIONodeHelper.SearchNodeByName(CelNodes[j], "w:right") == null)
                                     || (TORSALIONodeHelper.SearchNodeByAttrVal(CelNodes[j], "w:left", "w:val", "nil") == null
-                                    && TORSALIONodeHelper.SearchNodeByName(CelNodes[j], "w:right") != null)
+                                    && TORSALIONodeHelper.SearchNodeByName(CelNodes[j], "w:left") != null)
                                     )
                                 {
                                     WrongCnt++;
@@ -1101,7 +1101,10 @@ namespace TORSALIO.SelleVan.Modules.Check5
                     {
                         if (TORSALIONodeHelper.SearchNodeByAttrVal(CelNodes[j], "w:bottom", "w:val", "single") == null
                             || TORSALIONodeHelper.SearchNodeByAttrVal(CelNodes[j], "w:bottom", "w:sz", "18") == null)
+                        {
                             WrongCnt++;
+                            RtnList.Add(new ResultInfo("第" + LineNodes.Count + "列第" + (j + 1) + "欄 框線設定錯誤", -10, "table=1_" + LineNodes.Count + "_" + (j + 1)));
+                        }
                     }
                 }
 
