@@ -130,25 +130,25 @@ namespace TORSALIO.SelleVan.Modules.Check5
                 string defaultTitleMove = defaultTitle;
                 string containTitle = value;
 
+                string missing = "";
                 for (int i = 0; i < defaultTitle.Length; i++)
                 {
-                    // Removes every occurrence of each expected title character, so whatever is
-                    // left counts as extra characters. The order in which characters appear is
-                    // never checked, so a scrambled title still leaves nothing.
-                    containTitle = containTitle.Replace(defaultTitleMove.Substring(i, 1), "");
+                    // Removes one occurrence of each expected title character and notes each one
+                    // not found, so whatever is left, plus those, is the extra and missing text.
+                    // The order in which characters appear is never checked.
+                    int p = containTitle.IndexOf(defaultTitleMove[i]);
+                    if (p >= 0) containTitle = containTitle.Remove(p, 1); else missing += defaultTitleMove[i];
                 }
+                containTitle += missing;
 
-                // An empty title would leave containTitle empty and pass. Resetting it to the full
-                // expected title charges every expected character as missing instead.
+                // An empty title charges every expected character as missing.
                 if (value == "")
                 {
                     containTitle = defaultTitle;
                 }
 
                 // The deduction is 20 points per leftover character. For example, a title with two
-                // extra characters leaves a length of 2 and costs -40. Characters missing from a
-                // title that is not empty are never counted, because removal only shrinks the
-                // candidate's text.
+                // extra characters leaves a length of 2 and costs -40.
                 if (value != "民國90年SuperVGA產品數量統計圖" && containTitle.Length != 0)
                     allResult.Add(new ResultInfo("標題錯誤，找到" + containTitle.Length + "個多餘或缺少的字", containTitle.Length * -20, ""));
             }
