@@ -71,7 +71,7 @@ namespace TORSALIO.SelleVan.Modules.Check5
                     // Only one of these two branches can add a deduction, so the title font costs
                     // at most 20 points.
                     if (QQ > 0) resultInfos.Add(new ResultInfo("圖表標題應為：新細明體或細明體", -20*1 , "5-4-OK=chart=ChartTitle=0"));
-                    else if(ss1.Count == 0 && !Q12 || Q10)resultInfos.Add(new ResultInfo("圖表標題應為：新細明體或細明體", -20 * 1 , "5-4-OK=chart=ChartTitle=0"));
+                    else if(ss1.Count == 0 && (!Q12 || Q10))resultInfos.Add(new ResultInfo("圖表標題應為：新細明體或細明體", -20 * 1 , "5-4-OK=chart=ChartTitle=0"));
                 }
 
                 //QQ2：【圖例】字型設定錯誤
@@ -236,15 +236,17 @@ namespace TORSALIO.SelleVan.Modules.Check5
                 s11 = s11.Replace("\u00A0", "");
                 string s012 = "民國90年SuperVGA產品數量統計圖";
                 string s013 = s11;
-                // Every character of the expected title is removed from the candidate wherever it
-                // occurs. What remains is the count of characters that do not belong. For example,
-                // "民國90年SuperVGA產品數量統計圖XY" leaves "XY", which costs 2 × 20 = 40 points. A title
-                // that only drops expected characters or repeats them leaves nothing and is not
-                // penalized.
+                // One occurrence of each character of the expected title is removed from the
+                // candidate, and each one not found is added. What remains is the count of extra
+                // and missing characters. For example, "民國90年SuperVGA產品數量統計圖XY" leaves "XY",
+                // which costs 2 × 20 = 40 points, and a title that drops 圖 costs 20.
+                string s014 = "";
                 for (int i = 0; i < s012.Length; i++)
                 {
-                    s013 = s013.Replace(s012.Substring(i, 1), "");
+                    int p = s013.IndexOf(s012[i]);
+                    if (p >= 0) s013 = s013.Remove(p, 1); else s014 += s012[i];
                 }
+                s013 += s014;
                 // An empty title counts as missing all 20 expected characters, which is 400
                 // points. This matches the deduction used when the sheet is not found.
                 if (s11 == "") s013 = s012;
