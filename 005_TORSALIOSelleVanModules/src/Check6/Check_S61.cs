@@ -332,7 +332,7 @@ namespace TORSALIO.SelleVan.Modules.Check6
                                     string flag = FlagList.Find(x => x == value3);
                                     if (flag == null)
                                         FlagList.Add(value3);
-                                    else
+                                    else if (value1 != "")
                                         CheckResult.Add(new ResultInfo("第 " + split3 + " 列相同的業務姓名及客戶寶號已重複過，需將相同的加總成一筆資料", -50, "6-1-OK=" + split3 + ":" + split3 + "=Type.Missing"));
                                 }
                             }
@@ -834,7 +834,7 @@ namespace TORSALIO.SelleVan.Modules.Check6
                                         // Header and total rows land here by name, so rows whose
                                         // column A text contains 姓名, 總計 or 金額 are not reported as
                                         // unknown salespeople.
-                                        if (!value1.Contains("姓名") && !value1.Contains("總計") && !value1.Contains("金額"))
+                                        if (value1 != "" && !value1.Contains("姓名") && !value1.Contains("總計") && !value1.Contains("金額"))
                                         {
                                             CheckResult.Add(new ResultInfo("【" + split1 + r_num + "】欄位業務員：" + value1 + "錯誤，並無此業務姓名", -50, "6-1-OK=" + split1 + r_num + "=" + split1 + r_num));
                                         }
