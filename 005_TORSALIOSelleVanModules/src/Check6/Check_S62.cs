@@ -248,7 +248,9 @@ namespace TORSALIO.SelleVan.Modules.Check6
                                // string, such as "20.88%", is compared. Otherwise the numeric
                                // value is formatted with "0.0000". For example, 0.20875 becomes
                                // "0.2088", and that is compared with the number.
-                               if (lstTORSALIONode_special_c.attributes.Find(lstTORSALIONode_C[i].ByAttrName("t")) != null && lstTORSALIONode_special_c.attributes.Find(lstTORSALIONode_C[i].ByAttrName("t")).value == "s")
+                               if (lstTORSALIONode_special_c == null)
+                                   checkLst.Add(new ResultInfo(name_value + " 的 90-91年成長 錯誤，應為：【" + backAnswer + "】", -50, "6-2-OK=" + specialCheckFieldValue + "=" + specialCheckFieldValue));
+                               else if (lstTORSALIONode_special_c.attributes.Find(lstTORSALIONode_C[i].ByAttrName("t")) != null && lstTORSALIONode_special_c.attributes.Find(lstTORSALIONode_C[i].ByAttrName("t")).value == "s")
                                {
                                    string specialFieldValue = TORSALIONodeHelper.getFieldValueString(StartNode, specialCheckFieldValue).Replace(" ", "");
                                    if (backAnswer != specialFieldValue)
@@ -321,7 +323,9 @@ namespace TORSALIO.SelleVan.Modules.Check6
                                string specialCheckFieldValue = specialChar + value;//=gxxx
 
                                TORSALIONode lstTORSALIONode_special_c = TORSALIONodeHelper.SearchNodeByAttrVal(StartNode, "c", "r", specialCheckFieldValue);
-                               if (lstTORSALIONode_special_c.attributes.Find(lstTORSALIONode_C[i].ByAttrName("t")) != null && lstTORSALIONode_special_c.attributes.Find(lstTORSALIONode_C[i].ByAttrName("t")).value == "s")
+                               if (lstTORSALIONode_special_c == null)
+                                   checkLst.Add(new ResultInfo(name_value + " 的 91-92年成長 錯誤，應為：【" + backAnswer + "】", -50, "6-2-OK=" + specialCheckFieldValue + "=" + specialCheckFieldValue));
+                               else if (lstTORSALIONode_special_c.attributes.Find(lstTORSALIONode_C[i].ByAttrName("t")) != null && lstTORSALIONode_special_c.attributes.Find(lstTORSALIONode_C[i].ByAttrName("t")).value == "s")
                                {
                                    string specialFieldValue = TORSALIONodeHelper.getFieldValueString(StartNode, specialCheckFieldValue).Replace(" ", "");
                                    if (backAnswer != specialFieldValue)
@@ -380,9 +384,9 @@ namespace TORSALIO.SelleVan.Modules.Check6
                                if (lstTORSALIONode_C[i].attributes.Find(lstTORSALIONode_C[i].ByAttrName("t")) != null && lstTORSALIONode_C[i].attributes.Find(lstTORSALIONode_C[i].ByAttrName("t")).value == "s")
                                {
                                    // For text cells, the part after the first '.' must be exactly
-                                   // two characters long. Text with no '.' at all fails.
+                                   // two characters long, not counting a trailing '%'. Text with no '.' at all fails.
                                    string[] selectedData = value.Split('.');
-                                   if (selectedData.Count() < 2 || selectedData.GetValue(1).ToString().Length != 2)
+                                   if (selectedData.Count() < 2 || selectedData.GetValue(1).ToString().TrimEnd('%').Length != 2)
                                        checkLst.Add(new ResultInfo("【" + lstTORSALIONode_r.value + "】年度成長應以百分比列出，計算至小數點第二位，並將第三位四捨五", -50, "6-2-OK=" + lstTORSALIONode_r.value + "=" + lstTORSALIONode_r.value));
                                }
                                else
@@ -638,7 +642,7 @@ namespace TORSALIO.SelleVan.Modules.Check6
                                    }
                                }
                                TORSALIONode lstTORSALIONode_row_down = TORSALIONodeHelper.SearchNodeByAttrVal(StartNode, "row", "r", (row - 2).ToString());
-                               if (lstTORSALIONode_row_down != null)
+                               if (lstTORSALIONode_row_down != null && backvalue == false)
                                {
                                    List<TORSALIONode> lstTORSALIONode_down_C = TORSALIONodeHelper.SearchNodesByName(lstTORSALIONode_row_down, "c");
                                    for (int j = 0; j < lstTORSALIONode_down_C.Count; j++)
