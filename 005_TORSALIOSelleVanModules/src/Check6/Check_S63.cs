@@ -297,13 +297,17 @@ namespace TORSALIO.SelleVan.Modules.Check6
 
                 string standardString = "頂新資訊公司近三年業績比例圖"; // 正確的標題
                 string uncheckString = title; // 尚未處理的字串
-                // Every character that occurs in the correct title is stripped, so only foreign
-                // characters stay in uncheckString. A missing character or a reordering leaves
-                // nothing behind and is not reported, unless the title is empty.
+                // One occurrence of each character of the correct title is stripped, and each one
+                // not found is added, so uncheckString keeps the extra and missing characters. A
+                // reordering leaves nothing behind and is not reported.
+                string missingString = ""; // 缺少的字
                 for (int i = 0; i < standardString.Length; i++)
                 {
-                    uncheckString = uncheckString.Replace(standardString.Substring(i, 1), ""); // 清除正確標題中出現的文字
+                    int p = uncheckString.IndexOf(standardString[i]);
+                    if (p >= 0) uncheckString = uncheckString.Remove(p, 1); // 清除正確標題中出現的文字
+                    else missingString += standardString[i];
                 }
+                uncheckString += missingString;
 
                 // An empty title counts every character of the correct title as missing, so all 14
                 // of them are charged.
@@ -506,7 +510,8 @@ namespace TORSALIO.SelleVan.Modules.Check6
                 if (objectStartNode != null)
                 {
                     TORSALIONode line = TORSALIONodeHelper.SearchNodeByName(objectStartNode, "a:ln");
-                    int width = Convert.ToInt32(line.attributes.Find(line.ByAttrName("w")).value);
+                    TORSALIOAttribute widthAttr = line != null ? line.attributes.Find(line.ByAttrName("w")) : null;
+                    int width = widthAttr != null ? Convert.ToInt32(widthAttr.value) : 0;
                     // Line width is in EMU. 28500 EMU is a little over 2.24 pt, so thinner lines
                     // fail, and so does an explicit a:noFill on the border.
                     if (width < 28500 || TORSALIONodeHelper.SearchNodeByName(objectStartNode, "a:noFill") != null)
