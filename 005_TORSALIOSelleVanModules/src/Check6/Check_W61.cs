@@ -298,8 +298,8 @@ namespace TORSALIO.SelleVan.Modules.Check6
 							// The text is compared exactly as returned, without removing spaces as
 							// the other checks do. A name typed with spaces is therefore reported
 							// here.
-							string N3 = TORSALIONodeHelper.getNodeText(ListN3[0]);
-							string N4 = TORSALIONodeHelper.getNodeText(ListN3[1]);
+							string N3 = ListN3.Count > 0 ? TORSALIONodeHelper.getNodeText(ListN3[0]) : "";
+							string N4 = ListN3.Count > 1 ? TORSALIONodeHelper.getNodeText(ListN3[1]) : "";
 							// A 總計金額 row inside the first 66 rows suppresses both messages but
 							// still uses up one k slot.
 							if (N3!=N1[k] && N3!="總計金額") {
