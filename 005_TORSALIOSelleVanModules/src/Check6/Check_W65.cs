@@ -650,9 +650,9 @@ namespace TORSALIO.SelleVan.Modules.Check6
                                 searchResult2[x] = p_fs[1];
                                 searchTextCount = 2;
 
-                                // In the header branch, w:sz is compared with "12" rather than
-                                // "24". A missing w:sz still passes through the next line.
-                                if (TORSALIONodeHelper.SearchNodeByAttrVal(searchResult2[x], "w:sz", "w:val", "12") != null && TORSALIONodeHelper.SearchNodeByName(searchResult2[x], "w:sz") != null) f12 = true;
+                                // In the header branch, w:sz is compared with "24" as in the body
+                                // branch. A missing w:sz still passes through the next line.
+                                if (TORSALIONodeHelper.SearchNodeByAttrVal(searchResult2[x], "w:sz", "w:val", "24") != null && TORSALIONodeHelper.SearchNodeByName(searchResult2[x], "w:sz") != null) f12 = true;
                                 if (TORSALIONodeHelper.SearchNodeByName(searchResult2[x], "w:sz") == null) f12 = true;
                                 if (TORSALIONodeHelper.SearchNodeByName(searchResult2[x], "w:i") != null) italic = true;
                                 if (TORSALIONodeHelper.SearchNodeByAttrVal(searchResult2[x], "w:jc", "w:val", "right") != null) right = true;
@@ -717,14 +717,15 @@ namespace TORSALIO.SelleVan.Modules.Check6
 
                             TORSALIONode tTORSALIONodeH = TORSALIONodeHelper.SearchNodeByName(searchResult2[x], "wp:positionH");
                             TORSALIONode tTORSALIONodeV = TORSALIONodeHelper.SearchNodeByName(searchResult2[x], "wp:positionV");
-                            // This needs both position nodes and a relativeFrom on each, and it
-                            // reads their first child as the alignment or offset element.
-                            TORSALIOAttribute tTORSALIOAttributeH = tTORSALIONodeH.attributes.Find(tTORSALIONodeH.ByAttrName("relativeFrom"));
-                            TORSALIOAttribute tTORSALIOAttributeV = tTORSALIONodeV.attributes.Find(tTORSALIONodeV.ByAttrName("relativeFrom"));
-                            string hName = tTORSALIONodeH.subnodes[0].name;
-                            string hValue = tTORSALIONodeH.subnodes[0].value;
-                            string vName = tTORSALIONodeV.subnodes[0].name;
-                            string vValue = tTORSALIONodeV.subnodes[0].value;
+                            // A missing position node leaves that direction unplaced. Otherwise this
+                            // needs a relativeFrom on each, and it reads their first child as the
+                            // alignment or offset element.
+                            TORSALIOAttribute tTORSALIOAttributeH = tTORSALIONodeH == null ? null : tTORSALIONodeH.attributes.Find(tTORSALIONodeH.ByAttrName("relativeFrom"));
+                            TORSALIOAttribute tTORSALIOAttributeV = tTORSALIONodeV == null ? null : tTORSALIONodeV.attributes.Find(tTORSALIONodeV.ByAttrName("relativeFrom"));
+                            string hName = tTORSALIONodeH == null ? "" : tTORSALIONodeH.subnodes[0].name;
+                            string hValue = tTORSALIONodeH == null ? "" : tTORSALIONodeH.subnodes[0].value;
+                            string vName = tTORSALIONodeV == null ? "" : tTORSALIONodeV.subnodes[0].name;
+                            string vValue = tTORSALIONodeV == null ? "" : tTORSALIONodeV.subnodes[0].value;
 
                             switch (hName)
                             {
