@@ -1351,10 +1351,9 @@ namespace TORSALIO.SelleVan.Modules
                                                     else
                                                     {
                                                         // The ID text ends at the next right position tab or
-                                                        // w:tab. If neither exists, it ends at the last run,
-                                                        // and that last run is excluded because the loop
-                                                        // uses a strict less-than.
-                                                        int tabpwork = list_t5101_19_tab.Count - 1;
+                                                        // w:tab. If neither exists, it runs through the last
+                                                        // run, which is included.
+                                                        int tabpwork = list_t5101_19_tab.Count;
                                                         for (int j = list_t5101_19_tabp + 1; j < list_t5101_19_tab.Count; j++)
                                                         {
                                                             if (SearchNodeByAttrVal(list_t5101_19_tab[j], "w:ptab", "w:alignment", "right") != null)
@@ -2175,11 +2174,10 @@ namespace TORSALIO.SelleVan.Modules
                                             }
                                             else
                                             {
-                                                // The end defaults to the last run, which the loop
-                                                // below excludes. A footer with text only in its
-                                                // final run after the tab therefore gives an empty
-                                                // ID.
-                                                int tabpwork = list_t5101_19_tab.Count - 1;
+                                                // The end defaults to just past the last run, so the
+                                                // loop below includes the final run when no closing
+                                                // tab follows.
+                                                int tabpwork = list_t5101_19_tab.Count;
                                                 for (int i = list_t5101_19_tabp + 1; i < list_t5101_19_tab.Count; i++)
                                                 {
                                                     if (SearchNodeByAttrVal(list_t5101_19_tab[i], "w:ptab", "w:alignment", "right") != null)
