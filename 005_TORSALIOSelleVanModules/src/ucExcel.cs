@@ -143,7 +143,7 @@ namespace TORSALIO.SelleVan.Modules
                 else
                 {
                     // Invalid base64 throws FormatException, and a missing tmp folder throws on
-                    // write. Either way the catch is reached with nothing opened.
+                    // write. Either way the catch shows the error, with nothing opened.
                     System.IO.File.WriteAllBytes(this.Filename, Convert.FromBase64String(FileBase64));
                     this.FileBase64 = FileBase64;
                     this.axEDOffice1.Open(this.Filename);
@@ -151,6 +151,7 @@ namespace TORSALIO.SelleVan.Modules
             }
             catch (Exception e)
             {
+                MessageBox.Show(new Form() { TopMost = true }, e.Message);
             }
         }
 
@@ -223,10 +224,10 @@ namespace TORSALIO.SelleVan.Modules
         public string SaveAsNewFile()
         {
             var temp = Application.StartupPath + "\\tmp\\" + Guid.NewGuid().ToString() + ".xlsx";
-            // SaveAs moves the editor onto the copy, and reopening Filename returns it to the
+            // SaveAs moves the editor onto the copy, and saving again to Filename returns it to the
             // working file. Only the copy's path is returned.
             this.axEDOffice1.SaveAs(temp);
-            this.axEDOffice1.Open(this.Filename);
+            this.axEDOffice1.SaveAs(this.Filename);
             return temp;
         }
     }
