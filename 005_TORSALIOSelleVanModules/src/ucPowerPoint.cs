@@ -118,13 +118,14 @@ namespace TORSALIO.SelleVan.Modules
                 // A GUID name keeps concurrent documents apart in tmp.
                 this.Filename = Application.StartupPath + "\\tmp\\" + Guid.NewGuid().ToString() + ".pptx";
 
-                // Bad base64 or a missing tmp folder throws here, and the catch is reached with no
-                // presentation opened.
+                // Bad base64 or a missing tmp folder throws here, and the catch shows the error
+                // with no presentation opened.
                 File.WriteAllBytes(this.Filename, Convert.FromBase64String(FileBase64));
                 this.axEDOffice1.Open(this.Filename);
             }
             catch (Exception e)
             {
+                MessageBox.Show(new Form() { TopMost = true }, e.Message);
             }
         }
 
@@ -195,8 +196,11 @@ namespace TORSALIO.SelleVan.Modules
         public string SaveAsNewFile()
         {
             var temp = Application.StartupPath + "\\tmp\\" + Guid.NewGuid().ToString() + ".pptx";
-            // After SaveAs the editor is on the copy, so Filename is reopened to keep editing the
-            // working file.
+            // The edits are first saved to Filename. After SaveAs the editor is on the copy, so
+            // Filename is reopened to keep editing the working file.
+            if (this.Filename == "")
+                this.Filename = Application.StartupPath + "\\tmp\\" + Guid.NewGuid().ToString() + ".pptx";
+            this.axEDOffice1.SaveAs(this.Filename);
             this.axEDOffice1.SaveAs(temp);
             this.axEDOffice1.Open(this.Filename);
             return temp;
