@@ -127,11 +127,11 @@ namespace TORSALIO.SelleVan.Modules
 								List<TORSALIONode> tcNodes = SearchNodesByName(trNodes[l - 1], "w:tc");
 								for (int c = 1; c <= tcNodes.Count; c++)
 								{
-									// Only odd rows and odd columns that contain text are checked,
-									// which skips the spacer rows and spacer columns between
-									// labels. For example, in a 3-column layout only cells (1,1),
-									// (1,3), (3,1) and so on are visited.
-									if (l % 2 != 0 && c % 2 != 0 && getNodeText(tcNodes[c - 1]) != "")
+									// Only cells in odd rows that contain text are checked,
+									// which skips the spacer rows between labels. For example,
+									// in a 3-column layout cells (1,1), (1,2), (1,3), (3,1) and
+									// so on are visited.
+									if (l % 2 != 0 && getNodeText(tcNodes[c - 1]) != "")
 									{
 										TORSALIONodeHelper.mergeResultList(PartialResult, TORSALIONodeHelper.checkParagraphOfCell(tbl1, l, c, -35, "", "姓名", "准考證號碼"));
 									}
@@ -162,10 +162,9 @@ namespace TORSALIO.SelleVan.Modules
 								List<TORSALIONode> tcNodes = SearchNodesByName(trNodes[l - 1], "w:tc");
 								for (int c = 1; c <= tcNodes.Count; c++)
 								{
-									// Uses the same odd row, odd column and non-empty filter as
-									// m02-4, so spacer cells are never required to contain a
-									// colon.
-									if (l % 2 != 0 && c % 2 != 0 && getNodeText(tcNodes[c - 1]) != "")
+									// Uses the same odd row and non-empty filter as m02-4, so
+									// spacer cells are never required to contain a colon.
+									if (l % 2 != 0 && getNodeText(tcNodes[c - 1]) != "")
 									{
 										TORSALIONodeHelper.mergeResultList(PartialResult, TORSALIONodeHelper.checkParagraphOfCell(tbl1, l, c, -35, "", "：", "："));
 									}
@@ -517,11 +516,8 @@ namespace TORSALIO.SelleVan.Modules
 
 				if (attr.value != side)
 				{
-					if (Header == null && side != "left")
-					{
-						PartialResult.Add(new ResultInfo("在頁首應以「" + inMessage + "對齊」方式，用10點字型大小顯示「您的座號」及「您的姓名」", -35));
-						return PartialResult;
-					}
+					PartialResult.Add(new ResultInfo("在頁首應以「" + inMessage + "對齊」方式，用10點字型大小顯示「您的座號」及「您的姓名」", -35));
+					return PartialResult;
 				}
 				else
 				{
@@ -806,7 +802,7 @@ namespace TORSALIO.SelleVan.Modules
 						ParaSourceData paraData = SearchParagraph(cellsNodes[k], ParagraphText, IsSimilarity);
 						// Adds each table at most once; the find flag stops the row and cell loops
 						// after the first matching cell.
-						if (paraData != null)
+						if (paraData != null && paraData.ParaNode != null)
 						{
 							nodelist.Add(tblNodes[i]);
 							find = true;
