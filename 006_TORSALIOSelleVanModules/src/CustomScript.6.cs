@@ -365,6 +365,8 @@ namespace TORSALIO.SelleVan.Modules
                     {
                         return false;
                     }
+
+                    return true;
                 }
                 else
                 {
@@ -1058,9 +1060,9 @@ namespace TORSALIO.SelleVan.Modules
                                         break;
                                     }
 
-                                    // This gathers every w:t in the whole paragraph, not just the
-                                    // current run, hyperlinks and text boxes included.
-                                    List<TORSALIONode> wtlist = SearchNodesByName(node, "w:t");
+                                    // This gathers every w:t in the current run, text boxes in it
+                                    // included.
+                                    List<TORSALIONode> wtlist = SearchNodesByName(node.subnodes[i1], "w:t");
                                     if (wtlist.Count != 0)
                                     {
                                         for (int i2 = 0; i2 < wtlist.Count; i2++)
