@@ -272,7 +272,7 @@ namespace TORSALIO.SelleVan.Modules
 									{
 										returnValue.Add(new ResultInfo("第四列第一欄內容須保持為一行", -35, ""));
 									}
-									else if (way < 2020 && way > 3585)
+									else if (way < 2020 || way > 3585)
 									{
 										returnValue.Add(new ResultInfo("第一欄內容須保持為一行", -35, ""));
 									}
