@@ -278,7 +278,7 @@ namespace TORSALIO.SelleVan.Modules
                     // somewhere in a paragraph, ignoring case and spaces.
                     if (SearchParagraph(snDoc, Text, true) != null)
                     {
-                        XMLFile = ((String)s.GetValue(ii));
+                        XMLFile = ((String)s.GetValue(ii)).Substring(DecompressedRoot.Length);
                         RootNode = snDoc;
                         return true;
                     }
@@ -310,7 +310,7 @@ namespace TORSALIO.SelleVan.Modules
 
             psd.ParaNode = pNode;
             psd.wtStart = 0;
-            psd.wtEnd = pNode.subnodes.FindAll(bmNode.ByName("w:r")).Count;
+            psd.wtEnd = pNode.subnodes.FindAll(bmNode.ByName("w:r")).Count - 1;
 
             return psd;
         }
@@ -1041,13 +1041,13 @@ namespace TORSALIO.SelleVan.Modules
                                 for (int ll = 0; ll < lsRelations.Count; ll++)
                                 {
                                     List<TORSALIONode> lstNode = lsRelations[ll].subnodes.FindAll(lsRelations[ll].ByName("w:t"));
-                                    for (int kk = 0; kk > lstNode.Count; kk++)
+                                    for (int kk = 0; kk < lstNode.Count; kk++)
                                     {
                                         tmpText += lstNode[kk].value;
                                     }
                                 }
                                 if (tmpText.ToLower() != s_i.GetValue(1).ToString().ToLower())
-                                    return false;
+                                    return true;
 
                             }
                             break;
@@ -2367,8 +2367,10 @@ namespace TORSALIO.SelleVan.Modules
                                             break;
                                         case "color":
                                             TORSALIONode wc = SearchNodeByName(snr, "w:color");
+                                            if (wc == null)
+                                                return false;
                                             TORSALIOAttribute wcVal = wc.attributes.Find(wc.ByAttrName("w:val"));
-                                            if (wcVal.value.ToLower() != sValue)
+                                            if (wcVal == null || wcVal.value.ToLower() != option.ToLower())
                                                 return false;
                                             break;
                                     }
@@ -2643,7 +2645,7 @@ namespace TORSALIO.SelleVan.Modules
                     {
                         TORSALIONode sp = SearchNodeByAttrVal(snParagraphStyle, "w:highlight", "w:val", sValue);
                         if (sp == null)
-                            return true;
+                            return false;
                     }
                     break;
 
@@ -2682,7 +2684,7 @@ namespace TORSALIO.SelleVan.Modules
                 if (snHyperlink != null)
                 {
                     TORSALIONode wt = SearchNodeByName(snHyperlink, "w:t");
-                    if (wt.value == ContentFuncParts.GetValue(iPart).ToString())
+                    if (wt != null && iPart < ContentFuncParts.Length && wt.value == ContentFuncParts.GetValue(iPart).ToString())
                     {
                         iPart++;
                     }
@@ -5486,7 +5488,7 @@ namespace TORSALIO.SelleVan.Modules
                                 double.TryParse(((String)TblW.GetValue(1)).ToString(), out reslt);
                                 // pct widths are in fiftieths of a percent. Example: 5000 is 100
                                 // %.
-                                if (Math.Round((attTwW / 50), 2) - reslt > 0.01)
+                                if (Math.Abs(Math.Round((attTwW / 50), 2) - reslt) > 0.01)
                                 {
                                     return false;
                                 }
@@ -5505,7 +5507,7 @@ namespace TORSALIO.SelleVan.Modules
                                 double.TryParse(attCmWd.value, out attTwCm);
                                 double.TryParse(((String)TblW.GetValue(1)).ToString(), out rslCm);
                                 // dxa widths are twips, 567 per cm. Example: 8505 is 15.0.
-                                if (Math.Round((attTwCm / 567), 2) - rslCm > 0.01)
+                                if (Math.Abs(Math.Round((attTwCm / 567), 2) - rslCm) > 0.01)
                                 {
                                     return false;
                                 }
@@ -5671,7 +5673,7 @@ namespace TORSALIO.SelleVan.Modules
                         String[] WordFormat = ((String)(Phrases.GetValue(1))).ToString().Split(':');
                         return CheckWordFormat(lsTablePSD[zz], WordFormat.GetValue(0).ToString(), WordFormat.GetValue(1).ToString());
                     case "paragraphformat":
-                        return !(IsObjectWrong(lsTablePSD[zz].ParaNode, ((String)(Phrases.GetValue(1))).ToString()));
+                        return CheckParagraphFormat(lsTablePSD[zz].ParaNode, ((String)(Phrases.GetValue(1))).ToString());
                 }
             }
             return true;
