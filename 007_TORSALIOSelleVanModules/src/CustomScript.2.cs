@@ -128,7 +128,7 @@ namespace TORSALIO.SelleVan.Modules
                                 res = "未調整 工作表欄位順序為「訂單編號」、「訂單日期」、「客戶名稱」、「類別」、「產品」、「訂購金額」";
                             }
 
-                            if (res != null)
+                            if (!string.IsNullOrEmpty(res))
                             {
                                 result.Add(new ResultInfo(res, this.scoreQ, "銷售訂單=A:F=Type.Missing"));
                                 return result;
@@ -157,7 +157,7 @@ namespace TORSALIO.SelleVan.Modules
                             }
 
 
-                            if (res != null)
+                            if (!string.IsNullOrEmpty(res))
                             {
                                 result.Add(new ResultInfo(res, this.scoreQ, "銷售訂單=B:B=Type.Missing"));
                                 return result;
@@ -203,7 +203,7 @@ namespace TORSALIO.SelleVan.Modules
                                 }
                             }
 
-                            if (res != null)
+                            if (!string.IsNullOrEmpty(res))
                             {
                                 result.Add(new ResultInfo(res, this.scoreQ, "銷售訂單=F:F=Type.Missing"));
                                 return result;
@@ -237,7 +237,7 @@ namespace TORSALIO.SelleVan.Modules
 
                             }
 
-                            if (res != null)
+                            if (!string.IsNullOrEmpty(res))
                             {
                                 result.Add(new ResultInfo(res, this.scoreQ, "銷售訂單=A:F=Type.Missing"));
                                 return result;
@@ -273,7 +273,7 @@ namespace TORSALIO.SelleVan.Modules
 
                             }
 
-                            if (res != null)
+                            if (!string.IsNullOrEmpty(res))
                             {
                                 result.Add(new ResultInfo(res, this.scoreQ, "銷售訂單=A:A=Type.Missing"));
                                 return result;
@@ -327,7 +327,7 @@ namespace TORSALIO.SelleVan.Modules
                                 }
                             }
 
-                            if (res != null)
+                            if (!string.IsNullOrEmpty(res))
                             {
                                 result.Add(new ResultInfo(res, this.scoreQ, res2));
                                 return result;
@@ -462,7 +462,7 @@ namespace TORSALIO.SelleVan.Modules
                             {
                                 res3 = "銷售訂單=F4=F128";
                             }
-                            if (res != null)
+                            if (!string.IsNullOrEmpty(res))
                             {
                                 result.Add(new ResultInfo(res, this.scoreQ, res3));
                                 return result;
@@ -539,7 +539,7 @@ namespace TORSALIO.SelleVan.Modules
                                 
                             }
 
-                            if (res != null)
+                            if (!string.IsNullOrEmpty(res))
                             {
                                 result.Add(new ResultInfo(res, this.scoreQ, ""));
                                 return result;
@@ -705,6 +705,14 @@ namespace TORSALIO.SelleVan.Modules
                                         {
                                             i++;
                                         }
+                                        else
+                                        {
+                                            result += "顏色設定錯誤,";
+                                        }
+                                    }
+                                    else
+                                    {
+                                        result += "無設定顏色,";
                                     }
                                 }
                                 //找到粗體+文字
