@@ -159,11 +159,11 @@ namespace TORSALIO.SelleVan.Modules
 
                     if (sValue != null)
                     {
-                        // Any t attribute makes sValue be read as an index into the shared
-                        // strings, not only t="s".
+                        // Only t="s" makes sValue be read as an index into the shared
+                        // strings.
                         TORSALIOAttribute saveValue = SearchField.attributes.Find(SearchField.ByAttrName("t"));
 
-                        if (saveValue != null)
+                        if (saveValue != null && saveValue.value == "s")
                         {
                             TORSALIONode SearchTextNode = TORSALIONodeHelper.getNode("xl\\sharedStrings.xml", "sst");
 
@@ -189,7 +189,7 @@ namespace TORSALIO.SelleVan.Modules
                         }
                         else
                         {
-                            // Without t the stored text is compared literally, so FieldName must
+                            // Without t="s" the stored text is compared literally, so FieldName must
                             // be written exactly as stored, for example "3.5" and not "3.50".
                             if (FieldName == sValue)
                             {
