@@ -547,7 +547,7 @@ namespace TORSALIO.SelleVan.Modules
                         if (_chart12 != null)
                         {
                             //旋轉透視圖
-                            TORSALIO.Core.TORSALIONode _node = TORSALIONodeHelper.SearchNodeByAttrVal(_chart12, "c:perspective", "val", "30");
+                            TORSALIO.Core.TORSALIONode _node = TORSALIONodeHelper.SearchNodeByAttrVal(_chart12, "c:perspective", "val", "20");
                             // The largest slice is identified by its category label. Only that
                             // slice may be exploded; see SearchExplosion.
                             TORSALIO.Core.TORSALIONode _node5 = SearchExplosion(_chart12, "薪資費用");
@@ -623,16 +623,16 @@ namespace TORSALIO.SelleVan.Modules
 
         /// <summary>
         /// Finds the data point for the category whose cached text contains bigChart and returns
-        /// its c:dPt index node. It returns null if that category has no c:dPt, or if any other
-        /// point is also exploded.
+        /// its c:dPt index node. It returns null if no category text matches, if that category has
+        /// no c:dPt, or if any other point is also exploded.
         /// </summary>
         public TORSALIO.Core.TORSALIONode SearchExplosion(TORSALIO.Core.TORSALIONode StartNode, string bigChart)
         {
             // The matched c:v sits inside a c:pt. That c:pt's idx attribute is the category
             // position, which c:dPt/c:idx refers to.
             TORSALIO.Core.TORSALIONode _bigChartCageNode = TORSALIONodeHelper.SearchNodeByValueContains(StartNode, "c:v", bigChart);
-            // Throws if no category text matches, because _bigChartCageNode is then dereferenced.
-            // The caller's catch turns this into the error result.
+            if (_bigChartCageNode == null)
+                return null;
             TORSALIO.Core.TORSALIOAttribute _bigChartAttr = _bigChartCageNode.ParentNode.attributes.Find(_bigChartCageNode.ParentNode.ByAttrName("idx"));
             TORSALIO.Core.TORSALIONode _node=null;
             List<TORSALIO.Core.TORSALIONode> _nodes = TORSALIONodeHelper.SearchNodesByName(StartNode, "c:dPt");
