@@ -567,9 +567,9 @@ namespace TORSALIO.SelleVan.Modules
                         關閉圖例
                         「類別名稱」與「百分比」資料標籤*/
                         string c02_8error = "";
-                        // This looks up a sheet named "2010…" while c02-7 requires "2018…". When
+                        // This looks up the sheet named "2018…" that c02-7 requires. When
                         // that name is not found, the chart2.xml fallback is what gets graded.
-                        TORSALIONode cNode11 = SearchChartbyname("2010各系學生人數比較");//標記含有工作表名稱為「2010各系學生人數比較」
+                        TORSALIONode cNode11 = SearchChartbyname("2018各系學生人數比較");//標記含有工作表名稱為「2018各系學生人數比較」
                         if (cNode11 == null)
                             cNode11 = TORSALIONodeHelper.getNode("xl\\charts\\chart2.xml", "c:chartSpace").name == "" ? null :
                                 TORSALIONodeHelper.getNode("xl\\charts\\chart2.xml", "c:chartSpace");
@@ -592,9 +592,9 @@ namespace TORSALIO.SelleVan.Modules
                             if (dNode11 == null && fNode11 == null && gNode11 == null)
                             {
                                 c02_8error = "未設定 關閉圖例";
-                                resultList.Add(new ResultInfo(c02_8error, scoreC, "2010各系學生人數比較=chart=Legend=0"));
+                                resultList.Add(new ResultInfo(c02_8error, scoreC, "2018各系學生人數比較=chart=Legend=0"));
                                 c02_8error = "未設定 資料標籤顯示類別名稱及百分比";
-                                resultList.Add(new ResultInfo(c02_8error, scoreC, "2010各系學生人數比較=chart=ChartArea=xlDialogChartOptionsDataLabelMultiple"));
+                                resultList.Add(new ResultInfo(c02_8error, scoreC, "2018各系學生人數比較=chart=ChartArea=xlDialogChartOptionsDataLabelMultiple"));
                                
                             }
                             else
@@ -602,12 +602,12 @@ namespace TORSALIO.SelleVan.Modules
                                 if (dNode11 == null)
                                 {
                                     c02_8error = "未設定 關閉圖例\n";
-                                    resultList.Add(new ResultInfo(c02_8error, scoreC, "2010各系學生人數比較=chart=Legend=0"));
+                                    resultList.Add(new ResultInfo(c02_8error, scoreC, "2018各系學生人數比較=chart=Legend=0"));
                                 }
                                 if (fNode11 == null || gNode11 == null)
                                 {
                                     c02_8error = "未設定 資料標籤顯示類別名稱及百分比\n";
-                                    resultList.Add(new ResultInfo(c02_8error, scoreC, "2010各系學生人數比較=chart=ChartArea=xlDialogChartOptionsDataLabelMultiple"));
+                                    resultList.Add(new ResultInfo(c02_8error, scoreC, "2018各系學生人數比較=chart=ChartArea=xlDialogChartOptionsDataLabelMultiple"));
                                 }
                             }
                         }
@@ -615,9 +615,9 @@ namespace TORSALIO.SelleVan.Modules
                         {
                             
                                 c02_8error = "未設定 關閉圖例";
-                                resultList.Add(new ResultInfo(c02_8error, scoreC, "2010各系學生人數比較=chart=Legend=0"));
+                                resultList.Add(new ResultInfo(c02_8error, scoreC, "2018各系學生人數比較=chart=Legend=0"));
                                 c02_8error = "未設定 資料標籤顯示類別名稱及百分比";
-                                resultList.Add(new ResultInfo(c02_8error, scoreC, "2010各系學生人數比較=chart=ChartArea=xlDialogChartOptionsDataLabelMultiple"));
+                                resultList.Add(new ResultInfo(c02_8error, scoreC, "2018各系學生人數比較=chart=ChartArea=xlDialogChartOptionsDataLabelMultiple"));
                                     
                         }
                         break;
@@ -626,7 +626,7 @@ namespace TORSALIO.SelleVan.Modules
                         百分比小數位數1位
                         圓形浮凸*/
                         string c02_9error = "";
-                        TORSALIONode cNode12 = SearchChartbyname("2010各系學生人數比較");//標記工作表名稱為「2010各系學生人數比較」
+                        TORSALIONode cNode12 = SearchChartbyname("2018各系學生人數比較");//標記工作表名稱為「2018各系學生人數比較」
                         if (cNode12 == null)
                             cNode12 = TORSALIONodeHelper.getNode("xl\\charts\\chart2.xml", "c:chartSpace").name == "" ? null :
                             TORSALIONodeHelper.getNode("xl\\charts\\chart2.xml", "c:chartSpace");
@@ -641,30 +641,30 @@ namespace TORSALIO.SelleVan.Modules
                             if (dNode12 == null && eNode12 == null)
                             {
                                 c02_9error = "未設定 百分比小數位數1位";
-                                resultList.Add(new ResultInfo(c02_9error, scoreC, "2010各系學生人數比較=chart=xlDialogChartOptionsDataLabelMultiple=xlDialogChartOptionsDataLabelMultiple"));
+                                resultList.Add(new ResultInfo(c02_9error, scoreC, "2018各系學生人數比較=chart=xlDialogChartOptionsDataLabelMultiple=xlDialogChartOptionsDataLabelMultiple"));
                                 c02_9error = "未設定 將圖表中最大比例區塊套用「圓形浮凸」圖案效果";
-                                resultList.Add(new ResultInfo(c02_9error, scoreC, "2010各系學生人數比較=chart=SeriesCollectionPoints=4"));
+                                resultList.Add(new ResultInfo(c02_9error, scoreC, "2018各系學生人數比較=chart=SeriesCollectionPoints=4"));
                             }
                             else
                             {
                                 if (dNode12 == null)
                                 {
                                     c02_9error = "未設定 百分比小數位數1位\n";
-                                    resultList.Add(new ResultInfo(c02_9error, scoreC, "2010各系學生人數比較=chart=xlDialogChartOptionsDataLabelMultiple=xlDialogChartOptionsDataLabelMultiple"));
+                                    resultList.Add(new ResultInfo(c02_9error, scoreC, "2018各系學生人數比較=chart=xlDialogChartOptionsDataLabelMultiple=xlDialogChartOptionsDataLabelMultiple"));
                                 }
                                 if (eNode12 == null )
                                 {
                                     c02_9error = "未設定 圖表中最大比例區塊套用「圓形浮凸」圖案效果\n";
-                                    resultList.Add(new ResultInfo(c02_9error, scoreC, "2010各系學生人數比較=chart=SeriesCollectionPoints=4"));
+                                    resultList.Add(new ResultInfo(c02_9error, scoreC, "2018各系學生人數比較=chart=SeriesCollectionPoints=4"));
                                 }
                             }
                         }
                         else
                         {
                             c02_9error = "未設定 百分比小數位數1位";
-                            resultList.Add(new ResultInfo(c02_9error, scoreC, "2010各系學生人數比較=chart=xlDialogChartOptionsDataLabelMultiple=xlDialogChartOptionsDataLabelMultiple"));
+                            resultList.Add(new ResultInfo(c02_9error, scoreC, "2018各系學生人數比較=chart=xlDialogChartOptionsDataLabelMultiple=xlDialogChartOptionsDataLabelMultiple"));
                             c02_9error = "未設定 將圖表中最大比例區塊套用「圓形浮凸」圖案效果";
-                            resultList.Add(new ResultInfo(c02_9error, scoreC, "2010各系學生人數比較=chart=SeriesCollectionPoints=4"));
+                            resultList.Add(new ResultInfo(c02_9error, scoreC, "2018各系學生人數比較=chart=SeriesCollectionPoints=4"));
                         }
                         break;
 
@@ -727,6 +727,8 @@ namespace TORSALIO.SelleVan.Modules
             //取得符合該圖表的值node
             //步驟(a)
             TORSALIONode cNode1 = TORSALIONodeHelper.SearchNodeByValueContains(StartNode, "c:v", bigChart);//拜訪物件，取得符合的值node
+            if (cNode1 == null)
+                return null;
             //先取得idx值代碼
             TORSALIOAttribute attr = cNode1.ParentNode.attributes.Find(cNode1.ParentNode.ByAttrName("idx"));
             //設定idx用於設定之後bevel匹配
