@@ -244,7 +244,7 @@ namespace TORSALIO.SelleVan.Modules
                              col = "員工體檢資料=E:E=Type.Missing";
                         }   
                        
-                        if (s != null)
+                        if (!string.IsNullOrEmpty(s))
                         {
                             riList.Add(new ResultInfo(s, scoreQ,col ));
                             return riList;
@@ -284,7 +284,7 @@ namespace TORSALIO.SelleVan.Modules
                           s = "未調整 工作表欄位順序為「部門」、「員工編號」、「生日」、「體重(KG)」、「身高(cm)」及「身體質量指數  BMI」";
                         }            
                        
-                        if (s != null)
+                        if (!string.IsNullOrEmpty(s))
                         {
                             riList.Add(new ResultInfo(s, scoreQ, "員工體檢資料=A:F=Type.Missing"));
                             return riList;
@@ -313,7 +313,7 @@ namespace TORSALIO.SelleVan.Modules
                         {
                             s = "未設定 「生日」欄值為西元日期，格式為「2001/03/14」";
                         }
-                        if (s != null)
+                        if (!string.IsNullOrEmpty(s))
                         {
                             riList.Add(new ResultInfo(s, scoreQ, "員工體檢資料=C:C=Type.Missing"));
                             return riList;
@@ -361,7 +361,7 @@ namespace TORSALIO.SelleVan.Modules
                                 col = "員工體檢資料=F:F=Type.Missing";
                             }
                         }
-                        if (s != null)
+                        if (!string.IsNullOrEmpty(s))
                         {
                             riList.Add(new ResultInfo(s, scoreQ, col));
                             return riList;
@@ -395,7 +395,7 @@ namespace TORSALIO.SelleVan.Modules
                         {
                             s = "未將 工作表依照「生日」由最舊到最新排序，如「生日」相同，則依「員工編號」遞增排序";
                         }
-                        if (s != null)
+                        if (!string.IsNullOrEmpty(s))
                         {
                             riList.Add(new ResultInfo(s, scoreQ, "員工體檢資料=A:F=Type.Missing"));
                             return riList;
@@ -448,7 +448,7 @@ namespace TORSALIO.SelleVan.Modules
                             col = "員工體檢資料=A3=F106";
                         }
                         
-                        if (s != null)
+                        if (!string.IsNullOrEmpty(s))
                         {
                             riList.Add(new ResultInfo(s, scoreQ, col));
                             return riList;
@@ -499,7 +499,7 @@ namespace TORSALIO.SelleVan.Modules
                             }
                         }
                     
-                        if (s != null)
+                        if (!string.IsNullOrEmpty(s))
                         {
                             riList.Add(new ResultInfo(s, scoreQ, "員工體檢資料=A:F=Type.Missing"));
                             return riList;
@@ -571,7 +571,7 @@ namespace TORSALIO.SelleVan.Modules
                             col = "員工體檢資料=F4=F106";
                         }
                      
-                        if (s != null)
+                        if (!string.IsNullOrEmpty(s))
                         {
                             riList.Add(new ResultInfo(s, scoreQ, col));
                             return riList;
@@ -650,7 +650,7 @@ namespace TORSALIO.SelleVan.Modules
                             }
                         }
                        
-                        if (s != null)
+                        if (!string.IsNullOrEmpty(s))
                         {
                             riList.Add(new ResultInfo(s, scoreQ,""));
                             return riList;
