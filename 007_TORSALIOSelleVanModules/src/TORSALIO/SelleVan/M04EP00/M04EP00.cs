@@ -241,8 +241,9 @@ namespace TORSALIO.SelleVan.M04EP00
             {
 
             }
-            // If the panel was never created, this throws out of Start. The result XML is returned
+            // If the panel was never created, an error string is returned. The result XML is returned
             // as UTF-8 bytes in Base64, so "<r/>" becomes "PHIvPg==".
+            if (panel == null) return ("ERROR=模組執行錯誤");
             return Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(panel.getResultXml()));
         }       //end of public String Start(System.Windows.Forms.Form ParentForm, params object[] Args)
     }           //end of public class M04EP00
