@@ -183,6 +183,7 @@ namespace TORSALIO.SelleVan.M04EP160
             {
             }
             // The result XML is returned as UTF-8 bytes in base64.
+            if (panel == null) return "ERROR=模組執行錯誤";
             return Convert.ToBase64String(Encoding.UTF8.GetBytes(panel.getResultXml()));
 
         }
