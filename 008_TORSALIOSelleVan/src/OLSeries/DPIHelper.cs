@@ -17,7 +17,7 @@ namespace OLSeries
         /// <returns>傳回依據螢幕解析度DPI調整後的文字大小</returns>
         public static System.Drawing.Font getScaledFont(float fontSize)
         {
-            Form frm = new Form();
+            using (Form frm = new Form())
             using (Graphics graphics = frm.CreateGraphics())
             {
                 float dpiy = graphics.DpiY;
