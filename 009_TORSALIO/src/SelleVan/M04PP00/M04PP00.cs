@@ -180,8 +180,9 @@ namespace TORSALIO.SelleVan.M04PP00
             catch
             {
             }
-            // If the panel was never created, panel is null here and this line throws to the
-            // caller.
+            // If the panel was never created, there is no result XML and an empty string is
+            // returned.
+            if (panel == null) return "";
             return Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(panel.getResultXml()));
         }
 
