@@ -557,6 +557,8 @@ namespace TORSALIO.SelleVan.Modules
                 for (int i = 0; i < sFunction.Length; i++)
                 {
                     string strTest = sFunction.Substring(i, 1);
+                    bool bEscaped = bRemoveSymbol;
+                    bRemoveSymbol = false;
                     // "~" is written out as a backslash, so a literal backslash can survive into
                     // the output.
                     if (strTest == "~")
@@ -565,7 +567,7 @@ namespace TORSALIO.SelleVan.Modules
                         bRemoveSymbol = true;
                     else if (strTest == "(")
                     {
-                        if (bRemoveSymbol)
+                        if (bEscaped)
                         {
                             strTemp += strTest;
                             continue;
@@ -581,7 +583,7 @@ namespace TORSALIO.SelleVan.Modules
                     }
                     else if (strTest == ")" || strTest == ",")
                     {
-                        if (bRemoveSymbol)
+                        if (bEscaped)
                         {
                             strTemp += strTest;
                             continue;
@@ -679,6 +681,15 @@ namespace TORSALIO.SelleVan.Modules
                         }
                         break;
                     case @"""":
+                        if (!b2Kuo && bCharSetPre && !bKuohao)
+                        {
+                            if (strTemp != "")
+                            {
+                                lsCommands.Add(strTemp);
+                                strTemp = "";
+                            }
+                            bCharSetPre = false;
+                        }
                         b2Kuo = !b2Kuo;
                         strTemp += strTest;
                         break;
