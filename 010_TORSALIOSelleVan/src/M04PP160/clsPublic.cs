@@ -42,22 +42,22 @@ namespace TORSALIO.SelleVan.M04PP160
         }
 
         /// <summary>
-        /// The whole query is unescaped before splitting, so an encoded '&amp;' or '=' in a value
-        /// is split as well. A part without '=' throws, and a repeated key throws on Add. A value
+        /// Keys and values are unescaped after splitting, so an encoded '&amp;' or '=' stays in its
+        /// value. A part without '=' gets an empty value, and a repeated key throws on Add. A value
         /// such as "a=b=c" keeps only "b".
         /// </summary>
         public static Dictionary<string, string> getParameters(Uri url)
         {
            Dictionary<string, string> ret = new Dictionary<string, string>();
             // Replace removes every '?' in the query, not only the leading one.
-            string param = Uri.UnescapeDataString(url.Query).Replace("?", "");
+            string param = url.Query.Replace("?", "");
 
             if (param.Length == 0) return ret;
             string[] ps = param.Split('&');
             for (int i = 0; i < ps.Length; i++)
             {
                 string[] kv = ps.GetValue(i).ToString().Split('=');
-                ret.Add(kv.GetValue(0).ToString(), kv.GetValue(1).ToString().Replace("%2C", ","));
+                ret.Add(Uri.UnescapeDataString(kv.GetValue(0).ToString()), kv.Length > 1 ? Uri.UnescapeDataString(kv.GetValue(1).ToString()).Replace("%2C", ",") : "");
             }
 
             return ret;
