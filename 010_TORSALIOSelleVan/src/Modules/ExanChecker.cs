@@ -716,6 +716,8 @@ namespace TORSALIO.SelleVan.Modules
                 for (int i = 0; i < sFunction.Length; i++)
                 {
                     string t = sFunction.Substring(i, 1);
+                    bool bEscaped = TD;
+                    TD = false;
                     switch (t)
                     {
 
@@ -726,8 +728,7 @@ namespace TORSALIO.SelleVan.Modules
                                 preValue += "\\";
                                 break;
                             }
-                        // A backslash is itself dropped and escapes every later separator for the
-                        // rest of the string, because TD is never reset.
+                        // A backslash is itself dropped and escapes the character right after it.
                         case @"\":
                             {
                                 TD = true;
@@ -736,7 +737,7 @@ namespace TORSALIO.SelleVan.Modules
 
                         case "(":
                             {
-                                if (TD)
+                                if (bEscaped)
                                 {
                                     preValue += t;
                                 }
@@ -760,7 +761,7 @@ namespace TORSALIO.SelleVan.Modules
                         case ")":
                         case ",":
                             {
-                                if (TD)
+                                if (bEscaped)
                                 {
                                     preValue += t;
                                 }
@@ -866,6 +867,15 @@ namespace TORSALIO.SelleVan.Modules
                         }
                     case "\"":
                         {
+                            if ((!YH) && QJ && (!K))
+                            {
+                                if (preValue != "")
+                                {
+                                    ls.Add(preValue);
+                                    preValue = "";
+                                }
+                                QJ = false;
+                            }
                             YH = !YH;
                             preValue += t;
 
