@@ -147,6 +147,8 @@ namespace TORSALIO.SelleVan.M04WP160
                 }
             }
             catch { }
+            if (panel == null)
+                return "ERROR=考試模組載入失敗";
             return Convert.ToBase64String(Encoding.UTF8.GetBytes(panel.getResultXml()));
 
         }
