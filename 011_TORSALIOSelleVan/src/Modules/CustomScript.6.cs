@@ -126,14 +126,16 @@ namespace TORSALIO.SelleVan.Modules
                 {
                     if (getNodeText(rootNode.subnodes[i]) != "")
                     {
-                        // A paragraph is added once for each skip string it does not contain, so
-                        // with several skip strings it can be added more than once; with no skip
-                        // strings, no paragraph is added at all.
+                        // A paragraph is added once, and only when it contains none of the skip
+                        // strings.
+                        bool skip = false;
                         for (int n = 0; n < skipParagraph.Length; n++)
                         {
-                            if (!getNodeText(rootNode.subnodes[i]).Contains(skipParagraph.GetValue(n).ToString()))
-                                allDocParagraphs.Add(rootNode.subnodes[i]);
+                            if (getNodeText(rootNode.subnodes[i]).Contains(skipParagraph.GetValue(n).ToString()))
+                                skip = true;
                         }
+                        if (!skip)
+                            allDocParagraphs.Add(rootNode.subnodes[i]);
                     }
                 }
             }
@@ -647,9 +649,9 @@ namespace TORSALIO.SelleVan.Modules
                         { //找不到atSzeFrom -1表示字級不指定
                             return false;
                         }
-                        // This overload has no -1 exemption here, so without w:sz a -1 request
-                        // fails unless 12 is asked for.
-                        if (Is12 && fontSize != 12)
+                        // Without w:sz the text is taken to be 12 pt, so it passes only when 12 or
+                        // -1 is requested.
+                        if (Is12 && fontSize != 12 && fontSize != -1)
                         {
                             return false;
                         }
@@ -710,8 +712,8 @@ namespace TORSALIO.SelleVan.Modules
             if (wstyleIDNodes == null)
                 return false;
 
-            // Here only 0 skips the size check; -1 would be searched as w:sz = -2.
-            if (fontSize != 0)
+            // Here 0 or -1 skips the size check.
+            if (fontSize != 0 && fontSize != -1)
             { //這行會花比較多時間，盡量不要寫在裡面（迴圈）裡面
                 assignedFontSizeNodes = SearchNodeByAttrVal(wstyleIDNodes, "w:sz", "w:val", (fontSize * 2).ToString()); //注意單位不一樣，請參考範本1-2
                 TORSALIONode assignedFontSizeNodes2 = SearchNodeByAttrVal(wstyleIDNodes, "w:szCs", "w:val", (fontSize * 2).ToString());
