@@ -112,11 +112,9 @@ namespace TORSALIO.SelleVan.Modules
                                     }
                                     else
                                     {
-                                        // This gathers every w:t under the whole paragraph, not
-                                        // just this run, and it runs once for each non-ruby run,
-                                        // so a paragraph with several runs gets its text appended
-                                        // more than once.
-                                        List<TORSALIO.Core.TORSALIONode> lsWT = SearchNodesByName(p, "w:t");
+                                        // This gathers the w:t children of this run only, so each
+                                        // run adds its own text once.
+                                        List<TORSALIO.Core.TORSALIONode> lsWT = p.subnodes[j].subnodes.FindAll(p.ByName("w:t"));
 
                                         if (lsWT.Count != 0)
                                         {
@@ -130,9 +128,9 @@ namespace TORSALIO.SelleVan.Modules
                                             //如果沒有找到w:t的話，那就是可能繪圖物件裡有繪圖文字在裡面
                                             string PathWS = "mc:AlternateContent>mc:Choice>w:drawing>wp:anchor>a:graphic>a:graphicData>wps:wsp>wps:txbx>w:txbxContent";
 
-                                            // Only runs that hold no w:t anywhere in the paragraph
-                                            // reach this, so a text box is searched only in
-                                            // paragraphs with no plain text of their own.
+                                            // Only runs that hold no w:t of their own reach this,
+                                            // so a text box is searched only in runs with no plain
+                                            // text of their own.
                                             TORSALIO.Core.TORSALIONode nodeWS = SearchNodeByPath(p.subnodes[j], PathWS);
                                             if (nodeWS != null)
                                             {
