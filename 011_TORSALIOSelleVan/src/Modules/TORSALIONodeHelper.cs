@@ -264,8 +264,8 @@ namespace TORSALIO.SelleVan.Modules
                         else
                         {
                             // Character spacing is in twentieths of a point, so 2 points gives
-                            // "40". Convert.ToInt32 throws on a fractional value such as "0.5".
-                            if (SearchNodeByAttrVal(psd.ParaNode, "w:spacing", "w:val", (Convert.ToInt32(charGap) * 20).ToString()) == null)
+                            // "40". A fractional value such as "0.5" gives "10".
+                            if (SearchNodeByAttrVal(psd.ParaNode, "w:spacing", "w:val", Math.Round(Convert.ToDouble(charGap) * 20, 0).ToString()) == null)
                             {
                                 lResult.Add(new ResultInfo("未設定加寬字元間距" + charGap + "點",scores, getParagraphNum(psd.ParaNode)));
                             }
@@ -1733,10 +1733,10 @@ namespace TORSALIO.SelleVan.Modules
                                     bool ret = int.TryParse(sDayNum, out day);
                                     // The day is parsed again from the same text, overwriting the
                                     // value parsed just above.
-                                    if (!int.TryParse(getAla(sText.Substring(sText.IndexOf("月") + 1, sText.IndexOf("日") - sText.IndexOf("月") - 1)), out day)) return false;
+                                    if (!int.TryParse((sDay.StartsWith("十") ? "1" : "") + getAla(sText.Substring(sText.IndexOf("月") + 1, sText.IndexOf("日") - sText.IndexOf("月") - 1)), out day)) return false;
                                     // Three-digit days come from forms such as "二十五" read as
-                                    // "205"; dropping the middle "0" gives 25. Two-digit forms
-                                    // such as "十五" read as "05" and parse as 5.
+                                    // "205"; dropping the middle "0" gives 25. Forms starting
+                                    // with "十" get a leading "1", so "十五" reads "105" and gives 15.
                                     if (day.ToString().Length >= 3 && day.ToString().Substring(1, 1) == "0")
                                     {
                                         string tmp3 = day.ToString().Substring(0, 1) + day.ToString().Substring(2, 1);
@@ -3376,7 +3376,7 @@ namespace TORSALIO.SelleVan.Modules
                             int runInd = -1;
                             int numIndex = 0;
                             bool isStart = false;
-                            List<TORSALIONode> runNodes = psd.ParaNode.subnodes.FindAll(psd.ParaNode.ByName("w:r"));
+                            List<TORSALIONode> runNodes = SearchNodesByName(psd.ParaNode, "w:r");
                             string tmpText = "";
                             for (int j = 0; j < runNodes.Count; j++)
                             {
