@@ -116,11 +116,14 @@ namespace _1TSeries
         private void frmTestMenu_Load(object sender, EventArgs e)
         {
             // 修改為自動選取 Step 中
-            cbQuestion.SelectedIndex = Qid;
-            // Cid and Sid must be in range for the lists the constructor filled. Only the refresh
-            // calls below fall back to 0 for an index past the end.
-            cbCategory.SelectedIndex = Cid;
-            cbStep.SelectedIndex = Sid;
+            // Without exam data the lists stay empty and nothing is selected. Cid falls back to 0
+            // when past the end of the list the constructor filled, as in refreshCategory.
+            if (ed != null)
+            {
+                cbQuestion.SelectedIndex = Qid;
+                cbCategory.SelectedIndex = Cid > cbCategory.Items.Count - 1 ? 0 : Cid;
+                cbStep.SelectedIndex = Sid;
+            }
 
             lbQName.Text = cbQuestion.Text;
             lbCName.Text = cbCategory.Text;
@@ -128,9 +131,12 @@ namespace _1TSeries
 
             // Refreshing again applies the E/L overrides of Qid and Cid that were made after the
             // constructor's own refresh.
-            refreshQuestion();
-            refreshCategory();
-            refreshStep();
+            if (ed != null)
+            {
+                refreshQuestion();
+                refreshCategory();
+                refreshStep();
+            }
 
             // The first character of StepId picks the mode: a, e, l, t or s, in any case. Modes e
             // and s clear IsLoadMode, so the button shows the start-exam images.

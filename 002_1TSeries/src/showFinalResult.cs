@@ -90,8 +90,8 @@ namespace _1TSeries
 
         /// <summary>
         /// Parses XmlResult and lists every description and error in vqContainer. It then fills the
-        /// per-mark counts, section sums, total and pass text. Any exception ends the method
-        /// silently, leaving the labels not yet set unchanged.
+        /// per-mark counts, section sums, total and pass text. Any exception clears those labels and
+        /// shows its message, so no designer text such as "100" and "合格" stays as a result.
         /// </summary>
         public void showResult()
         {
@@ -452,7 +452,12 @@ namespace _1TSeries
                     case 2:  lbMerge.Text = "扣分上限30分";  lbWord.Text = "無扣分上限";  break;
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                foreach (Label lb in new Label[] { lbStar3, lbStar4, lbDCircle3, lbDCircle4, lbCircle3, lbCircle4, lbTriangle3, lbTriangle4, lbSharp3, lbSharp4, lbSum3, lbSum4, lbTotalSubs, lbTotalScores, lbPassText })
+                    lb.Text = "";
+                MessageBox.Show(ex.Message);
+            }
         }
 
         /// <summary>
