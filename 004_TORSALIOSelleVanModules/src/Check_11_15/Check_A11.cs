@@ -131,7 +131,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 // A rendered page break anywhere in the body is taken as evidence that the cover
                 // stands on its own page.
                 List<TORSALIONode> lrpb = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:lastRenderedPageBreak");
-                if (lrpb == null)
+                if (lrpb == null || lrpb.Count == 0)
                 {
                     infos.Add(new ResultInfo("未根據參考答案，製作封面頁，「報告文章實務 張三」為單一頁之封面內容，格式保持不變，參照「參考答案」", -10, ""));
                 }
@@ -157,9 +157,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             int score = 0;
             int total = 0;
             // Only paragraphs 1 to 24 are scanned for the titles, so titles that fall after the
-            // 25th paragraph are not seen, and fewer than 25 paragraphs makes the index run past
-            // the list.
-            for (int i = 1; i < 25; i++)
+            // 25th paragraph are not seen. A shorter document is scanned up to its last paragraph.
+            for (int i = 1; i < 25 && i < nds.Count; i++)
             {
                 string xy = TORSALIONodeHelper.getNodeText(nds[i]);
                 if (xy.Contains("目錄"))
@@ -276,7 +275,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             // two sizes can differ.
             if (rootNode.subnodes.Count >= 60)
             {
-                TORSALIONode get_title_page_node = rootNode.subnodes[count];
+                TORSALIONode get_title_page_node = rootNode.subnodes[rootNode.subnodes.Count - 1];
                 TORSALIONode get_page_node = TORSALIONodeHelper.SearchNodeByName(get_title_page_node, "w:pgNumType");
                 TORSALIOAttribute get_page_attr = TORSALIONodeHelper.SearchAttrByAttrName(get_title_page_node, "w:pgNumType", "w:fmt");
                 // The body section must not carry a page-number format attribute, since leaving it
@@ -415,8 +414,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     string ts = TORSALIONodeHelper.getNodeText(nds[t - 1]);
                     // The caption text must match exactly, including the full-width colon and the
                     // spacing before the reference mark, for it to count.
-                    if (ts.Contains("圖1：IEEE Spectrum ranking [1]")) { count++; }
-                    else if (ts.Contains("圖2：TIOBE月報程式語言熱門程度 [2]")) { count++; }
+                    if (ts.Contains("圖 1：IEEE Spectrum ranking [1]")) { count++; }
+                    else if (ts.Contains("圖 2：TIOBE月報程式語言熱門程度 [2]")) { count++; }
                 }
                 // Both captions must be found exactly once each; a caption that appears twice also
                 // changes the count away from 2.
@@ -450,7 +449,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     for (int p = 50; p < nds.Count; p++)
                     {
                         string ts = TORSALIONodeHelper.getNodeText(nds[p]);
-                        if (ts.Contains("圖1：IEEE Spectrum ranking [1]"))
+                        if (ts.Contains("圖 1：IEEE Spectrum ranking [1]"))
                         {
                             List<TORSALIONode> style = TORSALIONodeHelper.SearchNodesByName(nds[p], "w:r");
                             int res = style.Count;
@@ -460,7 +459,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                             nd1 = TORSALIONodeHelper.SearchNodeByAttrVal(style[res - 1], "w:rFonts", "w:eastAsia", "標楷體");
                             nd3 = TORSALIONodeHelper.SearchNodeByName(style[res - 1], "w:sz");
                         }
-                        else if (ts.Contains("圖2：TIOBE月報程式語言熱門程度 [2]"))
+                        else if (ts.Contains("圖 2：TIOBE月報程式語言熱門程度 [2]"))
                         {
                             List<TORSALIONode> style = TORSALIONodeHelper.SearchNodesByName(nds[p], "w:r");
                             int res = style.Count;
@@ -539,9 +538,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             }
 
             int count = 0;
-            // The fixed bound of 300 runs assumes the document has at least that many; fewer makes
-            // the index run past the list.
-            for (int n = 120; n < 300; n++)
+            // The scan stops at run 300 or at the last run, whichever comes first.
+            for (int n = 120; n < 300 && n < nds.Count; n++)
             {
                 string xy = TORSALIONodeHelper.getNodeText(nds[n]);
                 // Upper-case "PECTRUM" or "RANKING" means a capitals effect was typed or applied,
@@ -1049,9 +1047,10 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             int count2 = 0;
             int count3 = 0;
 
-            // The heading styles are found by display name; a document without them makes
-            // ParentNode be read from a null result.
-            TORSALIONode nd1 = TORSALIONodeHelper.SearchNodeByAttrVal(regstyles, "w:name", "w:val", "heading 1").ParentNode;
+            // The heading styles are found by display name; a missing style leaves the node null
+            // and counts as a style failure.
+            TORSALIONode nd1 = TORSALIONodeHelper.SearchNodeByAttrVal(regstyles, "w:name", "w:val", "heading 1");
+            if (nd1 != null) nd1 = nd1.ParentNode;
             TORSALIONode ndh1 = TORSALIONodeHelper.SearchNodeByAttrVal(nd1, "w:rFonts", "w:eastAsia", "標楷體");
             TORSALIONode ndh2 = TORSALIONodeHelper.SearchNodeByAttrVal(nd1, "w:sz", "w:val", "32");
             if (ndh1 == null || ndh2 == null)
@@ -1059,7 +1058,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 count2 += 1;
             }
 
-            TORSALIONode nd2 = TORSALIONodeHelper.SearchNodeByAttrVal(regstyles, "w:name", "w:val", "heading 2").ParentNode;
+            TORSALIONode nd2 = TORSALIONodeHelper.SearchNodeByAttrVal(regstyles, "w:name", "w:val", "heading 2");
+            if (nd2 != null) nd2 = nd2.ParentNode;
             TORSALIONode ndh3 = TORSALIONodeHelper.SearchNodeByAttrVal(nd2, "w:rFonts", "w:eastAsia", "標楷體");
             TORSALIONode ndh4 = TORSALIONodeHelper.SearchNodeByAttrVal(nd2, "w:sz", "w:val", "28");
             if (ndh3 == null || ndh4 == null)
