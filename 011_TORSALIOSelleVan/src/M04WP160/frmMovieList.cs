@@ -81,9 +81,9 @@ namespace TORSALIO.SelleVan.M04WP160
 
             // Only the number of matches is used: each launcher is named DF<n>-<q>-<i>.exe from
             // the loop counter, not from the file that was found. For ExamName "DGB061" and
-            // QuestionIndex 0 the pattern is "DF2-1*.exe". An unrecognised ExamName leaves <n>
+            // QuestionIndex 0 the pattern is "DF2-1-*.exe". An unrecognised ExamName leaves <n>
             // empty. GetFiles throws if the VD folder is absent.
-            string[] cFiles = Directory.GetFiles((Application.StartupPath + @"\VD\"), "DF" +ShorrVersionNumC+"-"+(QuestionIndex+1).ToString()+"*.exe");
+            string[] cFiles = Directory.GetFiles((Application.StartupPath + @"\VD\"), "DF" +ShorrVersionNumC+"-"+(QuestionIndex+1).ToString()+"-*.exe");
             int XX = 0; int YY = 0;
             for (int i = 0; i < cFiles.Length; i++)
             {

@@ -78,9 +78,9 @@ namespace TORSALIO.SelleVan.M04PP00
 
             // Only the number of matches is used: each launcher is named PF<n>-<q>-<i>.exe from
             // the loop counter, not from the file that was found. For ExamName "GTCPFB001" and
-            // QuestionIndex 0 the pattern is "PF2-1*.exe". An unrecognised ExamName leaves <n>
+            // QuestionIndex 0 the pattern is "PF2-1-*.exe". An unrecognised ExamName leaves <n>
             // empty. GetFiles throws if the VD folder is absent.
-            string[] cFiles = Directory.GetFiles((Application.StartupPath + @"\VD\"), "PF" +ShorrVersionNumC+"-"+(QuestionIndex+1).ToString()+"*.exe");
+            string[] cFiles = Directory.GetFiles((Application.StartupPath + @"\VD\"), "PF" +ShorrVersionNumC+"-"+(QuestionIndex+1).ToString()+"-*.exe");
             int XX = 0; int YY = 0;
             for (int i = 0; i < cFiles.Length; i++)
             {

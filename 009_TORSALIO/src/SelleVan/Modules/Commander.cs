@@ -307,16 +307,16 @@ namespace TORSALIO.SelleVan.Modules
                     Object oUserShellFolders = Microsoft.Win32.Registry.GetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\User Shell Folders", "Personal", "NoKey");
                     Object oDocFolderPaths = Microsoft.Win32.Registry.GetValue("HKEY_LOCAL_MACHINE\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\DocFolderPaths", Environment.UserName, "NoKey");
 
-                    Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders", "Personal", sDirectoryPath);
-                    Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\User Shell Folders", "Personal", sDirectoryPath, Microsoft.Win32.RegistryValueKind.ExpandString);
-                    Microsoft.Win32.Registry.SetValue("HKEY_LOCAL_MACHINE\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\DocFolderPaths", Environment.UserName, sDirectoryPath);
-
                     if (bRestore)
                     {
                         _RestoreSetting += "Set Registry [HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders] Personal [" + oShellFolders + "]\r\n";
-                        _RestoreSetting += "Set RegistryExpandString [HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\User Shell Folders] Personal [%USERPROFILE%\\My Documents]\r\n";
+                        _RestoreSetting += "Set RegistryExpandString [HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\User Shell Folders] Personal [" + oUserShellFolders + "]\r\n";
                         _RestoreSetting += "Set Registry [HKEY_LOCAL_MACHINE\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\DocFolderPaths] [" + Environment.UserName + "] [" + oDocFolderPaths + "]\r\n";
                     }
+
+                    Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders", "Personal", sDirectoryPath);
+                    Microsoft.Win32.Registry.SetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\User Shell Folders", "Personal", sDirectoryPath, Microsoft.Win32.RegistryValueKind.ExpandString);
+                    Microsoft.Win32.Registry.SetValue("HKEY_LOCAL_MACHINE\\Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\DocFolderPaths", Environment.UserName, sDirectoryPath);
                     return true;
 
                 case Environment.SpecialFolder.MyPictures:
