@@ -69,6 +69,18 @@ namespace _1TSeries.Tests
             Assert.Equal(group, ClsPublicTT.GroupCode);
         }
 
+        /// <summary>工作 2 的乙級選單：測驗規則沒有 sid (沒有題庫資料) 時仍載入完成，各清單空白</summary>
+        [Fact]
+        public void MenuB_OpensWithoutStep()
+        {
+            Form opened = null;
+            int errors = Ui.ThreadErrors.Count;
+            new Ui().Run(() => new frmTestMenuB("0912345678*1234", "time=5400").ShowDialog(), f => (opened = f) != null);
+            Assert.IsType<frmTestMenuB>(opened);
+            Assert.Equal(errors, Ui.ThreadErrors.Count);
+            Assert.False(C<ComboBox>(opened, "cbQuestion").Enabled);   // 載入做完：清單鎖定
+        }
+
         /// <summary>工作 3：多機登入 → 教師端列出開放的術科測驗 (其他科目不列) → 進入開啟丙級選單</summary>
         [Fact]
         public void OfflineLogin_ListsTeachersExams_AndOpensMenu()

@@ -12,6 +12,8 @@ namespace _1TSeries.Tests
         [InlineData("<subject><subsubject totalscores=\"0\"><category categoryid=\"T1\"><item scores=\"30\"/><item scores=\"-10\"/><item scores=\"20\"/></category></subsubject></subject>", 140)]
         [InlineData("<subject><subsubject totalscores=\"0\"><category categoryid=\"T1\"><item scores=\"-100\"/><item scores=\"-50\"/></category></subsubject></subject>", 0)]
         [InlineData("<subject><subsubject totalscores=\"60\"><category categoryid=\"S1\"><item scores=\"-40\"/></category></subsubject><subsubject totalscores=\"35\"/></subject>", 95)]
+        // 分數帶小數的項目四捨五入後計入
+        [InlineData("<subject><subsubject totalscores=\"0\"><category categoryid=\"T1\"><item scores=\"-7.5\"/><item scores=\"-10\"/></category></subsubject></subject>", 82)]
         public void GetScores(string xml, int expected) =>
             Assert.Equal(expected, new frmShowFinalResultB("").getScores(xml));
 
@@ -50,6 +52,28 @@ namespace _1TSeries.Tests
             f.showResult();
             Assert.Equal("60", f.lbTotalScores.Text);
             Assert.Equal("合格", Ui.Get<Label>(f, "lbPassText").Text);
+        }
+
+        /// <summary>結果資料讀不下去 (項目缺分數) 時，不留下設計時的 100 分與「合格」</summary>
+        [Fact]
+        public void ShowResult_UnreadableResultShowsNoScore()
+        {
+            string total = null, pass = null;
+            var ui = new Ui();
+            ui.Run(() =>
+            {
+                var f = new frmShowFinalResultC("<subject>" + Section("文書處理", "<item><textdesc text=\"★說明\"/><errmsg value=\"錯誤\"/></item>") + "</subject>");
+                f.showResult();
+                f.ShowDialog();
+            }, f =>
+            {
+                total = ((frmShowFinalResultC)f).lbTotalScores.Text;
+                pass = Ui.Get<Label>(f, "lbPassText").Text;
+                return true;
+            });
+            Assert.Equal("", total);
+            Assert.Equal("", pass);
+            Assert.Single(ui.Messages);
         }
 
         /// <summary>教師端 ExamData 記錄：每筆一列，科目、範圍文字，及考生/教師資料</summary>
