@@ -76,6 +76,13 @@ namespace M04EP160.Tests
             Assert.Equal("ERROR=模組編號錯誤", (string)start.Invoke(module, new object[] { null, args }));
         }
 
+        // 參數錯誤時沒有考試畫面：傳回錯誤訊息，不拋出例外
+        [Fact]
+        public void BadParameterReturnsError()
+        {
+            Assert.Equal("ERROR=模組執行錯誤", new TORSALIO.SelleVan.M04EP160.M04EP160().Start(null, Guid160, "T*s01", "", "mode=test,c=x,q=0"));
+        }
+
         // 測驗模式：開啟題目與附件，考生完成後按完成，結果 XML 以 base64 傳回。
         // c、q 選擇類別與題組，檢查的單元與 subjectid 隨之改變。
         [Theory]

@@ -183,6 +183,42 @@ namespace M04WP160.Tests
             Assert.DoesNotContain("結果錯誤*", messages);
             Assert.Equal(reported, messages.Contains("標籤頁面大小需使用「A4直向尺寸報表紙」列印"));
         }
+        // m02-4、m02-5：三欄標籤的每一欄 (含第 2 欄) 都要有「姓名」「准考證號碼」及冒號
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void EveryLabelColumnIsChecked(bool secondCaptioned)
+        {
+            string row = "";
+            for (int j = 1; j <= 3; j++)
+            {
+                bool captioned = j != 2 || secondCaptioned;
+                row += "<w:tc><w:tcPr/>" + Docx.Para("範例市測試路" + j + "號") + Docx.Para((captioned ? "姓名：" : "") + "學員" + j)
+                    + Docx.Para((captioned ? "准考證號碼：" : "") + "1033100" + j) + "</w:tc>";
+            }
+            string doc = Docx.Write(Files.Path("m02_" + secondCaptioned + ".docx"), "<w:tbl><w:tblPr/><w:tr>" + row + "</w:tr></w:tbl>");
+            WordChecker ec = new WordChecker(doc);
+            ec.ComputeScores("m02", 0);
+
+            Assert.Equal(secondCaptioned, ec.lsQR.Single(q => q.unitId == "m02-4").ri.Count == 0);
+            Assert.Equal(secondCaptioned, ec.lsQR.Single(q => q.unitId == "m02-5").ri.Count == 0);
+        }
+
+        // t01-5：前三欄總寬合格時，第一欄太窄仍要報出
+        [Theory]
+        [InlineData(2400, 1000, false)]
+        [InlineData(1900, 1500, true)]
+        public void FirstColumnWidthIsChecked(int first, int second, bool reported)
+        {
+            string s = "<w:tbl><w:tblPr/><w:tblGrid>";
+            foreach (int w in new[] { first, second, 1575, 2000, 5646 })
+                s += "<w:gridCol w:w=\"" + w + "\"/>";
+            s += "</w:tblGrid><w:tr>" + Docx.Cell("黃金蛋蜜酥", "", "<w:sz w:val=\"36\"/>") + Docx.Cell("150", "", "<w:sz w:val=\"36\"/>") + "</w:tr></w:tbl>";
+            WordChecker ec = new WordChecker(Docx.Write(Files.Path("t01_5_" + first + ".docx"), s));
+            ec.ComputeScores("t01", 0);
+
+            Assert.Equal(reported, ec.lsQR.Single(q => q.unitId == "t01-5").ri.Any(r => r.ErrMsg == "第一欄內容須保持為一行"));
+        }
     }
 
     static class TestZip
