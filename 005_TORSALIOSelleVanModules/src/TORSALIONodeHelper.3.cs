@@ -14,8 +14,9 @@ namespace TORSALIO.SelleVan.Modules
         public static ResultInfo checkImagePosition(TORSALIONode rootNode, PositionType pt, int scores, params string[] clauses) {
 
             ResultInfo ret = new ResultInfo();
-            // Only the first w:drawing under rootNode is checked.
-            TORSALIONode drawingNode = SearchNodeByName(rootNode, "w:drawing");
+            // Only the first w:drawing under rootNode is checked; Check_W65 passes the w:drawing
+            // itself.
+            TORSALIONode drawingNode = rootNode != null && rootNode.name == "w:drawing" ? rootNode : SearchNodeByName(rootNode, "w:drawing");
             if (drawingNode == null) {
                 ret = new ResultInfo("找不到圖片", scores, "");
                 return ret;
@@ -23,6 +24,9 @@ namespace TORSALIO.SelleVan.Modules
             // PositionType value 0 selects wp:positionH; any other value selects wp:positionV.
             TORSALIONode posNode = SearchNodeByName(drawingNode, "wp:position" + ((int)pt == 0 ? "H" : "V"));
             TORSALIOAttribute relateFromAttr = SearchAttrByAttrName(drawingNode, "wp:position" + ((int)pt == 0 ? "H" : "V"), "relativeFrom");
+            // A picture placed inline with text has no position element. Check_W65 recognises
+            // "圖片未設置水平位置" and then judges the picture by the text around it.
+            if (relateFromAttr == null) return new ResultInfo("圖片未設置" + (pt == PositionType.PositionH ? "水平" : "垂直") + "位置", scores, getPicture());
             string value = relateFromAttr.value;
             OffsetPosType opt = OffsetPosType.Unknown;
             // The offset kind is decided in this order: absolute offset, alignment, then

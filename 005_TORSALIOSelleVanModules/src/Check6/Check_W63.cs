@@ -235,20 +235,22 @@ namespace TORSALIO.SelleVan.Modules.Check6
                 TitleBuffer = TitleBuffer.Replace("\u00A0", "");//不換行空白
                 string rightResult = "頂新資訊公司近三年業績比例圖";
                 string BadAns = TitleBuffer;//答錯的字
+                string Missing = "";//缺少的字
                 for (int i = 0; i < rightResult.Length; i++)
                 {
-                    // Each character of the expected title is removed, with all its occurrences,
-                    // from the candidate. What remains counts as extra or wrong characters. For
-                    // example, "頂新公司業績圖X" leaves "X", so the deduction is -20. Characters that are
-                    // missing but never extra are not counted.
-                    BadAns = BadAns.Replace(rightResult.Substring(i, 1), "");//移除正確的字
+                    // One occurrence of each character of the expected title is removed from the
+                    // candidate, and each one not found is noted. What remains, plus those, counts
+                    // as extra or missing characters. For example, "頂新資訊公司近三年業績比例圖X"
+                    // leaves "X", so the deduction is -20.
+                    int p = BadAns.IndexOf(rightResult[i]);
+                    if (p >= 0) BadAns = BadAns.Remove(p, 1);//移除正確的字
+                    else Missing += rightResult[i];
                 }
-                // An empty title would leave BadAns empty and pass the test below. Setting BadAns
-                // to the full expected text charges one deduction per expected character.
+                BadAns += Missing;
+                // An empty title charges one deduction per expected character.
                 if (TitleBuffer == "")
                     BadAns = rightResult;
-                // The deduction grows by -20 per leftover character and has no cap. The equality
-                // test lets an exact match through, even in a case where BadAns would be nonempty.
+                // The deduction grows by -20 per leftover character and has no cap.
                 if (TitleBuffer != "頂新資訊公司近三年業績比例圖" && BadAns.Length != 0)
                     ResultBuffer.Add(new ResultInfo("標題錯誤，找到" + BadAns.Length + "個多餘或缺少的字", BadAns.Length * -20));
             }
