@@ -220,8 +220,7 @@ namespace TORSALIO.SelleVan.Modules.Check1
 
                     // Only a c:txPr directly under the axis is taken, so the axis title's own text
                     // block is not examined as the tick labels.
-                    TORSALIONode TAxesX = null;
-                    for (int u = 0; u < chValAx.subnodes.Count; u++) if (chValAx.subnodes[u].name == "c:txPr") TAxesX = chValAx.subnodes[u];
+                    TORSALIONode TAxesX = chValAx.subnodes.FindLast(chValAx.ByName("c:txPr"));
                     if (TAxesX != null)
                     {
                         bool flag = false;
@@ -274,8 +273,7 @@ namespace TORSALIO.SelleVan.Modules.Check1
                             ResultInfo.Add(new ResultInfo("水平軸【標題】字型設定錯誤", -20, "1-3-OK=chart=AxesYtitle=xlDialogFontProperties"));
                     }
 
-                    TORSALIONode TAxesY = null;
-                    for (int u = 0; u < chCatAx.subnodes.Count; u++) if (chCatAx.subnodes[u].name == "c:txPr") TAxesY = chCatAx.subnodes[u];
+                    TORSALIONode TAxesY = chCatAx.subnodes.FindLast(chCatAx.ByName("c:txPr"));
                     if (TAxesY != null)
                     {
                         bool flag = false;

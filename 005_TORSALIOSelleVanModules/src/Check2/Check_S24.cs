@@ -213,8 +213,7 @@ namespace TORSALIO.SelleVan.Modules.Check2
                     }
                     // Only a c:txPr directly under the axis is taken, so the axis title's own text
                     // block is not examined as the tick labels.
-                    TORSALIONode c4Temp0 = null;
-                    for (int u = 0; u < c4.subnodes.Count; u++) if (c4.subnodes[u].name == "c:txPr") c4Temp0 = c4.subnodes[u];
+                    TORSALIONode c4Temp0 = c4.subnodes.FindLast(c4.ByName("c:txPr"));
                     if (c4Temp0 != null)
                     {
                         bool c4Temp0IsTrue = false;
@@ -253,8 +252,7 @@ namespace TORSALIO.SelleVan.Modules.Check2
 
                         if (!c5IsTrue) result.Add(new ResultInfo("水平軸標題【部門名稱】字型設定錯誤", -20, "2-4-OK=chart=AxesYtitle=xlDialogFontProperties"));
                     }
-                    TORSALIONode c5Temp0 = null;
-                    for (int u = 0; u < c5.subnodes.Count; u++) if (c5.subnodes[u].name == "c:txPr") c5Temp0 = c5.subnodes[u];
+                    TORSALIONode c5Temp0 = c5.subnodes.FindLast(c5.ByName("c:txPr"));
                     if (c5Temp0 != null)
                     {
                         bool c5Temp0IsTrue = false;

@@ -185,8 +185,7 @@ namespace TORSALIO.SelleVan.Modules.Check3
                     // The value-axis tick labels must use a Times Latin font. Only a c:txPr directly
                     // under the axis counts, not the title's own. If the axis has none, the chart
                     // default decides: there is a deduction only when the Latin default is not Times.
-                    TORSALIONode txPrNode = null;
-                    for (int u = 0; u < valAx.subnodes.Count; u++) if (valAx.subnodes[u].name == "c:txPr") txPrNode = valAx.subnodes[u];
+                    TORSALIONode txPrNode = valAx.subnodes.FindLast(valAx.ByName("c:txPr"));
                     if (txPrNode != null)
                     {
                         bool pass = false;

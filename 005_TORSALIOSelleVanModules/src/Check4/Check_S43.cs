@@ -312,8 +312,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                     // Only a c:txPr directly under the axis is taken, so the axis title's own text
                     // block is not examined as the tick labels. A value axis with no c:txPr passes
                     // only when the chart default Latin face is Times.
-                    TORSALIONode nodeTxPr = null; //txPr
-                    for (int u = 0; u < nodeCValAx.subnodes.Count; u++) if (nodeCValAx.subnodes[u].name == "c:txPr") nodeTxPr = nodeCValAx.subnodes[u];
+                    TORSALIONode nodeTxPr = nodeCValAx.subnodes.FindLast(nodeCValAx.ByName("c:txPr")); //txPr
                     if (nodeTxPr != null)
                     {
                         bool boolGood = false;
@@ -369,8 +368,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
 
                     #region 圖表橫軸座標刻度數字應為：新細明體或細明體
 
-                    TORSALIONode nodeTxPr = null; //txPr
-                    for (int u = 0; u < nodeCCatAx.subnodes.Count; u++) if (nodeCCatAx.subnodes[u].name == "c:txPr") nodeTxPr = nodeCCatAx.subnodes[u];
+                    TORSALIONode nodeTxPr = nodeCCatAx.subnodes.FindLast(nodeCCatAx.ByName("c:txPr")); //txPr
                     if (nodeTxPr != null)
                     {
                         bool boolGood = false;
