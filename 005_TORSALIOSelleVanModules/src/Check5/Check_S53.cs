@@ -97,8 +97,7 @@ namespace TORSALIO.SelleVan.Modules.Check5
                         // appear in the same order as this array.
                         if (productoffset < products.Length && TORSALIONodeHelper.SearchFieldContent(StartNode, r.value, products[productoffset]) != null)
                         {
-                            if (products.Length > productoffset)
-                                productoffset++;
+                            productoffset++;
                         }
                         else
                         {

@@ -648,11 +648,8 @@ namespace TORSALIO.SelleVan.Modules
             TORSALIOAttribute attrVal = vAlign.attributes.Find(vAlign.ByAttrName("w:val"));
             if (attrVal.value != side)
             {
-                if (vAlign != null)
-                {
-                    li.Add(new ResultInfo("在頁首應以「" + SideValue + "對齊」方式，用10點字型大小顯示「您的座號」及「您的姓名」", -10, "") { });
-                    return li;
-                }
+                li.Add(new ResultInfo("在頁首應以「" + SideValue + "對齊」方式，用10點字型大小顯示「您的座號」及「您的姓名」", -10, "") { });
+                return li;
             }
             else
             {
