@@ -709,15 +709,15 @@ namespace TORSALIO.SelleVan.Modules
                 string preValue = "";
                 bool DyhOpen = false;
                 bool YhOpen = false;
-                bool TD = false;
+                bool EscapeNext = false;
 
 
 
                 for (int i = 0; i < sFunction.Length; i++)
                 {
                     string t = sFunction.Substring(i, 1);
-                    bool bEscaped = TD;
-                    TD = false;
+                    bool bEscaped = EscapeNext;
+                    EscapeNext = false;
                     switch (t)
                     {
 
@@ -731,7 +731,7 @@ namespace TORSALIO.SelleVan.Modules
                         // A backslash is itself dropped and escapes the character right after it.
                         case @"\":
                             {
-                                TD = true;
+                                EscapeNext = true;
                                 break;
                             }
 
@@ -821,9 +821,9 @@ namespace TORSALIO.SelleVan.Modules
         {
             List<string> ls = new List<string>();
             string preValue = "";
-            bool QJ = false;
-            bool K = false;
-            bool YH = false;
+            bool SpacePending = false;
+            bool InBrackets = false;
+            bool InQuotes = false;
             for (int i = 0; i < sCommand.Length; i++)
             {
                 string t = sCommand.Substring(i, 1);
@@ -831,9 +831,9 @@ namespace TORSALIO.SelleVan.Modules
                 {
                     case "(":
                         {
-                            if (!YH)
+                            if (!InQuotes)
                             {
-                                K = true;
+                                InBrackets = true;
                                 preValue += t;
                             }
                             else
@@ -849,9 +849,9 @@ namespace TORSALIO.SelleVan.Modules
                     // "a(b) c" gives "a(b)" and "c".
                     case ")":
                         {
-                            if (!YH)
+                            if (!InQuotes)
                             {
-                                K = false;
+                                InBrackets = false;
                                 if (preValue != "")
                                 {
                                     preValue += t;
@@ -867,16 +867,16 @@ namespace TORSALIO.SelleVan.Modules
                         }
                     case "\"":
                         {
-                            if ((!YH) && QJ && (!K))
+                            if ((!InQuotes) && SpacePending && (!InBrackets))
                             {
                                 if (preValue != "")
                                 {
                                     ls.Add(preValue);
                                     preValue = "";
                                 }
-                                QJ = false;
+                                SpacePending = false;
                             }
-                            YH = !YH;
+                            InQuotes = !InQuotes;
                             preValue += t;
 
                             break;
@@ -885,17 +885,17 @@ namespace TORSALIO.SelleVan.Modules
                     // next ordinary character, so runs of spaces give no empty items.
                     case " ":
                         {
-                            if (!YH)
-                                QJ = true;
+                            if (!InQuotes)
+                                SpacePending = true;
                             else
                                 preValue += t;
                             break;
                         }
                     default:
                         {
-                            if (QJ)
+                            if (SpacePending)
                             {
-                                if (!K)
+                                if (!InBrackets)
                                 {
                                     if (preValue != "")
                                     {
@@ -903,7 +903,7 @@ namespace TORSALIO.SelleVan.Modules
                                         preValue = "";
                                     }
                                     preValue = t;
-                                    QJ = false;
+                                    SpacePending = false;
 
                                 }
                                 else

@@ -642,9 +642,9 @@ namespace TORSALIO.SelleVan.Modules
             List<string> lsCommands = new List<string>();
 
             string strTemp = "";
-            bool bCharSetPre = false;
-            bool bKuohao = false;//判断()用的
-            bool b2Kuo = false;
+            bool bSpacePending = false;
+            bool bInBrackets = false;//判断()用的
+            bool bInQuotes = false;
 
             for (int i = 0; i < sCommand.Length; i++)
             {
@@ -652,25 +652,25 @@ namespace TORSALIO.SelleVan.Modules
                 switch (strTest)
                 {
                     case "(":
-                        if (b2Kuo)
+                        if (bInQuotes)
                         {
                             strTemp += strTest;
                             break;
                         }
                         else
                         {
-                            bKuohao = true;
+                            bInBrackets = true;
                             strTemp += strTest;
                         }
                         break;
                     case ")":
-                        if (b2Kuo)
+                        if (bInQuotes)
                         {
                             strTemp += strTest;
                         }
                         else
                         {
-                            bKuohao = false;
+                            bInBrackets = false;
                             // A ")" with nothing pending is discarded.
                             if (strTemp != "")
                             {
@@ -681,34 +681,34 @@ namespace TORSALIO.SelleVan.Modules
                         }
                         break;
                     case @"""":
-                        if (!b2Kuo && bCharSetPre && !bKuohao)
+                        if (!bInQuotes && bSpacePending && !bInBrackets)
                         {
                             if (strTemp != "")
                             {
                                 lsCommands.Add(strTemp);
                                 strTemp = "";
                             }
-                            bCharSetPre = false;
+                            bSpacePending = false;
                         }
-                        b2Kuo = !b2Kuo;
+                        bInQuotes = !bInQuotes;
                         strTemp += strTest;
                         break;
                     case " ":
                         {
-                            if (b2Kuo)
+                            if (bInQuotes)
                             {
                                 strTemp += strTest;
                             }
                             else
                             {
-                                bCharSetPre = true;
+                                bSpacePending = true;
                             }
                             break;
                         }
                     default:
-                        if (bCharSetPre)
+                        if (bSpacePending)
                         {
-                            if (!bKuohao)
+                            if (!bInBrackets)
                             {
                                 if (strTemp != "")
                                 {
@@ -717,7 +717,7 @@ namespace TORSALIO.SelleVan.Modules
                                 }
 
                                 strTemp = strTest;
-                                bCharSetPre = false;
+                                bSpacePending = false;
                             }
                             else
                             {
