@@ -265,7 +265,6 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             }
             //內文數字
 
-            int allPList = pList.Count;
             // The body section properties are read from the last root child. This is only tried
             // when the root has more than 64 children.
             if (rootNode.subnodes.Count > 64)

@@ -213,7 +213,6 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             }
 
             // 本文內容之頁碼格式則為半形阿拉伯數字(格式為「1, 2, 3 … 」) 
-            int parentTotal6 = parentNodes.Count;
             // The body's section properties are read from the last root child. This needs at
             // least 84 root children, and fewer than 84 fails the
             // Arabic-number rule outright.

@@ -212,7 +212,6 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 				mResults.Add(new ResultInfo("未將目錄及圖目錄之頁碼格式為半形小寫羅馬字(格式為「i, ii, iii…」)", -10, ""));
 			}
 
-			int p_count = p_node.Count;
 			// The last body child is expected to hold the final section properties. Any w:fmt there
 			// counts as non-Arabic numbering, since decimal numbering needs no fmt attribute.
 			if (rootNode.subnodes.Count >= 64)

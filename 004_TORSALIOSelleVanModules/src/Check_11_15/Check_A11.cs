@@ -269,7 +269,6 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             }
 
             //檢查頁碼格式
-            int count = nds.Count;
 
             // This guard counts the direct children of the root, not the paragraph list, so the
             // two sizes can differ.

@@ -225,7 +225,6 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             }
 
             //判斷內文頁碼格式否為半型阿拉伯數字
-            int count = paragraph.Count;
             // At least 60 direct children are required before the section properties after the
             // paragraphs are inspected. Any explicit w:fmt there counts as not plain Arabic
             // numbering.

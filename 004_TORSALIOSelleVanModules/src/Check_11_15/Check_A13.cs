@@ -228,7 +228,6 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             {
                 infoCf.Add(new ResultInfo("未將目錄及圖目錄之頁碼格式為半形大寫羅馬字(格式為「- I -, - II -, - III -…」)", -10, ""));
             }
-            int standard = pTextNodes.Count;
             // The last body child, the final section properties, is taken as the body's section
             // break.
             if (rootNode.subnodes.Count >= 60)

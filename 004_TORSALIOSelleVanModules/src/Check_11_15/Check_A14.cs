@@ -228,7 +228,6 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             {
                 checkResult.Add(new ResultInfo("未將目錄及圖目錄之頁碼格式為半形大寫羅馬字(格式為「- I -, - II -, - III -…」)", -10));
             }
-            int pNumber = paraLst.Count;
             // This counts the root's direct children, not paragraphs. The last child, the final
             // section properties, is read as the body section.
             if (rootNode.subnodes.Count >= 60)

@@ -245,7 +245,6 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             {
                 score.Add(new ResultInfo("未將目錄及圖目錄之頁碼格式為半形大寫羅馬字(格式為「- I -, - II -, - III -…」)", -10));
             }
-            int pListCounts = pList.Count;
             // The threshold and the index both use the direct child count. The last child
             // node is read as the final section.
             if (rootNode.subnodes.Count >= 60)
