@@ -952,7 +952,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 
 
             //檢查第二層標題及圖目錄
-            int iii = 0;
+            int indentErrors = 0;
             target1_t = 0;
 
             TORSALIONode I0001_def_node = TORSALIONodeHelper.SearchNodeByAttrVal(stylesNode, "w:style", "w:styleId", "23");
@@ -962,7 +962,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 
             if (I0001_width_node == null)
             {
-                iii++;
+                indentErrors++;
             }
 
             bool j5 = false;
@@ -1060,7 +1060,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 }
             }
 
-            if (target1_t != 0 || iii != 0)
+            if (target1_t != 0 || indentErrors != 0)
             {
                 innerErrorMsgs.Add(new ResultInfo("未將第二層標題縮排 32 點、格式為「一、」、「二、」、…等，字體大小設定為 14 點，圖目錄格式為「圖 1：」、「圖2：」、…等，字體大小設定為 12 點", -10));
             }

@@ -221,12 +221,11 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 resultList.Add(new ResultInfo("未將目錄及圖目錄之頁碼格式為半形小寫羅馬字(格式為「i, ii, iii…」)", -10, ""));
             }
             //本文頁碼為阿拉伯數字
-            int valroman = rootNode.subnodes.Count - 1;
             // Fewer than 70 direct children under the root means the body is treated as
             // incomplete, and the Arabic-numbering deduction always applies.
             if (rootNode.subnodes.Count > 69)
             {
-                TORSALIONode rootnodetmp = rootNode.subnodes[valroman];
+                TORSALIONode rootnodetmp = rootNode.subnodes[rootNode.subnodes.Count - 1];
                 TORSALIONode wnodeNumType = TORSALIONodeHelper.SearchNodeByName(rootnodetmp, "w:pgNumType");
                 TORSALIOAttribute wattrNormal = TORSALIONodeHelper.SearchAttrByAttrName(rootnodetmp, "w:pgNumType", "w:fmt");
                 // A pgNumType element in that child with a w:fmt attribute is treated as a

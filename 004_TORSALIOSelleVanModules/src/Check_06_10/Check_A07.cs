@@ -928,16 +928,16 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             Good = TORSALIONodeHelper.SearchNodeByAttrVal(node, "w:name", "w:val", "heading 1");
             // A styles.xml without a "heading 1" or "heading 2" name counts as a failed style.
             Good2= Good != null ? Good.ParentNode : null;
-            Good3 = Good2 != null ? TORSALIONodeHelper.SearchNodeByAttrVal(Good2, "w:rFonts", "w:eastAsia", "標楷體") : null;
-            Good4 = Good2 != null ? TORSALIONodeHelper.SearchNodeByAttrVal(Good2, "w:sz", "w:val", "32") : null;
+            Good3 = TORSALIONodeHelper.SearchNodeByAttrVal(Good2, "w:rFonts", "w:eastAsia", "標楷體");
+            Good4 = TORSALIONodeHelper.SearchNodeByAttrVal(Good2, "w:sz", "w:val", "32");
             if(Good3==null || Good4 == null)
             {
                 c++;
             }
             Good = TORSALIONodeHelper.SearchNodeByAttrVal(node, "w:name", "w:val", "heading 2");
             Good2 = Good != null ? Good.ParentNode : null;
-            Good3 = Good2 != null ? TORSALIONodeHelper.SearchNodeByAttrVal(Good2, "w:rFonts", "w:eastAsia", "標楷體") : null;
-            Good5 = Good2 != null ? TORSALIONodeHelper.SearchNodeByAttrVal(Good2, "w:sz", "w:val", "28") : null;
+            Good3 = TORSALIONodeHelper.SearchNodeByAttrVal(Good2, "w:rFonts", "w:eastAsia", "標楷體");
+            Good5 = TORSALIONodeHelper.SearchNodeByAttrVal(Good2, "w:sz", "w:val", "28");
             if (Good3 == null || Good5 == null)
             {
                 c++;
