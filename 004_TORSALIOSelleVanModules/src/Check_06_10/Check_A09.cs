@@ -374,7 +374,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 {
                     TORSALIONode itemNode = nodes[n - 1];
                     string itemNodeTemp = TORSALIONodeHelper.getNodeText(itemNode);
-                    // Captions must match the exact text, including the full-width colon and no
+                    // Captions must match the exact text, including the full-width colon and the
                     // space after "圖". goodnum must be exactly 2, so a caption found twice also
                     // fails.
                     if (itemNodeTemp.Contains("圖 1：IEEE Spectrum ranking [1]"))
