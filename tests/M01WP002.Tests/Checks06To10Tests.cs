@@ -1,5 +1,4 @@
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
 using System.Text;
 using System.Xml.Linq;
@@ -29,10 +28,7 @@ namespace M01WP002.Tests
         public void ShortTocDocumentIsGradedWithoutError(int paragraphs, string itemId)
         {
             string body = string.Concat(Enumerable.Range(1, paragraphs).Select(i => Docx.P("第" + i + "段")));
-            string c = Docx.Write(Path.Combine(Dir, "12c7.docx"), body);
-            using (ZipArchive zip = ZipFile.Open(c, ZipArchiveMode.Update))
-            using (StreamWriter sw = new StreamWriter(zip.CreateEntry("word/styles.xml").Open(), new UTF8Encoding(false)))
-                sw.Write("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?><w:styles xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\"/>");
+            string c = Checks01To05Tests.WithStyles(Docx.Write(Path.Combine(Dir, "12c7.docx"), body), "");
 
             XElement item = Item(LoadModeTests.Grade(6, "", "", "", c), itemId);
 
@@ -75,8 +71,8 @@ namespace M01WP002.Tests
 
             XElement result = LoadModeTests.Grade(5, m, a, "", "");
 
-            Assert.Equal(-10, (int)Item(result, "q06c01-11").Attribute("scores"));
-            Assert.Equal(-10, (int)Item(result, "q06c01-13").Attribute("scores"));
+            Assert.Equal(-10, LoadModeTests.ItemScore(result, "q06c01-11"));
+            Assert.Equal(-10, LoadModeTests.ItemScore(result, "q06c01-13"));
         }
     }
 }
