@@ -34,7 +34,7 @@ namespace M02WP001.Tests
         internal static TORSALIONode Chart(string inner) => Xml("c:chartSpace", inner);
         internal static TORSALIONode Doc(string body) => Xml("w:document", "<w:body>" + body + "</w:body>");
 
-        static string Tbl(params string[][] rows) => "<w:tbl>" + string.Concat(rows.Select(r => "<w:tr>"
+        internal static string Tbl(params string[][] rows) => "<w:tbl>" + string.Concat(rows.Select(r => "<w:tr>"
             + string.Concat(r.Select(c => "<w:tc>" + OfficeFiles.P(c) + "</w:tc>")) + "</w:tr>")) + "</w:tbl>";
 
         static string Pts(string[] v) => string.Concat(v.Select((x, i) => "<c:pt idx=\"" + i + "\"><c:v>" + x + "</c:v></c:pt>"));

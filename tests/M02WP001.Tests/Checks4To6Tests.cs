@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 using TORSALIO.Core;
-using TORSALIO.Security;
 using TORSALIO.SelleVan.Modules;
 using TORSALIO.SelleVan.Modules.Check3;
 using TORSALIO.SelleVan.Modules.Check4;
@@ -23,16 +22,7 @@ namespace M02WP001.Tests
     {
         static List<Tuple<string, int>> Grade(int q, int slot, string file)
         {
-            ClsPublicTT.IP_Port = "127.0.0.1:5000";
-            ClsPublicTT.Eid = "E1";
-            ClsPublicTT.Sid = "S1";
-            ClsPublicTT.Tid = "T1";
-            ClsPublicTT.GroupCode = "";
-            List<string> s = new List<string> { "", "", "", "", "" };
-            s[slot] = file;
-            string root = Convert.ToBase64String(DataCryptor.Encrypt(DataCryptor.ObjectToBytes(s), DataCryptor.getSHA256("<ROOT_KEY>")));
-            string xml = new TORSALIO.SelleVan.Modules.M02WP001().Start(null, "7e60b95e-1a2a-4669-90af-f93c46c0a6f9", "user*pwd", "T0011", "mode=load",
-                "q=" + q + ",tn=王小明,ti=A12345678,Root=" + root + ",company=zendetro");
+            string xml = LoadModeTests.Grade(q, slot, file);
             Assert.StartsWith("<subject", xml);
             return XDocument.Parse(xml).Descendants("errmsg")
                 .Select(e => Tuple.Create((string)e.Attribute("value"), (int)e.Attribute("errscore"))).ToList();
@@ -83,7 +73,7 @@ namespace M02WP001.Tests
         {
             // 4-1 附件只列出前三個部門
             string[][] depts = { new[] { "業務一課", "", "", "" }, new[] { "業務二課", "", "", "" }, new[] { "業務三課", "", "", "" } };
-            string doc = OfficeFiles.Docx(Path.Combine(LoadModeTests.Dir("lists"), "4-1.docx"), Table(depts), OfficeFiles.A4 + OfficeFiles.Margins(1701));
+            string doc = OfficeFiles.Docx(Path.Combine(LoadModeTests.Dir("lists"), "4-1.docx"), Checks1To3Tests.Tbl(depts), OfficeFiles.A4 + OfficeFiles.Margins(1701));
             Assert.Contains(Grade(3, 0, doc), e => e.Item1 == "找不到部門名稱或部門名稱重複或是順序錯誤" && e.Item2 == -50);
 
             // 4-2 附件只有八筆資料，表格最後是一列合併的空白列
@@ -93,7 +83,7 @@ namespace M02WP001.Tests
                 new[] { "大喬機械公司", "5198.79", "4.88%", "吳美成" }, new[] { "台灣勝家實業股份有限公司", "4397.89", "4.12%", "謝穎青" },
                 new[] { "台灣航空電子股份公司", "4280.85", "4.01%", "謝穎青" }, new[] { "現代農牧股份有限公司", "4000.12", "3.75%", "朱金倉" },
                 new[] { "周家合板股份有限公司", "3860.58", "3.62%", "朱金倉" }, new[] { "鐶琪塑膠股份有限公司", "3498.77", "3.28%", "莊國雄" } };
-            string doc2 = OfficeFiles.Docx(Path.Combine(LoadModeTests.Dir("lists"), "4-2.docx"), Table(records).Replace("</w:tbl>", "<w:tr><w:tc><w:p/></w:tc></w:tr></w:tbl>"), OfficeFiles.A4 + OfficeFiles.Margins(1701));
+            string doc2 = OfficeFiles.Docx(Path.Combine(LoadModeTests.Dir("lists"), "4-2.docx"), Checks1To3Tests.Tbl(records).Replace("</w:tbl>", "<w:tr><w:tc><w:p/></w:tc></w:tr></w:tbl>"), OfficeFiles.A4 + OfficeFiles.Margins(1701));
             var errors = Grade(3, 1, doc2);
             Assert.DoesNotContain(errors, e => e.Item1.StartsWith("資料評分過程中發生意外錯誤"));
             Assert.Contains(errors, e => e.Item1 == "表格內容不足，還缺少1筆資料" && e.Item2 == -50);
@@ -165,11 +155,6 @@ namespace M02WP001.Tests
             // 圖片與文字排列（內嵌），沒有位置設定：以前後文字判斷位置
             ResultInfo r = Assert.Single(grade("<wp:inline>"));
             Assert.Equal("圖片位置於第二欄中央，對齊欄高，且左右各有七行資料", r.ErrMsg);
-        }
-
-        static string Table(string[][] rows)
-        {
-            return "<w:tbl>" + string.Concat(rows.Select(r => "<w:tr>" + string.Concat(r.Select(c => "<w:tc>" + OfficeFiles.P(c) + "</w:tc>")) + "</w:tr>")) + "</w:tbl>";
         }
 
         static void Part(ZipArchive zip, string name, string xml)

@@ -27,7 +27,7 @@ namespace M02WP001.Tests
             return dir;
         }
 
-        static string Grade(int q, int slot, string file)
+        internal static string Grade(int q, int slot, string file)
         {
             ClsPublicTT.IP_Port = "127.0.0.1:5000";
             ClsPublicTT.Eid = "E1";
