@@ -767,7 +767,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             int p_font3_t = 0;
             List<TORSALIONode> toc_entries = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");
 
-            // Entry fonts are read from the paragraph before the one that matched the entry text.
+            // Entry fonts are read from the paragraph that matched the entry text.
             // These per-entry checks only matter when the matching style check failed.
             for (int i1 = 3; i1 < 20; i1++)
             {
@@ -775,8 +775,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 
                 if (nodeText.Contains("壹、前言"))
                 {
-                    TORSALIONode eastAsia_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1 - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode cs_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1 - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode eastAsia_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode cs_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1], "w:rFonts", "w:cs", "Times New Roman");
                     if (eastAsia_node == null || cs_node == null)
                     {
                         p_font1_t++;
@@ -784,8 +784,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 }
                 else if (nodeText.Contains("貳、無線區域網路"))
                 {
-                    TORSALIONode eastAsia_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1 - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode cs_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1 - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode eastAsia_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode cs_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1], "w:rFonts", "w:cs", "Times New Roman");
                     if (eastAsia_node == null || cs_node == null)
                     {
                         p_font1_t++;
@@ -799,8 +799,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 
                 if (nodeText.Contains("一、傳統網路書店"))
                 {
-                    TORSALIONode eastAsia_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1 - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode cs_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1 - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode eastAsia_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode cs_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1], "w:rFonts", "w:cs", "Times New Roman");
                     if (eastAsia_node == null || cs_node == null)
                     {
                         p_font2_t++;
@@ -808,8 +808,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 }
                 else if (nodeText.Contains("二、無線電波"))
                 {
-                    TORSALIONode eastAsia_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1 - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode cs_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1 - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode eastAsia_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode cs_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1], "w:rFonts", "w:cs", "Times New Roman");
                     if (eastAsia_node == null || cs_node == null)
                     {
                         p_font2_t++;
@@ -825,7 +825,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 // figure-list entry.
                 if (nodeText.Contains("圖 1：IEEE Spectrum ranking [1]3"))
                 {
-                    TORSALIONode eastAsia_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1 - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode eastAsia_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1], "w:rFonts", "w:eastAsia", "標楷體");
                     if (eastAsia_node == null)
                     {
                         p_font3_t++;
@@ -833,7 +833,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 }
                 else if (nodeText.Contains("圖 2：TIOBE月報程式語言熱門程度 [2]3"))
                 {
-                    TORSALIONode eastAsia_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1 - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode eastAsia_node = TORSALIONodeHelper.SearchNodeByAttrVal(toc_entries[i1], "w:rFonts", "w:eastAsia", "標楷體");
                     if (eastAsia_node == null)
                     {
                         p_font3_t++;

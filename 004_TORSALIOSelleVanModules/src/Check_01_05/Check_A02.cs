@@ -767,14 +767,14 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 List<TORSALIONode> pList = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");
 
                 // Fixed indexes 4 to 20 assume the TOC occupies those paragraphs. The font is read
-                // from the paragraph before the matching entry, pList[i - 1].
+                // from the matching entry, pList[i].
                 for (int i = 4; i < 21; i++)
                 {
                     String mainTitle = TORSALIONodeHelper.getNodeText(pList[i]);
                     if (mainTitle.Contains("壹、前言") || mainTitle.Contains("貳、無線區域網路"))
                     {
-                        TORSALIONode h1fonts = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                        TORSALIONode h1fonts2 = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                        TORSALIONode h1fonts = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i], "w:rFonts", "w:eastAsia", "標楷體");
+                        TORSALIONode h1fonts2 = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i], "w:rFonts", "w:cs", "Times New Roman");
                         if (h1fonts == null || h1fonts2 == null)
                         {
                             title1ErrCount += 1;
@@ -787,8 +787,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                     String subTitle = TORSALIONodeHelper.getNodeText(pList[i]);
                     if (subTitle.Contains("一、傳統網路書店") || subTitle.Contains("二、無線電波"))
                     {
-                        TORSALIONode h2fonts = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                        TORSALIONode h2fonts2 = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                        TORSALIONode h2fonts = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i], "w:rFonts", "w:eastAsia", "標楷體");
+                        TORSALIONode h2fonts2 = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i], "w:rFonts", "w:cs", "Times New Roman");
                         if (h2fonts == null || h2fonts2 == null)
                         {
                             title2ErrCount += 1;

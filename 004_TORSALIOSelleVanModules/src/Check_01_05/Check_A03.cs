@@ -639,10 +639,9 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 string text = TORSALIONodeHelper.getNodeText(wpnode[i]);
                 if (text.Contains("壹、前言"))
                 {
-                    // The fonts are read from the paragraph before the matching one, i - 1. The
-                    // scan starts at 3 so that index is never negative.
-                    TORSALIONode r1wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode r2wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    // The fonts are read from the matching paragraph, i.
+                    TORSALIONode r1wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode r2wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (r1wvalnode == null || r2wvalnode == null)
                     {
                         indexBody++;
@@ -650,8 +649,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 }
                 else if (text.Contains("貳、直接序列及跳頻"))
                 {
-                    TORSALIONode r1wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode r2wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode r1wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode r2wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (r1wvalnode == null || r2wvalnode == null)
                     {
                         indexBody++;
@@ -664,8 +663,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 string text = TORSALIONodeHelper.getNodeText(wpnode[i]);
                 if (text.Contains("一、網路資金"))
                 {
-                    TORSALIONode r1wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode r2wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode r1wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode r2wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (r1wvalnode == null || r2wvalnode == null)
                     {
                         indexBodyh++;
@@ -673,8 +672,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 }
                 else if (text.Contains("二、電子商務"))
                 {
-                    TORSALIONode r1wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode r2wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode r1wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode r2wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (r1wvalnode == null || r2wvalnode == null)
                     {
                         indexBodyh++;
@@ -686,8 +685,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 string text = TORSALIONodeHelper.getNodeText(wpnode[i]);
                 if (text.Contains("圖 1：IEEE Spectrum ranking [1]"))
                 {
-                    TORSALIONode r1wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode r2wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode r1wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode r2wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (r1wvalnode == null || r2wvalnode == null)
                     {
                         indexBodyt++;
@@ -695,8 +694,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 }
                 else if (text.Contains("圖 2：TIOBE程式語言熱門趨向 [2]"))
                 {
-                    TORSALIONode r1wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode r2wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode r1wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode r2wvalnode = TORSALIONodeHelper.SearchNodeByAttrVal(wpnode[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (r1wvalnode == null || r2wvalnode == null)
                     {
                         indexBodyt++;

@@ -616,15 +616,15 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             List<TORSALIONode> parentNodes = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p"); 
             // aa and bb are not read anywhere in this method.
             int[] aa = { 4, 7, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 20, 21 };
-            // The level-1 contents entries are looked for in paragraphs 1 to 24, and the paragraph
-            // before each match, j - 1, is checked for 標楷體 and Times New Roman.
+            // The level-1 contents entries are looked for in paragraphs 1 to 24, and each match, j,
+            // is checked for 標楷體 and Times New Roman.
             for (int j = 1; j < 25; j++)
             {
                 String strChild = TORSALIONodeHelper.getNodeText(parentNodes[j]);
                 if (strChild.Contains("壹、前言"))
                 {
-                    TORSALIONode wNodecouutstyle1 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode wNodecouutstyle2 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode wNodecouutstyle1 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode wNodecouutstyle2 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j], "w:rFonts", "w:cs", "Times New Roman");
                     if (wNodecouutstyle1 == null || wNodecouutstyle2 == null)
                     {
                         counttocourtstyle++;
@@ -633,8 +633,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 else
                 if (strChild.Contains("貳、純散射式"))
                 {
-                    TORSALIONode wNodecouutstyle3 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode wNodecouutstyle4 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode wNodecouutstyle3 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode wNodecouutstyle4 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j], "w:rFonts", "w:cs", "Times New Roman");
                     if (wNodecouutstyle3 == null || wNodecouutstyle4 == null)
                     {
                         counttocourtstyle++;
@@ -649,8 +649,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 String strChild = TORSALIONodeHelper.getNodeText(parentNodes[j]);
                 if (strChild.Contains("一、網路資金"))
                 {
-                    TORSALIONode wNodecouutstyle5 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode wNodecouutstyle6 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode wNodecouutstyle5 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode wNodecouutstyle6 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j], "w:rFonts", "w:cs", "Times New Roman");
                     if (wNodecouutstyle5 == null || wNodecouutstyle6 == null)
                     {
                         count2ze++;
@@ -659,8 +659,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 else
                 if (strChild.Contains("二、電子商務"))
                 {
-                    TORSALIONode wNodecouutsty7 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode wNodecouutsty8 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode wNodecouutsty7 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode wNodecouutsty8 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j], "w:rFonts", "w:cs", "Times New Roman");
                     if (wNodecouutsty7 == null || wNodecouutsty8 == null)
                     {
                         count2ze++;
@@ -671,13 +671,13 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             }
 
             // The figure-list entries are matched with their page number "3" attached, in
-            // paragraphs 20 to 27. The preceding paragraph is checked for 標楷體.
+            // paragraphs 20 to 27. The matched paragraph is checked for 標楷體.
             for (int j = 20; j < 28; j = j + 1)
             {
                 String strChild = TORSALIONodeHelper.getNodeText(parentNodes[j]);
                 if (strChild.Contains("圖 1：IEEE Spectrum ranking [1]3"))
                 {
-                    TORSALIONode wNodecouutsty19 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode wNodecouutsty19 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j], "w:rFonts", "w:eastAsia", "標楷體");
                     if (wNodecouutsty19 == null)
                     {
                         count3ze++;
@@ -686,7 +686,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 else
                 if (strChild.Contains("圖 2：TIOBE程式語言熱門趨向 [2]3"))
                 {
-                    TORSALIONode wNodecouutsty20 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode wNodecouutsty20 = TORSALIONodeHelper.SearchNodeByAttrVal(parentNodes[j], "w:rFonts", "w:eastAsia", "標楷體");
                     if (wNodecouutsty20 == null)
                     {
                         count3ze++;

@@ -631,22 +631,22 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 			int count_o = 0;
 			int count_m = 0;
 			// Table-of-contents entries are expected within paragraphs 3 to 19. The font is read
-			// from the paragraph just before each matched entry.
+			// from each matched entry.
 			for (int i = 3; i < 20; i++)
 			{
 				string nodeText = TORSALIONodeHelper.getNodeText(p_node[i]);
 				if (nodeText.Contains("壹、前言"))
 				{
-					TORSALIONode font_node_e = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-					TORSALIONode font_node_l = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+					TORSALIONode font_node_e = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i], "w:rFonts", "w:eastAsia", "標楷體");
+					TORSALIONode font_node_l = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i], "w:rFonts", "w:cs", "Times New Roman");
 					if (font_node_e == null || font_node_l == null)
 					{
 						count_o++;
 					}
 				} else if (nodeText.Contains("貳、電信服務"))
 				{
-					TORSALIONode font_node_t = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-					TORSALIONode font_node_d = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+					TORSALIONode font_node_t = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i], "w:rFonts", "w:eastAsia", "標楷體");
+					TORSALIONode font_node_d = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i], "w:rFonts", "w:cs", "Times New Roman");
 					if (font_node_t == null || font_node_d == null)
 					{
 						count_o++;
@@ -660,8 +660,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 				string nodeText = TORSALIONodeHelper.getNodeText(p_node[i]);
 				if (nodeText.Contains("一、通訊設備"))
 				{
-					TORSALIONode font_node_e = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-					TORSALIONode font_node_l = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+					TORSALIONode font_node_e = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i], "w:rFonts", "w:eastAsia", "標楷體");
+					TORSALIONode font_node_l = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i], "w:rFonts", "w:cs", "Times New Roman");
 					if (font_node_e == null || font_node_l == null)
 					{
 						count_m++;
@@ -669,8 +669,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 				}
 				else if (nodeText.Contains("二、通訊軟體"))
 				{
-					TORSALIONode font_node_t = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-					TORSALIONode font_node_d = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+					TORSALIONode font_node_t = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i], "w:rFonts", "w:eastAsia", "標楷體");
+					TORSALIONode font_node_d = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i], "w:rFonts", "w:cs", "Times New Roman");
 					if (font_node_t == null || font_node_d == null)
 					{
 						count_m++;
@@ -684,8 +684,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 				string nodeText = TORSALIONodeHelper.getNodeText(p_node[i]);
 				if (nodeText.Contains("圖 1：IEEE Spectrum ranking [1]3"))
 				{
-					TORSALIONode font_node_e = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-					TORSALIONode font_node_l = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+					TORSALIONode font_node_e = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i], "w:rFonts", "w:eastAsia", "標楷體");
+					TORSALIONode font_node_l = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i], "w:rFonts", "w:cs", "Times New Roman");
 					if (font_node_e == null)
 					{
 						count_c++;
@@ -693,8 +693,8 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 				}
 				else if (nodeText.Contains("圖 2：TIOBE程式語言熱門趨向 [2]3"))
 				{
-					TORSALIONode font_node_t = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-					TORSALIONode font_node_d = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+					TORSALIONode font_node_t = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i], "w:rFonts", "w:eastAsia", "標楷體");
+					TORSALIONode font_node_d = TORSALIONodeHelper.SearchNodeByAttrVal(p_node[i], "w:rFonts", "w:cs", "Times New Roman");
 					if (font_node_t == null || font_node_d == null)
 					{
 						count_c++;

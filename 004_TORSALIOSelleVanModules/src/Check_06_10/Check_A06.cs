@@ -640,9 +640,9 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 string text = TORSALIONodeHelper.getNodeText(nodeP[i]);
                 if (text.Contains("壹、前言"))
                 {
-                    // For each matched entry, the paragraph just before it is inspected.
-                    TORSALIONode nodeFontEast = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode nodeFontHAnsi = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i - 1], "w:rFonts", "w:cs", "Times New Roman"); //標楷體 Times New Roman
+                    // Each matched entry paragraph is inspected.
+                    TORSALIONode nodeFontEast = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode nodeFontHAnsi = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i], "w:rFonts", "w:cs", "Times New Roman"); //標楷體 Times New Roman
                     if (nodeFontEast == null || nodeFontHAnsi == null)
                     {
                         nodeLevel1++;
@@ -650,8 +650,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 }
                 else if (text.Contains("貳、無線區域網路"))
                 {
-                    TORSALIONode nodeFontEast = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode nodeFontHAnsi = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode nodeFontEast = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode nodeFontHAnsi = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (nodeFontEast == null || nodeFontHAnsi == null)
                     {
                         nodeLevel1++;
@@ -664,8 +664,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 string text = TORSALIONodeHelper.getNodeText(nodeP[i]);
                 if (text.Contains("一、傳統網路書店"))
                 {
-                    TORSALIONode nodeFontEast = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode nodeFontHAnsi = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i - 1], "w:rFonts", "w:cs", "Times New Roman");//標楷體 Times New Roman
+                    TORSALIONode nodeFontEast = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode nodeFontHAnsi = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i], "w:rFonts", "w:cs", "Times New Roman");//標楷體 Times New Roman
                     if (nodeFontEast == null || nodeFontHAnsi == null)
                     {
                         nodeLevel2++;
@@ -673,8 +673,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 }
                 else if (text.Contains("二、無線電波"))
                 {
-                    TORSALIONode nodeFontEast = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode nodeFontHAnsi = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode nodeFontEast = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode nodeFontHAnsi = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (nodeFontEast == null || nodeFontHAnsi == null)
                     {
                         nodeLevel2++;
@@ -688,7 +688,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 // This differs from the body caption text matched in a06c0106.
                 if (text.Contains("圖 1：IEEE Spectrum ranking [1]3"))
                 {
-                    TORSALIONode nodeFontEast = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode nodeFontEast = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i], "w:rFonts", "w:eastAsia", "標楷體");
                     if (nodeFontEast == null)
                     {
                         nodeImageLevel1++;
@@ -696,7 +696,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 }
                 else if (text.Contains("圖 2：TIOBE月報程式語言熱門趨向 [2]3"))
                 {
-                    TORSALIONode nodeFontEast = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode nodeFontEast = TORSALIONodeHelper.SearchNodeByAttrVal(nodeP[i], "w:rFonts", "w:eastAsia", "標楷體");
                     if (nodeFontEast == null)
                     {
                         nodeImageLevel1++;

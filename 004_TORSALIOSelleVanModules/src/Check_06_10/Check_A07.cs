@@ -612,16 +612,15 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             List<TORSALIONode> spNodes = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");
             
             int[] pCK1 = new int[] { 5, 9, 10, 13, 14, 15, 16, 17 };
-            // When a style fails, the paragraph before each heading in paragraphs 3 to 19 must
-            // carry the fonts directly. CK1123 grows only when both the style and the direct
-            // formatting fail.
+            // When a style fails, each heading entry in paragraphs 3 to 19 must carry the fonts
+            // directly. CK1123 grows only when both the style and the direct formatting fail.
             for(int i = 3; i < 20; i++)
             {
                 string ch = TORSALIONodeHelper.getNodeText(spNodes[i]);
                 if (ch.Contains("壹、前言"))
                 {
-                    TORSALIONode pn1 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode pn2 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode pn1 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode pn2 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (pn1 == null || pn2 == null)
                     {
                         CG++;
@@ -629,8 +628,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 }
                 else if (ch.Contains("貳、無線區域網路"))
                 {
-                    TORSALIONode pn1 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode pn2 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode pn1 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode pn2 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (pn1 == null || pn2 == null)
                     {
                         CG++;
@@ -644,8 +643,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 string ch = TORSALIONodeHelper.getNodeText(spNodes[i]);
                 if (ch.Contains("一、傳統網路書店"))
                 {
-                    TORSALIONode pn1 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode pn2 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode pn1 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode pn2 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (pn1 == null || pn2 == null)
                     {
                         CL++;
@@ -653,8 +652,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 }
                 else if (ch.Contains("二、無線電波"))
                 {
-                    TORSALIONode pn1 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode pn2 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode pn1 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode pn2 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (pn1 == null || pn2 == null)
                     {
                         CL++;
@@ -668,7 +667,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 // by the page number in the figure list.
                 if (ch.Contains("圖 1：IEEE Spectrum ranking [1]3"))
                 {
-                    TORSALIONode pn1 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode pn1 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
                     if (pn1 == null)
                     {
                         CP++;
@@ -676,7 +675,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 }
                 else if (ch.Contains("圖 2：TIOBE月報程式語言熱門程度 [2]3"))
                 {
-                    TORSALIONode pn1 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i- 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode pn1 = TORSALIONodeHelper.SearchNodeByAttrVal(spNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
                     if (pn1 == null)
                     {
                         CP++;

@@ -624,10 +624,10 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
 
                 if (tagReturn.Contains("壹、前言"))
                 {
-                    // The font is checked on the paragraph before the one that holds the heading
-                    // text, at realStrTargetNodes[i - 1]. The loop reads indices 3 through 19.
-                    TORSALIONode szfirstWithrFEastAsianType = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode szfirstWithrFCSType = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    // The font is checked on the paragraph that holds the heading text, at
+                    // realStrTargetNodes[i]. The loop reads indices 3 through 19.
+                    TORSALIONode szfirstWithrFEastAsianType = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode szfirstWithrFCSType = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (szfirstWithrFEastAsianType == null || szfirstWithrFCSType == null)
                     {
                         fontTagRTValue3++;
@@ -635,8 +635,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 }
                 else if (tagReturn.Contains("貳、直接序列及跳頻"))
                 {
-                    TORSALIONode szfirstWithrFEastAsianTagA = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode szfirstWithrFCSTagB = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode szfirstWithrFEastAsianTagA = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode szfirstWithrFCSTagB = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (szfirstWithrFEastAsianTagA == null || szfirstWithrFCSTagB == null)
                     {
                         fontTagRTValue3++;
@@ -649,8 +649,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 string tmpOfStr = TORSALIONodeHelper.getNodeText(realStrTargetNodes[i]);
                 if (tmpOfStr.Contains("一、網路資金"))
                 {
-                    TORSALIONode szsecondWithrFEastAsianThree = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode szsecondWithrFCSThree = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode szsecondWithrFEastAsianThree = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode szsecondWithrFCSThree = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (szsecondWithrFEastAsianThree == null || szsecondWithrFCSThree == null)
                     {
                         fontTagRTValue4++;
@@ -658,8 +658,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 }
                 else if(tmpOfStr.Contains("二、電子商務"))
                 {
-                    TORSALIONode szsecondWithrFEastAsianFour = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode szsecondWithrFCSFour = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode szsecondWithrFEastAsianFour = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode szsecondWithrFCSFour = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (szsecondWithrFEastAsianFour == null || szsecondWithrFCSFour == null)
                     {
                         fontTagRTValue4++;
@@ -673,7 +673,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 string tmpOfStr = TORSALIONodeHelper.getNodeText(realStrTargetNodes[i]);
                 if (tmpOfStr.Contains("圖 1：IEEE Spectrum ranking [1]3"))
                 {
-                    TORSALIONode perNodes = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode perNodes = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
                     if (perNodes == null)
                     {
                         fontTagRTValue5++;
@@ -681,7 +681,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 }
                 else if (tmpOfStr.Contains("圖 2：TIOBE程式語言熱門趨向 [2]3"))
                 {
-                    TORSALIONode realNodes = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode realNodes = TORSALIONodeHelper.SearchNodeByAttrVal(realStrTargetNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
                     if (realNodes == null)
                     {
                         fontTagRTValue5++;

@@ -703,10 +703,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 string nd = TORSALIONodeHelper.getNodeText(itemNode);
                 if (nd.Contains("壹、前言"))
                 {
-                    // The font is read from the paragraph before the match (l - 1), not from the
-                    // matched paragraph.
-                    TORSALIONode n1 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode n2 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode n1 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode n2 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l], "w:rFonts", "w:cs", "Times New Roman");
 
                     if (n1 == null || n2 == null)
                     {
@@ -715,8 +713,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 }
                 else if (nd.Contains("貳、純散射式"))
                 {
-                    TORSALIONode n3 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode n4 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode n3 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode n4 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l], "w:rFonts", "w:cs", "Times New Roman");
                     if (n3 == null || n4 == null)
                     {
                         goodnum4++;
@@ -731,8 +729,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 string nd = TORSALIONodeHelper.getNodeText(itemNode);
                 if (nd.Contains("一、網路資金"))
                 {
-                    TORSALIONode n5 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode n6 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode n5 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode n6 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l], "w:rFonts", "w:cs", "Times New Roman");
                     if (n5 == null || n6 == null)
                     {
                         goodnum5++;
@@ -740,8 +738,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 }
                 else if (nd.Contains("二、電子商務"))
                 {
-                    TORSALIONode n7 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode n8 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode n7 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode n8 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l], "w:rFonts", "w:cs", "Times New Roman");
                     if (n7 == null || n8 == null)
                     {
                         goodnum5++;
@@ -757,7 +755,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 // the caption in the figure list is matched as well.
                 if (nd.Contains("圖 1：IEEE Spectrum ranking [1]3"))
                 {
-                    TORSALIONode n9 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode n9 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l], "w:rFonts", "w:eastAsia", "標楷體");
                     if (n9 == null)
                     {
                         goodnum6++;
@@ -765,7 +763,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 }
                 else if (nd.Contains("圖 2：TIOBE程式語言熱門趨向 [2]3"))
                 {
-                    TORSALIONode n10 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode n10 = TORSALIONodeHelper.SearchNodeByAttrVal(nodes1[l], "w:rFonts", "w:eastAsia", "標楷體");
                     if (n10 == null)
                     {
                         goodnum6++;

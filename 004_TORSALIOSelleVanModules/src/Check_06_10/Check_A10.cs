@@ -642,8 +642,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 string nodeText = TORSALIONodeHelper.getNodeText(pNodes[i]);
                 if (nodeText.Contains("一、通訊設備"))
                 {
-                    TORSALIONode t1 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode t2 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode t1 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode t2 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (t1 == null || t2 == null)
                     {
                         text2++;
@@ -651,8 +651,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 }
                 else if (nodeText.Contains("二、通訊軟體"))
                 {
-                    TORSALIONode t3 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode t4 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode t3 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode t4 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (t3 == null || t4 == null)
                     {
                         text2++;
@@ -666,7 +666,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 // list, so it forms part of the match.
                 if (nodeText.Contains("圖 1：IEEE Spectrum ranking [1]3"))
                 {
-                    TORSALIONode t1 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode t1 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
                     if (t1 == null)
                     {
                         text3++;
@@ -674,7 +674,7 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 }
                 else if (nodeText.Contains("圖 2：TIOBE程式語言熱門趨向 [2]3"))
                 {
-                    TORSALIONode t2 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode t2 = TORSALIONodeHelper.SearchNodeByAttrVal(pNodes[i], "w:rFonts", "w:eastAsia", "標楷體");
                     if (t2 == null)
                     {
                         text3++;

@@ -724,12 +724,11 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             for (int n = 2; n < 30; n++)
             {
                 string ab = TORSALIONodeHelper.getNodeText(nd[n]);
-                // The font is read from the paragraph before the one holding the entry text, n -
-                // 1, so the search starts at 2 to keep that index in range.
+                // The font is read from the paragraph holding the entry text, n.
                 if (ab.Contains("壹、前言"))
                 {
-                    TORSALIONode eat = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode ns = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode eat = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode ns = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n], "w:rFonts", "w:cs", "Times New Roman");
                     if (eat == null || ns == null)
                     {
                         count1 += 1;
@@ -737,8 +736,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 }
                 else if (ab.Contains("貳、無線區域網路"))
                 {
-                    TORSALIONode eat = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode ns = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode eat = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode ns = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n], "w:rFonts", "w:cs", "Times New Roman");
                     if (eat == null || ns == null)
                     {
                         count1 += 1;
@@ -754,8 +753,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 string ab = TORSALIONodeHelper.getNodeText(nd[n]);
                 if (ab.Contains("一、傳統網路書店"))
                 {
-                    TORSALIONode eat = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode ns = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode eat = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode ns = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n], "w:rFonts", "w:cs", "Times New Roman");
                     if (eat == null || ns == null)
                     {
                         count2 += 1;
@@ -763,8 +762,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 }
                 else if (ab.Contains("二、無線電波"))
                 {
-                    TORSALIONode eat = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode ns = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode eat = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode ns = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n], "w:rFonts", "w:cs", "Times New Roman");
                     if (eat == null || ns == null)
                     {
                         count2 += 1;
@@ -780,7 +779,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 // figures.
                 if (ab.Contains("圖 1：IEEE Spectrum ranking [1]3"))
                 {
-                    TORSALIONode eat = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode eat = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n], "w:rFonts", "w:eastAsia", "標楷體");
                     if (eat == null)
                     {
                         count3 += 1;
@@ -788,7 +787,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 }
                 else if (ab.Contains("圖 2：TIOBE月報程式語言熱門程度 [2]3"))
                 {
-                    TORSALIONode eat = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode eat = TORSALIONodeHelper.SearchNodeByAttrVal(nd[n], "w:rFonts", "w:eastAsia", "標楷體");
                     if (eat == null)
                     {
                         count3 += 1;

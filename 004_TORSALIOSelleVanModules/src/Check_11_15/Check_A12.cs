@@ -644,8 +644,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 string paragraphText = TORSALIONodeHelper.getNodeText(paragraph[i]);
                 if (paragraphText.Contains("壹、前言"))
                 {
-                    TORSALIONode font = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode cs = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode font = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode cs = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (font == null || cs == null)
                     {
                         chk141++;
@@ -653,8 +653,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 }
                 else if (paragraphText.Contains("貳、無線區域網路"))
                 {
-                    TORSALIONode font = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode cs = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode font = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode cs = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (font == null || cs == null)
                     {
                         chk141++;
@@ -666,8 +666,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 string paragraphText = TORSALIONodeHelper.getNodeText(paragraph[i]);
                 if (paragraphText.Contains("一、傳統網路書店"))
                 {
-                    TORSALIONode font = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode cs = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode font = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode cs = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (font == null || cs == null)
                     {
                         chk151++;
@@ -675,8 +675,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 }
                 else if (paragraphText.Contains("二、無線電波"))
                 {
-                    TORSALIONode font = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode cs = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode font = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode cs = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (font == null || cs == null)
                     {
                         chk151++;
@@ -690,7 +690,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 // text.
                 if (paragraphText.Contains("圖 1：IEEE Spectrum ranking [1]3"))
                 {
-                    TORSALIONode font = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode font = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i], "w:rFonts", "w:eastAsia", "標楷體");
                     if (font == null)
                     {
                         chk161++;
@@ -698,7 +698,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 }
                 else if (paragraphText.Contains("圖 2：TIOBE月報程式語言熱門程度 [2]3"))
                 {
-                    TORSALIONode font = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode font = TORSALIONodeHelper.SearchNodeByAttrVal(paragraph[i], "w:rFonts", "w:eastAsia", "標楷體");
                     if (font == null)
                     {
                         chk161++;

@@ -681,10 +681,9 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 string test2 = TORSALIONodeHelper.getNodeText(nodeArray2[i]);
                 if (test2.Contains("壹、前言"))
                 {
-                    // The font is read from the paragraph just before the one holding the heading
-                    // text, i-1, not from the matched paragraph itself.
-                    TORSALIONode toc1RFontsEastAsia = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode toc1RFontsAscii = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    // The font is read from the paragraph holding the heading text, i.
+                    TORSALIONode toc1RFontsEastAsia = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode toc1RFontsAscii = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i], "w:rFonts", "w:cs", "Times New Roman");
 
                     if (toc1RFontsEastAsia == null || toc1RFontsAscii == null)
                     {
@@ -693,8 +692,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 }
                 else if (test2.Contains("貳、直接序列及跳頻"))
                 {
-                    TORSALIONode toc1RFontsEastAsia = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode toc1RFontsAscii = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode toc1RFontsEastAsia = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode toc1RFontsAscii = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (toc1RFontsEastAsia == null || toc1RFontsAscii == null)
                     {
                         top7+=2;
@@ -709,8 +708,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 string test2 = TORSALIONodeHelper.getNodeText(nodeArray2[i]);
                 if (test2.Contains("一、網路資金"))
                 {
-                    TORSALIONode toc1RFontsEastAsia = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode toc1RFontsAscii = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode toc1RFontsEastAsia = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode toc1RFontsAscii = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i], "w:rFonts", "w:cs", "Times New Roman");
 
                     if (toc1RFontsEastAsia == null || toc1RFontsAscii == null)
                     {
@@ -719,8 +718,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 }
                 else if (test2.Contains("二、電子商務"))
                 {
-                    TORSALIONode toc1RFontsEastAsia = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode toc1RFontsAscii = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode toc1RFontsEastAsia = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode toc1RFontsAscii = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (toc1RFontsEastAsia == null || toc1RFontsAscii == null)
                     {
                         top8+=2;
@@ -734,7 +733,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 // number, so this matches an index line whose figure sits on page 3.
                 if (test2.Contains("圖 1：IEEE Spectrum ranking [1]3"))
                 {
-                    TORSALIONode toc1RFontsEastAsia = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode toc1RFontsEastAsia = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i], "w:rFonts", "w:eastAsia", "標楷體");
                     if (toc1RFontsEastAsia == null)
                     {
                         top9++;
@@ -742,7 +741,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 }
                 else if (test2.Contains("圖 2：TIOBE程式語言熱門趨向 [2]3"))
                 {
-                    TORSALIONode toc1RFontsEastAsia = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode toc1RFontsEastAsia = TORSALIONodeHelper.SearchNodeByAttrVal(nodeArray2[i], "w:rFonts", "w:eastAsia", "標楷體");
                     if (toc1RFontsEastAsia == null)
                     {
                         top9++;

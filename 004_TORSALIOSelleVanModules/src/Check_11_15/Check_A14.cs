@@ -636,15 +636,15 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             //目錄內文字
             int z2 = 0, z3 = 0, z4 = 0;
             List<TORSALIONode> paraLst = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");
-            // Direct formatting is read from the paragraph before the matching one, at i-1. This
-            // needs at least 30 paragraphs.
+            // Direct formatting is read from the matching paragraph, at i. This needs at least 30
+            // paragraphs.
             for (int i = 2; i < 30; i++)
             {
                 string paraLstNodeValue = TORSALIONodeHelper.getNodeText(paraLst[i]);
                 if (paraLstNodeValue.Contains("壹、前言"))
                 {
-                    TORSALIONode el = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode elc = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode el = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode elc = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (el == null || elc == null)
                     {
                         z2++;
@@ -652,8 +652,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 }
                 else if (paraLstNodeValue.Contains("貳、純散射式"))
                 {
-                    TORSALIONode el = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode elc = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode el = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode elc = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (el == null || elc == null)
                     {
                         z2++;
@@ -665,8 +665,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 string paraLstNodeValue = TORSALIONodeHelper.getNodeText(paraLst[i]);
                 if (paraLstNodeValue.Contains("一、網路資金"))
                 {
-                    TORSALIONode e3 = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode e3c = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode e3 = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode e3c = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (e3 == null || e3c == null)
                     {
                         z3++;
@@ -674,8 +674,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 }
                 else if (paraLstNodeValue.Contains("二、電子商務"))
                 {
-                    TORSALIONode e3 = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
-                    TORSALIONode e3c = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i - 1], "w:rFonts", "w:cs", "Times New Roman");
+                    TORSALIONode e3 = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode e3c = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i], "w:rFonts", "w:cs", "Times New Roman");
                     if (e3 == null || e3c == null)
                     {
                         z3++;
@@ -689,7 +689,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 string paraLstNodeValue = TORSALIONodeHelper.getNodeText(paraLst[i]);
                 if (paraLstNodeValue.Contains("圖 1：IEEE Spectrum ranking [1]3"))
                 {
-                    TORSALIONode e4 = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode e4 = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i], "w:rFonts", "w:eastAsia", "標楷體");
                     if (e4 == null)
                     {
                         z4++;
@@ -697,7 +697,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 }
                 else if (paraLstNodeValue.Contains("圖 2：TIOBE程式語言熱門趨向 [2]3"))
                 {
-                    TORSALIONode e4 = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i - 1], "w:rFonts", "w:eastAsia", "標楷體");
+                    TORSALIONode e4 = TORSALIONodeHelper.SearchNodeByAttrVal(paraLst[i], "w:rFonts", "w:eastAsia", "標楷體");
                     if (e4 == null)
                     {
                         z4++;

@@ -677,15 +677,15 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             List<TORSALIONode> pList = rootNode.SearchNodesByName("w:p");
             int[] inum1 = { 5, 8, 11, 12, 13, 14, 15, 16, 17 };
             // Fixed index range 2 to 29, so at least 30 paragraphs are needed. Fonts are read from
-            // the paragraph before the match, pList[i-1], not from the matched one.
+            // the matched paragraph, pList[i].
             for (int i= 2; i <30; i++)
             {
                 TORSALIONode rNode = pList[i];
                 string t = TORSALIONodeHelper.getNodeText(rNode);
                 if (t.Contains("壹、前言"))
                 {
-                    TORSALIONode rFontsNode_0 = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i-1], "w:rFonts", "w:eastAsia", "標楷體");//中文標楷體
-                    TORSALIONode rFontsNode_0_latin = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i - 1], "w:rFonts", "w:cs", "Times New Roman");//英文Times New Roman
+                    TORSALIONode rFontsNode_0 = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i], "w:rFonts", "w:eastAsia", "標楷體");//中文標楷體
+                    TORSALIONode rFontsNode_0_latin = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i], "w:rFonts", "w:cs", "Times New Roman");//英文Times New Roman
                     if (rFontsNode_0 == null || rFontsNode_0_latin == null)
                     {
                         pToc1_count1 += 1;
@@ -693,8 +693,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 }
                 else if (t.Contains("貳、電信服務"))
                 {
-                    TORSALIONode rFontsNode_1 = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i-1], "w:rFonts", "w:eastAsia", "標楷體");//中文標楷體
-                    TORSALIONode rFontsNode_1_latin = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i - 1], "w:rFonts", "w:cs", "Times New Roman");//英文Times New Roman
+                    TORSALIONode rFontsNode_1 = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i], "w:rFonts", "w:eastAsia", "標楷體");//中文標楷體
+                    TORSALIONode rFontsNode_1_latin = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i], "w:rFonts", "w:cs", "Times New Roman");//英文Times New Roman
                     if (rFontsNode_1 == null || rFontsNode_1_latin == null)
                     {
                         pToc1_count1 += 1;
@@ -709,8 +709,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 string t = TORSALIONodeHelper.getNodeText(rNode);
                 if (t.Contains("一、通訊設備"))
                 {
-                    TORSALIONode rFontsNode_0 = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i - 1], "w:rFonts", "w:eastAsia", "標楷體");//中文標楷體
-                    TORSALIONode rFontsNode_0_latin = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i - 1], "w:rFonts", "w:cs", "Times New Roman");//英文Times New Roman
+                    TORSALIONode rFontsNode_0 = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i], "w:rFonts", "w:eastAsia", "標楷體");//中文標楷體
+                    TORSALIONode rFontsNode_0_latin = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i], "w:rFonts", "w:cs", "Times New Roman");//英文Times New Roman
                     if (rFontsNode_0 == null || rFontsNode_0_latin == null)
                     {
                         pToc2_count2 += 1;
@@ -718,8 +718,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 }
                 else if (t.Contains("二、通訊軟體"))
                 {
-                    TORSALIONode rFontsNode_1 = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i - 1], "w:rFonts", "w:eastAsia", "標楷體");//中文標楷體
-                    TORSALIONode rFontsNode_1_latin = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i - 1], "w:rFonts", "w:cs", "Times New Roman");//英文Times New Roman
+                    TORSALIONode rFontsNode_1 = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i], "w:rFonts", "w:eastAsia", "標楷體");//中文標楷體
+                    TORSALIONode rFontsNode_1_latin = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i], "w:rFonts", "w:cs", "Times New Roman");//英文Times New Roman
                     if (rFontsNode_1 == null || rFontsNode_1_latin == null)
                     {
                         pToc2_count2 += 1;
@@ -735,7 +735,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 // after the caption.
                 if (t.Contains("圖 1：IEEE Spectrum ranking [1]3"))
                 {
-                    TORSALIONode rFontsNode_sty = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i - 1], "w:rFonts", "w:eastAsia", "標楷體");//圖目錄中文標楷體
+                    TORSALIONode rFontsNode_sty = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i], "w:rFonts", "w:eastAsia", "標楷體");//圖目錄中文標楷體
                     if (rFontsNode_sty == null)
                     {
                         pTocBut_count3 += 1;
@@ -743,7 +743,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 }
                 else if (t.Contains("圖 2：TIOBE程式語言熱門趨向 [2]3"))
                 {
-                    TORSALIONode rFontsNode_sty = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i - 1], "w:rFonts", "w:eastAsia", "標楷體");//圖目錄中文標楷體
+                    TORSALIONode rFontsNode_sty = TORSALIONodeHelper.SearchNodeByAttrVal(pList[i], "w:rFonts", "w:eastAsia", "標楷體");//圖目錄中文標楷體
                     if (rFontsNode_sty == null)
                     {
                         pTocBut_count3 += 1;
