@@ -37,6 +37,22 @@ namespace M01WP002.Tests
         }
 
         [Fact]
+        public void TocEntryFontIsReadFromTheEntryItself()
+        {
+            // 題組十：目錄的「一、通訊設備」是標楷體／Times New Roman，前一段不是；樣式 toc 2 未設定
+            string body = string.Concat(Enumerable.Range(0, 30).Select(i =>
+                i == 1 ? Docx.P("目錄") : i == 2 ? Docx.P("圖目錄")
+                : i == 5 ? Docx.P("一、通訊設備", "<w:rFonts w:eastAsia=\"標楷體\" w:cs=\"Times New Roman\"/>")
+                : Docx.P("第" + i + "段")));
+            string c = Checks01To05Tests.WithStyles(Docx.Write(Path.Combine(Dir, "a10toc.docx"), body), "");
+
+            XElement item = Item(LoadModeTests.Grade(9, "", "", "", c), "a10c01-07");
+
+            Assert.DoesNotContain(item.Elements("errmsg"), e => ((string)e.Attribute("value")).StartsWith("資料評分過程中發生意外錯誤"));
+            Assert.DoesNotContain(item.Elements("errmsg"), e => ((string)e.Attribute("value")).StartsWith("未將目錄及圖目錄製作於同一頁"));
+        }
+
+        [Fact]
         public void LinkBeforeTextDoesNotShiftCheckedRuns()
         {
             // 題組十：第二段前面有一個標楷體的超連結，段落本身是新細明體 12 點
