@@ -226,12 +226,10 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             {
                 rtnInfo.Add(new ResultInfo("未將目錄及圖目錄之頁碼格式為半形大寫羅馬字(格式為「I, II, III…」)", -10));
             }
-            int count = ListPNode.Count;
             if (rootNode.subnodes.Count >= 60)
             {
-                // Uses the paragraph count as an index into the root's direct children, capped
-                // at the last child.
-                TORSALIONode node8 = rootNode.subnodes[Math.Min(count, rootNode.subnodes.Count - 1)];
+                // Reads the root's last child, the body's section properties.
+                TORSALIONode node8 = rootNode.subnodes[rootNode.subnodes.Count - 1];
                 TORSALIONode pgNumType1 = TORSALIONodeHelper.SearchNodeByName(node8, "w:pgNumType");
                 TORSALIOAttribute node2 = TORSALIONodeHelper.SearchAttrByAttrName(node8, "w:pgNumType", "w:fmt");
                 // An explicit w:fmt on the body section's page numbering is a deduction. Only a

@@ -184,13 +184,10 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
             {
                 m_Results.Add(new ResultInfo("未將目錄及圖目錄之頁碼格式為半形大寫羅馬字(格式為「I, II, III…」)", TORSALIO.Buffer.BufferDefine.PENALTY_10));
             }
-            int chPs = ps.Count;
             if(rootNode.subnodes.Count >= 60)
             {
-                // The index is the number of w:p paragraphs, applied to the direct children of the
-                // root and capped at the last child. The child it reaches depends on how many
-                // non-paragraph children come before it.
-                TORSALIONode chPg = rootNode.subnodes[Math.Min(chPs, rootNode.subnodes.Count - 1)];
+                // Reads the root's last child, the body's section properties.
+                TORSALIONode chPg = rootNode.subnodes[rootNode.subnodes.Count - 1];
                 TORSALIONode chPgN = TORSALIONodeHelper.SearchNodeByName(chPg, "w:pgNumType");
                 TORSALIOAttribute attr = TORSALIONodeHelper.SearchAttrByAttrName(chPg, "w:pgNumType", "w:fmt");
                 if(attr!=null)//暫時無法偵測

@@ -229,12 +229,10 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 result.Add(new ResultInfo("未將目錄及圖目錄之頁碼格式為半形大寫羅馬字(格式為「I, II, III…」)", -10));
             }
 
-            int ppNodesCount = P_nodes.Count;
             if (rootNode.subnodes.Count >= 60)
             {
-                // Indexes rootNode.subnodes by the total paragraph count, capped at the last
-                // subnode when the deep search finds more w:p nodes than there are subnodes.
-                TORSALIONode firstPageNode = rootNode.subnodes[Math.Min(ppNodesCount, rootNode.subnodes.Count - 1)];
+                // Reads the root's last child, the body's section properties.
+                TORSALIONode firstPageNode = rootNode.subnodes[rootNode.subnodes.Count - 1];
                 TORSALIONode pgNumTypeNode = TORSALIONodeHelper.SearchNodeByName(firstPageNode, "w:pgNumType");
                 TORSALIOAttribute numTypeAttr = TORSALIONodeHelper.SearchAttrByAttrName(firstPageNode, "w:pgNumType", "w:fmt");
                 // Any explicit w:fmt on the body section counts as a deduction. Only the default

@@ -186,14 +186,12 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 stepResult.Add(new ResultInfo("未將目錄及圖目錄之頁碼格式為半形大寫羅馬字(格式為「I, II, III…」)", -10));
             }
 
-            int sectionIndex = Math.Min(pNodes.Count, rootNode.subnodes.Count - 1);
             // A body needs at least 65 top-level subnodes. Any fewer is reported as missing Arabic
             // body numbering.
             if (rootNode.subnodes.Count >= 65) // 設定本文頁碼格式起頭前ㄧ頁要如下
             {
-                // Indexes the root's subnodes with the paragraph count, capped at the last
-                // subnode.
-                TORSALIONode first_1 = rootNode.subnodes[sectionIndex];
+                // Reads the root's last child, the body's section properties.
+                TORSALIONode first_1 = rootNode.subnodes[rootNode.subnodes.Count - 1];
                 TORSALIONode t5 = TORSALIONodeHelper.SearchNodeByName(first_1, "w:pgNumType");
                 TORSALIOAttribute t51 = TORSALIONodeHelper.SearchAttrByAttrName(first_1, "w:pgNumType", "w:fmt");
                 // Any explicit w:fmt on this node counts as non-Arabic, since Arabic (decimal) is
