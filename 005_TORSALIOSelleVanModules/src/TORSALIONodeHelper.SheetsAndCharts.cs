@@ -465,6 +465,20 @@ namespace TORSALIO.SelleVan.Modules
             int index = SearchNodesByName(root, "w:p").IndexOf(pNode);
             return "para=" + (index + 1);
         }
+
+        /// <summary>
+        /// 標題比對：expected 的每個字從 text 刪去一次，找不到的字記為缺少；傳回剩下的多餘字加上缺少的字（字序不計）。
+        /// </summary>
+        public static string getExtraAndMissing(string text, string expected)
+        {
+            string missing = "";
+            foreach (char c in expected)
+            {
+                int p = text.IndexOf(c);
+                if (p >= 0) text = text.Remove(p, 1); else missing += c;
+            }
+            return text + missing;
+        }
         #endregion
     }
 

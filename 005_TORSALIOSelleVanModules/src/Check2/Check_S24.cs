@@ -675,17 +675,10 @@ namespace TORSALIO.SelleVan.Modules.Check2
 
                 string data = "頂新資訊公司各部門人事支出分析圖";
                 string xx = lnsS;
-                string missing = "";
-                for (int i = 0; i < data.Length; i++)
-                {
-                    // Deletes one occurrence of each expected character and notes each expected
-                    // character not found. What is left, plus those, is the extra and missing
-                    // characters. For example, a title ending 分析表 instead of 分析圖 leaves "表",
-                    // misses "圖" and costs -40.
-                    int p = xx.IndexOf(data[i]);
-                    if (p >= 0) xx = xx.Remove(p, 1); else missing += data[i];
-                }
-                xx += missing;
+                // Deletes one occurrence of each expected character and notes each expected character
+                // not found. What is left, plus those, is the extra and missing characters. For
+                // example, a title ending 分析表 instead of 分析圖 leaves "表", misses "圖" and costs -40.
+                xx = TORSALIONodeHelper.getExtraAndMissing(xx, data);
                 // An empty title counts as all 16 characters missing (-320). This matches the
                 // fixed deduction when the sheet itself is missing.
                 if (lnsS == "") xx = data;

@@ -411,9 +411,7 @@ namespace TORSALIO.SelleVan.Modules.Check3
                 // character not found is noted. What is left, plus those, is the extra and missing
                 // text. For example, "90年業務部門各課業績分析表" leaves "表", misses "圖" and scores
                 // -40. Reordered characters leave nothing, so they are not counted.
-                string missing = "";
-                for (int i = 0; i < oldresult.Length; i++) { int p = newresult.IndexOf(oldresult[i]); if (p >= 0) newresult = newresult.Remove(p, 1); else missing += oldresult[i]; }
-                newresult += missing;
+                newresult = TORSALIONodeHelper.getExtraAndMissing(newresult, oldresult);
                 // An empty title counts as all 14 expected characters being wrong, which gives
                 // -280.
                 if (allresult == "")

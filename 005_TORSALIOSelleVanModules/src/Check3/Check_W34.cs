@@ -213,13 +213,7 @@ namespace TORSALIO.SelleVan.Modules.Check3
                 // submitted text, and each one not found is added. What is left is the extra and
                 // missing characters. For example, "90年業務部門各課業績分析圖表" leaves "表", which costs
                 // -20, and "90年業務部門各課業績分析表" also misses 圖, for -40.
-                string chkMissing = "";
-                for (int n = 0; n < chkSource.Length; n++)
-                {
-                    int p = chkTarget.IndexOf(chkSource[n]);
-                    if (p >= 0) chkTarget = chkTarget.Remove(p, 1); else chkMissing += chkSource[n];
-                }
-                chkTarget += chkMissing;
+                chkTarget = TORSALIONodeHelper.getExtraAndMissing(chkTarget, chkSource);
                 // An empty title is treated as missing all 14 expected characters: 14 × -20 =
                 // -280. This matches the deduction when no chart is found.
                 if (chkValue == "") chkTarget = chkSource;

@@ -643,13 +643,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                 // One occurrence of each character of the correct title is removed from the
                 // submitted text, and each one not found is noted. What is left, plus those, counts
                 // the extra and missing characters. Reordered text is not counted.
-                string missing = "";
-                for (int i = 0; i < correctTitle.Length; i++)
-                {
-                    int p = originalTitle.IndexOf(correctTitle[i]);
-                    if (p >= 0) originalTitle = originalTitle.Remove(p, 1); else missing += correctTitle[i];
-                }
-                originalTitle += missing;
+                originalTitle = TORSALIONodeHelper.getExtraAndMissing(originalTitle, correctTitle);
                 // An empty title counts as the whole expected title missing: 25 characters, so
                 // -500.
                 if (sT == "") originalTitle = correctTitle;

@@ -301,13 +301,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                 // One occurrence of each expected character is deleted, and each one not found is
                 // added, leaving the extra and missing characters. For example "營業部門達成業績比例圖X"
                 // leaves "X", so the deduction is -20, and "營業部門業績比例圖X" also misses 達成, for -60.
-                string missing = "";
-                for (int i = 0; i < Data.Length; i++)
-                {
-                    int p = sub.IndexOf(Data[i]);
-                    if (p >= 0) sub = sub.Remove(p, 1); else missing += Data[i];
-                }
-                sub += missing;
+                sub = TORSALIONodeHelper.getExtraAndMissing(sub, Data);
                 // An empty title counts every one of the 11 expected characters as missing, for
                 // -220.
                 if (word == "") sub = Data;

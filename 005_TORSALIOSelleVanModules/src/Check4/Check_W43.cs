@@ -312,13 +312,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                 // added, so d keeps the extra and missing characters. For example,
                 // "90年公司營業部門X之業績目標、達成業績、毛利比較圖" leaves "X", which is a -20 deduction. Characters
                 // that are only reordered leave d empty and cost nothing.
-                string missing = "";
-                for (int i = 0; i < tA.Length; i++)
-                {
-                    int p = d.IndexOf(tA[i]);
-                    if (p >= 0) d = d.Remove(p, 1); else missing += tA[i];
-                }
-                d += missing;
+                d = TORSALIONodeHelper.getExtraAndMissing(d, tA);
                 // An empty title counts as every expected character missing: 25 characters at -20
                 // each gives -500, matching the no-chart penalty below.
                 if (title == "") d = tA;

@@ -672,13 +672,7 @@ namespace TORSALIO.SelleVan.Modules.Check4
                 // As in d4501_05, one occurrence of each expected character is removed from the
                 // text and each one not found is appended, so extra and missing characters are
                 // both counted. An empty title counts all 11.
-                string missing = "";
-                for (int i = 0; i < opstTxt.Length; i++)
-                {
-                    int p = tmpTxt.IndexOf(opstTxt[i]);
-                    if (p >= 0) tmpTxt = tmpTxt.Remove(p, 1); else missing += opstTxt[i];
-                }
-                tmpTxt += missing;
+                tmpTxt = TORSALIONodeHelper.getExtraAndMissing(tmpTxt, opstTxt);
                 if (allText == "")
                     tmpTxt = opstTxt;
                 if (allText != "營業部門達成業績比例圖" && tmpTxt.Length != 0)

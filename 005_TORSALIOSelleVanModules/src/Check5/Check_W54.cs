@@ -130,16 +130,10 @@ namespace TORSALIO.SelleVan.Modules.Check5
                 string defaultTitleMove = defaultTitle;
                 string containTitle = value;
 
-                string missing = "";
-                for (int i = 0; i < defaultTitle.Length; i++)
-                {
-                    // Removes one occurrence of each expected title character and notes each one
-                    // not found, so whatever is left, plus those, is the extra and missing text.
-                    // The order in which characters appear is never checked.
-                    int p = containTitle.IndexOf(defaultTitleMove[i]);
-                    if (p >= 0) containTitle = containTitle.Remove(p, 1); else missing += defaultTitleMove[i];
-                }
-                containTitle += missing;
+                // Removes one occurrence of each expected title character and notes each one not
+                // found, so whatever is left, plus those, is the extra and missing text. The order
+                // in which characters appear is never checked.
+                containTitle = TORSALIONodeHelper.getExtraAndMissing(containTitle, defaultTitleMove);
 
                 // An empty title charges every expected character as missing.
                 if (value == "")

@@ -240,13 +240,7 @@ namespace TORSALIO.SelleVan.Modules.Check5
                 // candidate, and each one not found is added. What remains is the count of extra
                 // and missing characters. For example, "民國90年SuperVGA產品數量統計圖XY" leaves "XY",
                 // which costs 2 × 20 = 40 points, and a title that drops 圖 costs 20.
-                string s014 = "";
-                for (int i = 0; i < s012.Length; i++)
-                {
-                    int p = s013.IndexOf(s012[i]);
-                    if (p >= 0) s013 = s013.Remove(p, 1); else s014 += s012[i];
-                }
-                s013 += s014;
+                s013 = TORSALIONodeHelper.getExtraAndMissing(s013, s012);
                 // An empty title counts as missing all 20 expected characters, which is 400
                 // points. This matches the deduction used when the sheet is not found.
                 if (s11 == "") s013 = s012;

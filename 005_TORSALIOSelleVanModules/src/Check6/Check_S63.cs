@@ -300,14 +300,7 @@ namespace TORSALIO.SelleVan.Modules.Check6
                 // One occurrence of each character of the correct title is stripped, and each one
                 // not found is added, so uncheckString keeps the extra and missing characters. A
                 // reordering leaves nothing behind and is not reported.
-                string missingString = ""; // 缺少的字
-                for (int i = 0; i < standardString.Length; i++)
-                {
-                    int p = uncheckString.IndexOf(standardString[i]);
-                    if (p >= 0) uncheckString = uncheckString.Remove(p, 1); // 清除正確標題中出現的文字
-                    else missingString += standardString[i];
-                }
-                uncheckString += missingString;
+                uncheckString = TORSALIONodeHelper.getExtraAndMissing(uncheckString, standardString);
 
                 // An empty title counts every character of the correct title as missing, so all 14
                 // of them are charged.

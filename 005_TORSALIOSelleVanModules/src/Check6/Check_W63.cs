@@ -235,18 +235,11 @@ namespace TORSALIO.SelleVan.Modules.Check6
                 TitleBuffer = TitleBuffer.Replace("\u00A0", "");//不換行空白
                 string rightResult = "頂新資訊公司近三年業績比例圖";
                 string BadAns = TitleBuffer;//答錯的字
-                string Missing = "";//缺少的字
-                for (int i = 0; i < rightResult.Length; i++)
-                {
-                    // One occurrence of each character of the expected title is removed from the
-                    // candidate, and each one not found is noted. What remains, plus those, counts
-                    // as extra or missing characters. For example, "頂新資訊公司近三年業績比例圖X"
-                    // leaves "X", so the deduction is -20.
-                    int p = BadAns.IndexOf(rightResult[i]);
-                    if (p >= 0) BadAns = BadAns.Remove(p, 1);//移除正確的字
-                    else Missing += rightResult[i];
-                }
-                BadAns += Missing;
+                // One occurrence of each character of the expected title is removed from the candidate,
+                // and each one not found is noted. What remains, plus those, counts as extra or
+                // missing characters. For example, "頂新資訊公司近三年業績比例圖X" leaves "X", so the
+                // deduction is -20.
+                BadAns = TORSALIONodeHelper.getExtraAndMissing(BadAns, rightResult);
                 // An empty title charges one deduction per expected character.
                 if (TitleBuffer == "")
                     BadAns = rightResult;
