@@ -14,10 +14,6 @@ namespace M01WP002.Tests
     {
         static readonly string Dir = Path.Combine(Path.GetTempPath(), "M01WP002.Tests");
 
-        static string[] Messages(XElement result, string itemId) =>
-            result.Descendants("item").Single(i => (string)i.Attribute("id") == itemId)
-                .Elements("errmsg").Select(e => (string)e.Attribute("value")).ToArray();
-
         // 目錄製作檔：90 段內文與一個兩格的表格，本文節的頁碼未設格式（阿拉伯數字），沒有 w:lastRenderedPageBreak
         static readonly XElement[] Toc = Enumerable.Range(0, 5).Select(q =>
         {
@@ -37,7 +33,7 @@ namespace M01WP002.Tests
         public void LongDocumentWithoutRenderedPageBreakLosesCoverPage(int q)
         {
             // 搜尋結果是空的清單而不是 null：沒有分頁的長文件仍要扣封面頁
-            Assert.Contains(Messages(Toc[q], "a0" + (q + 1) + "c01-02"), m => m.Contains("製作封面頁"));
+            Assert.Contains(LoadModeTests.Messages(Toc[q], "a0" + (q + 1) + "c01-02"), m => m.Contains("製作封面頁"));
         }
 
         [Theory]
@@ -49,7 +45,7 @@ namespace M01WP002.Tests
         public void BodyPageNumberIsReadFromBodySection(int q)
         {
             // 表格內的段落讓段落數超過 w:body 的子節點數：本文頁碼仍由最後的 w:sectPr 判定，不丟例外也不扣分
-            string[] msgs = Messages(Toc[q], "a0" + (q + 1) + "c01-04");
+            string[] msgs = LoadModeTests.Messages(Toc[q], "a0" + (q + 1) + "c01-04");
             Assert.DoesNotContain(msgs, m => m.StartsWith("資料評分過程中發生意外錯誤"));
             Assert.DoesNotContain(msgs, m => m.Contains("阿拉伯數字"));
         }
@@ -64,7 +60,7 @@ namespace M01WP002.Tests
 
             XElement result = LoadModeTests.Grade(2, m, a, "", "");
 
-            Assert.Contains(Messages(result, "q03c01-13"), s => s.Contains("靠右對齊"));
+            Assert.Contains(LoadModeTests.Messages(result, "q03c01-13"), s => s.Contains("靠右對齊"));
         }
 
         /// <summary>
@@ -89,7 +85,7 @@ namespace M01WP002.Tests
 
             XElement result = LoadModeTests.Grade(0, m, a, "", "");
 
-            Assert.Equal(new[] { "找不到「您的座號」及「您的姓名」" }, Messages(result, "q01c01-13"));
+            Assert.Equal(new[] { "找不到「您的座號」及「您的姓名」" }, LoadModeTests.Messages(result, "q01c01-13"));
         }
 
         /// <summary>
@@ -113,7 +109,7 @@ namespace M01WP002.Tests
         public void SpacedFigureCaptionsAreFound(int q)
         {
             // 圖目錄與題目都要求「圖 1：」（圖與數字間有空格）的標號
-            string[] msgs = Messages(LoadModeTests.Grade(q, "", "", "", CaptionDoc(q)), "a0" + (q + 1) + "c01-06");
+            string[] msgs = LoadModeTests.Messages(LoadModeTests.Grade(q, "", "", "", CaptionDoc(q)), "a0" + (q + 1) + "c01-06");
             Assert.DoesNotContain(msgs, m => m.StartsWith("資料評分過程中發生意外錯誤") || m.Contains("未在每張圖片加「圖 x」的標號"));
         }
 
@@ -126,7 +122,7 @@ namespace M01WP002.Tests
                 sb.Append(Docx.P(i == 1 ? "目錄" : i == 15 ? "圖目錄" : i == 21 ? "圖 1：IEEE Spectrum ranking [1]3" : "段落" + i));
             string c = WithStyles(Docx.Write(Path.Combine(Dir, "a03c.docx"), sb.Append("<w:sectPr/>").ToString()), "");
 
-            Assert.Contains(Messages(LoadModeTests.Grade(2, "", "", "", c), "a03c01-07"), m => m.StartsWith("未將目錄及圖目錄製作於同一頁"));
+            Assert.Contains(LoadModeTests.Messages(LoadModeTests.Grade(2, "", "", "", c), "a03c01-07"), m => m.StartsWith("未將目錄及圖目錄製作於同一頁"));
         }
 
         [Fact]
@@ -142,7 +138,7 @@ namespace M01WP002.Tests
 
             XElement result = LoadModeTests.Grade(1, "", "", doc, "");
 
-            Assert.Equal(new[] { "圖片未設定框線" }, Messages(result, "q02c04-02"));
+            Assert.Equal(new[] { "圖片未設定框線" }, LoadModeTests.Messages(result, "q02c04-02"));
         }
     }
 }

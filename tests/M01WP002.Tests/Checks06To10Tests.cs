@@ -13,9 +13,6 @@ namespace M01WP002.Tests
     {
         static readonly string Dir = Path.Combine(Path.GetTempPath(), "M01WP002.Tests");
 
-        static XElement Item(XElement result, string itemId) =>
-            result.Descendants("item").Single(i => (string)i.Attribute("id") == itemId);
-
         [Theory]
         // 只有 10 段：目錄標題只在現有段落中找
         [InlineData(10, "a07c01-03")]
@@ -30,7 +27,7 @@ namespace M01WP002.Tests
             string body = string.Concat(Enumerable.Range(1, paragraphs).Select(i => Docx.P("第" + i + "段")));
             string c = Checks01To05Tests.WithStyles(Docx.Write(Path.Combine(Dir, "12c7.docx"), body), "");
 
-            XElement item = Item(LoadModeTests.Grade(6, "", "", "", c), itemId);
+            XElement item = LoadModeTests.Item(LoadModeTests.Grade(6, "", "", "", c), itemId);
 
             Assert.NotEmpty(item.Elements("errmsg"));
             Assert.DoesNotContain(item.Elements("errmsg"), e => ((string)e.Attribute("value")).StartsWith("資料評分過程中發生意外錯誤"));
@@ -46,7 +43,7 @@ namespace M01WP002.Tests
                 : Docx.P("第" + i + "段")));
             string c = Checks01To05Tests.WithStyles(Docx.Write(Path.Combine(Dir, "a10toc.docx"), body), "");
 
-            XElement item = Item(LoadModeTests.Grade(9, "", "", "", c), "a10c01-07");
+            XElement item = LoadModeTests.Item(LoadModeTests.Grade(9, "", "", "", c), "a10c01-07");
 
             Assert.DoesNotContain(item.Elements("errmsg"), e => ((string)e.Attribute("value")).StartsWith("資料評分過程中發生意外錯誤"));
             Assert.DoesNotContain(item.Elements("errmsg"), e => ((string)e.Attribute("value")).StartsWith("未將目錄及圖目錄製作於同一頁"));
@@ -61,7 +58,7 @@ namespace M01WP002.Tests
                 + "<w:r>" + W + "<w:t>話說在3月初報稅的時期，接到網路通訊編輯傳來的一篇傳真，希望筆者能提供些意見，該篇文章是另一名作者所寫有關此次網路報稅安全漏洞的探討，該作者提出一個很有趣的題目，假設有駭客以假IP冒用使用者，取得其安全憑證資料，那駭客真的是有如取得銀行金庫鑰匙，可以為所欲為。</w:t></w:r></w:p>";
             string doc = Checks01To05Tests.WithStyles(Docx.Write(Path.Combine(Dir, "w10link.docx"), Docx.P("題組十　參考答案") + para + "<w:sectPr/>"), "");
 
-            XElement item = Item(LoadModeTests.Grade(9, "", "", doc, ""), "q10c03-01");
+            XElement item = LoadModeTests.Item(LoadModeTests.Grade(9, "", "", doc, ""), "q10c03-01");
 
             // 檢查的是比對到的新細明體文字，不是前面的超連結
             Assert.DoesNotContain(item.Elements("errmsg"), e => ((string)e.Attribute("value")).StartsWith("段落【話說在3月初報稅的時期"));

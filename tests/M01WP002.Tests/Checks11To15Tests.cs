@@ -13,12 +13,6 @@ namespace M01WP002.Tests
     {
         static readonly string Dir = Path.Combine(Path.GetTempPath(), "M01WP002.Tests");
 
-        static XElement Item(XElement result, string itemId) =>
-            result.Descendants("item").Single(i => (string)i.Attribute("id") == itemId);
-
-        static string[] Messages(XElement result, string itemId) =>
-            Item(result, itemId).Elements("errmsg").Select(e => (string)e.Attribute("value")).ToArray();
-
         static string Paragraphs(int count, string text)
         {
             StringBuilder sb = new StringBuilder();
@@ -44,7 +38,7 @@ namespace M01WP002.Tests
             // ● 沒有換頁就沒有單一頁的封面
             Assert.Equal(-10, LoadModeTests.ItemScore(result, "a" + n + "c01-02"));
             // ● 本文的 w:sectPr 沒有設定 w:fmt：不扣本文頁碼格式，也不因取節點超出範圍而記 -50
-            Assert.DoesNotContain(Messages(result, "a" + n + "c01-04"), m => m.StartsWith("資料評分過程中發生意外錯誤") || m.Contains("本文內容之頁碼格式"));
+            Assert.DoesNotContain(LoadModeTests.Messages(result, "a" + n + "c01-04"), m => m.StartsWith("資料評分過程中發生意外錯誤") || m.Contains("本文內容之頁碼格式"));
 
             // 不到 25 段的目錄製作檔：找不到「目錄」及「圖目錄」標題扣 10，不記 -50
             c = Docx.Write(Path.Combine(Dir, "1115c.docx"), Paragraphs(3, "本文"));
@@ -61,7 +55,7 @@ namespace M01WP002.Tests
         public void SpacedFigureCaptionsAreFound(int q)
         {
             // 圖目錄與題目都要求「圖 1：」（圖與數字間有空格）的標號
-            string[] msgs = Messages(LoadModeTests.Grade(q, "", "", "", Checks01To05Tests.CaptionDoc(q)), "a" + (q + 1) + "c01-06");
+            string[] msgs = LoadModeTests.Messages(LoadModeTests.Grade(q, "", "", "", Checks01To05Tests.CaptionDoc(q)), "a" + (q + 1) + "c01-06");
             Assert.DoesNotContain(msgs, m => m.StartsWith("資料評分過程中發生意外錯誤") || m.Contains("未在每張圖片加「圖 x」的標號"));
         }
 
@@ -99,7 +93,7 @@ namespace M01WP002.Tests
             string doc = Docx.Write(Path.Combine(Dir, "1115p.docx"), Docx.P("題組一　參考答案") + pic + "<w:sectPr/>");
             XElement result = LoadModeTests.Grade(0, "", "", doc, "");
 
-            string[] msgs = Messages(result, "q01c04-01");
+            string[] msgs = LoadModeTests.Messages(result, "q01c04-01");
             Assert.DoesNotContain(msgs, m => m.StartsWith("資料評分過程中發生意外錯誤"));
             Assert.Contains("水平位置設定錯誤：未設定水平位置", msgs);
             Assert.Contains("垂直位置設定錯誤：未設定垂直位置", msgs);

@@ -43,8 +43,13 @@ namespace M01WP002.Tests
             return xml == "" || xml.StartsWith("errormsg=") ? new XElement("none", xml) : XElement.Parse(xml);
         }
 
-        internal static int ItemScore(XElement result, string itemId) =>
-            (int)result.Descendants("item").Single(i => (string)i.Attribute("id") == itemId).Attribute("scores");
+        internal static XElement Item(XElement result, string itemId) =>
+            result.Descendants("item").Single(i => (string)i.Attribute("id") == itemId);
+
+        internal static int ItemScore(XElement result, string itemId) => (int)Item(result, itemId).Attribute("scores");
+
+        internal static string[] Messages(XElement result, string itemId) =>
+            Item(result, itemId).Elements("errmsg").Select(e => (string)e.Attribute("value")).ToArray();
 
         // 題組六 合併列印（Check_M06）：3 行 5 列的產品標籤，安全存量（底線）與庫存量（斜體）
         static readonly string[][] M06Labels = {
