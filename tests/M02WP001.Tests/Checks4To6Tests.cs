@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.IO.Compression;
 using System.Linq;
-using System.Text;
-using System.Xml.Linq;
 using TORSALIO.Core;
 using TORSALIO.SelleVan.Modules;
 using TORSALIO.SelleVan.Modules.Check3;
@@ -20,27 +17,15 @@ namespace M02WP001.Tests
     /// </summary>
     public class Checks4To6Tests
     {
-        static List<Tuple<string, int>> Grade(int q, int slot, string file)
-        {
-            string xml = LoadModeTests.Grade(q, slot, file);
-            Assert.StartsWith("<subject", xml);
-            return XDocument.Parse(xml).Descendants("errmsg")
-                .Select(e => Tuple.Create((string)e.Attribute("value"), (int)e.Attribute("errscore"))).ToList();
-        }
+        static List<Tuple<string, int>> Grade(int q, int slot, string file) => LoadModeTests.Errors(LoadModeTests.Grade(q, slot, file));
 
         [Fact]
         public void Group5FooterIdInTheLastRunIsRead()
         {
             // 頁尾：置中定位點後的最後一段文字即為准考證號碼，其後沒有靠右定位點
-            string path = Path.Combine(LoadModeTests.Dir("footer"), "5-1.docx");
-            if (File.Exists(path)) File.Delete(path);
-            using (ZipArchive zip = ZipFile.Open(path, ZipArchiveMode.Create))
-            {
-                const string W = "xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\"";
-                Part(zip, "[Content_Types].xml", "<Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\"><Default Extension=\"xml\" ContentType=\"application/xml\"/></Types>");
-                Part(zip, "word/document.xml", "<w:document " + W + "><w:body>" + OfficeFiles.P("報表") + "<w:sectPr>" + OfficeFiles.A4 + OfficeFiles.Margins(1701) + "</w:sectPr></w:body></w:document>");
-                Part(zip, "word/footer1.xml", "<w:ftr " + W + "><w:p><w:r><w:ptab w:relativeTo=\"margin\" w:alignment=\"center\" w:leader=\"none\"/></w:r><w:r><w:t>A12345678</w:t></w:r></w:p></w:ftr>");
-            }
+            string path = OfficeFiles.Zip(Path.Combine(LoadModeTests.Dir("footer"), "5-1.docx"),
+                "word/document.xml", "<w:document " + OfficeFiles.W + "><w:body>" + OfficeFiles.P("報表") + "<w:sectPr>" + OfficeFiles.A4 + OfficeFiles.Margins(1701) + "</w:sectPr></w:body></w:document>",
+                "word/footer1.xml", "<w:ftr " + OfficeFiles.W + "><w:p><w:r><w:ptab w:relativeTo=\"margin\" w:alignment=\"center\" w:leader=\"none\"/></w:r><w:r><w:t>A12345678</w:t></w:r></w:p></w:ftr>");
             var errors = Grade(4, 0, path);
             Assert.DoesNotContain(errors, e => e.Item1.Contains("准考證號碼"));
         }
@@ -155,12 +140,6 @@ namespace M02WP001.Tests
             // 圖片與文字排列（內嵌），沒有位置設定：以前後文字判斷位置
             ResultInfo r = Assert.Single(grade("<wp:inline>"));
             Assert.Equal("圖片位置於第二欄中央，對齊欄高，且左右各有七行資料", r.ErrMsg);
-        }
-
-        static void Part(ZipArchive zip, string name, string xml)
-        {
-            using (StreamWriter sw = new StreamWriter(zip.CreateEntry(name).Open(), new UTF8Encoding(false)))
-                sw.Write("<?xml version=\"1.0\" encoding=\"UTF-8\" standalone=\"yes\"?>" + xml);
         }
     }
 }

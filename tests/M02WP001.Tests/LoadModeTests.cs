@@ -44,7 +44,7 @@ namespace M02WP001.Tests
         /// <summary>
         /// 成績 XML 中所有扣分訊息及其分數
         /// </summary>
-        static List<Tuple<string, int>> Errors(string xml)
+        internal static List<Tuple<string, int>> Errors(string xml)
         {
             Assert.StartsWith("<subject", xml);
             return XDocument.Parse(xml).Descendants("errmsg")

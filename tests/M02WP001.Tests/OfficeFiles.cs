@@ -11,7 +11,7 @@ namespace M02WP001.Tests
     static class OfficeFiles
     {
         const string S = "xmlns=\"http://schemas.openxmlformats.org/spreadsheetml/2006/main\" xmlns:r=\"http://schemas.openxmlformats.org/officeDocument/2006/relationships\"";
-        const string W = "xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\"";
+        internal const string W = "xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\"";
 
         /// <summary>
         /// cells：{儲存格, 內容}；數字存成數值、其他存成共用字串。styles 為 cellXfs 的 xf（s 值 = 索引），numFmts 為自訂格式。
@@ -58,7 +58,7 @@ namespace M02WP001.Tests
 
         public static string P(string text) => "<w:p><w:r><w:t>" + text + "</w:t></w:r></w:p>";
 
-        static string Zip(string path, params string[] parts)
+        internal static string Zip(string path, params string[] parts)
         {
             if (File.Exists(path)) File.Delete(path);
             using (ZipArchive zip = ZipFile.Open(path, ZipArchiveMode.Create))
