@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Text;
 using TORSALIO.SelleVan.Modules;
 using Xunit;
 
@@ -56,8 +55,7 @@ namespace M04EP160.Tests
         static void AddPart(string file, string name, string xml)
         {
             using (ZipArchive zip = ZipFile.Open(file, ZipArchiveMode.Update))
-            using (StreamWriter w = new StreamWriter(zip.CreateEntry(name).Open(), new UTF8Encoding(false)))
-                w.Write(xml);
+                Xlsx.Add(zip, name, xml);
         }
     }
 }

@@ -43,7 +43,7 @@ namespace M04EP160.Tests
             return path;
         }
 
-        private static void Add(ZipArchive zip, string name, string text)
+        internal static void Add(ZipArchive zip, string name, string text)
         {
             using (var w = new StreamWriter(zip.CreateEntry(name).Open(), new UTF8Encoding(false)))
                 w.Write(text);
