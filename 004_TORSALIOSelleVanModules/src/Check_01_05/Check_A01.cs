@@ -884,15 +884,10 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
             }
 
 
-            // Failing here adds the message and carries on to the heading checks. Passing returns
-            // at once, so the heading size checks only run after this failure.
+            // Failing here adds the message, and either way the heading checks below run.
             if (u != 0 || toc_title_t != 2)
             {
                 innerErrorMsgs.Add(new ResultInfo("未將目錄及圖目錄製作於同一頁，中文字型為「標楷體」，英文及數字字型為「Times New Roman」", -10));
-            }
-            else
-            {
-                return innerErrorMsgs;
             }
 
 

@@ -525,8 +525,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 
         /// <summary>
         /// TOC check. It covers fonts and effects on the "ranking" text, completeness of the TOC
-        /// and figure list, TOC styles, and heading and figure list formatting. The heading
-        /// sections after the early return run only when the TOC check itself failed.
+        /// and figure list, TOC styles, and heading and figure list formatting.
         /// </summary>
         private static List<ResultInfo> a02c0107(TORSALIONode rootNode)
         {
@@ -845,12 +844,6 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                 if (titleCount !=2 || returnErrCount!=0)
                 {
                     resultList.Add(new ResultInfo("未將目錄及圖目錄製作於同一頁，中文字型為「標楷體」，英文及數字字型為「Times New Roman」", -10, ""));
-                }
-                else
-                {
-                    // When the TOC passes, the method returns here, so the heading level findings
-                    // below are never added.
-                    return resultList;
                 }
 
 

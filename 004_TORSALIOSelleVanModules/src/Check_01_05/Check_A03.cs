@@ -741,15 +741,9 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                     indexStyle = 1;
                 }
             }
-            // When the contents fonts and titles are correct the method returns here, and the size
-            // checks below run only when this deduction was already given.
             if (indexStyle != 0 || cco != 2)
             {
                 resultList.Add(new ResultInfo("未將目錄及圖目錄製作於同一頁，中文字型為「標楷體」，英文及數字字型為「Times New Roman」", -10, ""));
-            }
-            else
-            {
-                return resultList;
             }
 
             //字體大小1~3

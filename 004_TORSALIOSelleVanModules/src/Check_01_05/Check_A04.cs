@@ -732,17 +732,10 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                     count6tocourtstyle++;
                 }
             }
-            // When everything here passes, the method returns at once, and the level-1 and level-2
-            // format checks below are never run. Those later deductions only follow this
-            // deduction.
             if (count6tocourtstyle != 0 || count1ze != 2)
             {
 
                 resultList.Add(new ResultInfo("未將目錄及圖目錄製作於同一頁，中文字型為「標楷體」，英文及數字字型為「Times New Roman」", -10, ""));
-            }
-            else
-            {
-                return resultList;
             }
 
 

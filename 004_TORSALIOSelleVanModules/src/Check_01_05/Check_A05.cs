@@ -741,12 +741,7 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 					count_n++;
 				}
 			}
-			// On a pass this returns at once, so the heading-level checks below run only after
-			// this deduction has been added.
-			if (count_n == 0 && count_6 == 2 )
-			{
-				return mResults;
-			} else
+			if (count_n != 0 || count_6 != 2)
 			{
 				mResults.Add(new ResultInfo("未將目錄及圖目錄製作於同一頁，中文字型為「標楷體」，英文及數字字型為「Times New Roman」", -10, ""));
 			}

@@ -738,15 +738,9 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 if (chk161 != 0)
                     chkk++;
             }
-            // On success the method returns here, so the level-format checks below run only after
-            // this check has failed.
             if (chkk != 0 || tocTitle != 2)
             {
                 finalResult.Add(new ResultInfo("未將目錄及圖目錄製作於同一頁，中文字型為「標楷體」，英文及數字字型為「Times New Roman」", -10));
-            }
-            else
-            {
-                return finalResult;
             }
 
             //檢查目錄第一層標題格式及字體大小

@@ -786,15 +786,9 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     top3+=2;
                 }
             }
-            // When the TOC fonts and titles pass, the method returns here and the heading-level
-            // checks below are not run.
             if (top3 != 0 || top10 != 2)
             {
                 infoCf.Add(new ResultInfo("未將目錄及圖目錄製作於同一頁，中文字型為「標楷體」，英文及數字字型為「Times New Roman」", -10, ""));
-            }
-            else
-            {
-                return infoCf;
             }
             #endregion
 

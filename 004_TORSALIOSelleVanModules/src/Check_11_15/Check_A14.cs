@@ -742,15 +742,9 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     tocFailed++;
                 }
             }
-            // When the TOC passes, the method returns here, so the heading-level deductions below
-            // are added only after this failure.
             if (tocFailed != 0 || zn2 != 2)
             {
                 checkResult.Add(new ResultInfo("未將目錄及圖目錄製作於同一頁，中文字型為「標楷體」，英文及數字字型為「Times New Roman」", -10));
-            }
-            else
-            {
-                return checkResult;
             }
             int m = 0;
             List<TORSALIONode> paraLst1 = TORSALIONodeHelper.SearchNodesByName(rootNode, "w:p");

@@ -793,12 +793,6 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
             {
                 score.Add(new ResultInfo("未將目錄及圖目錄製作於同一頁，中文字型為「標楷體」，英文及數字字型為「Times New Roman」", -10));
             }
-            else
-            {
-                // When this group passes, the method returns at this point. The heading-level,
-                // indentation and size checks below run only after a failure here.
-                return score;
-            }
 
             int toc_h = 0;
             List<TORSALIONode> pList1 = rootNode.SearchNodesByName("w:p");
