@@ -32,6 +32,28 @@ namespace M01WP002.Tests
             Assert.All(item.Elements("errmsg"), e => Assert.Equal(errScore, (int)e.Attribute("errscore")));
         }
 
+        [Theory]
+        [InlineData(0, "一")]
+        [InlineData(1, "二")]
+        [InlineData(2, "三")]
+        [InlineData(4, "五")]
+        [InlineData(5, "六")]
+        [InlineData(6, "七")]
+        [InlineData(7, "八")]
+        [InlineData(8, "九")]
+        [InlineData(9, "十")]
+        [InlineData(10, "十一")]
+        [InlineData(11, "十二")]
+        [InlineData(12, "十三")]
+        [InlineData(13, "十四")]
+        [InlineData(14, "十五")]
+        public void TitleIsChargedPerWrongCharacter(int q, string group)
+        {
+            // ※ 標題少打最後一個「案」字：只扣這一字的 -3，不是整個標題字數乘 3
+            string doc = Docx.Write(Path.Combine(Dir, "12t.docx"), Docx.P("題組" + group + "　參考答") + "<w:sectPr/>");
+            Assert.Equal(-3, LoadModeTests.ItemScore(LoadModeTests.Grade(q, "", "", doc, ""), "q" + (q + 1).ToString("00") + "c03-05"));
+        }
+
         [Fact]
         public void ThrownCheckCostsFifty()
         {

@@ -411,9 +411,9 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                         int wrongCount = Math.Abs(TORSALIONodeHelper.compareText(strText, "題組一參考答案", -3).TotalScores) / 3;
                         if (wrongCount > 0)
                         {
-                            // Once any difference exists, the deduction is -3 for every character
-                            // the trainee typed. For example, an 8-character title costs -24.
-                            ResultInfo RI = new ResultInfo("標題應為【題組一\u3000參考答案】", (-strText.Length) * 3, TORSALIONodeHelper.getParagraphNum(PTemp));
+                            // Each difference costs -3. For example, one missing character costs
+                            // -3.
+                            ResultInfo RI = new ResultInfo("標題應為【題組一\u3000參考答案】", (-wrongCount) * 3, TORSALIONodeHelper.getParagraphNum(PTemp));
                             result.Add(RI);
                         }
                     }

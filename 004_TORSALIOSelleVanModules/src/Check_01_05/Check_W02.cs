@@ -371,10 +371,9 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
 
                     if (count > 0)
                     {
-                        // If anything differs, the deduction is charged on the whole typed title
-                        // length rather than on count. A 9-character title with one wrong
-                        // character costs -27.
-                        ResultInfo re = new ResultInfo("標題應為【題組二　參考答案】", (-3) * str.Length, TORSALIONodeHelper.getParagraphNum(n01));
+                        // If anything differs, the deduction is charged on count. A title with
+                        // one missing character costs -3.
+                        ResultInfo re = new ResultInfo("標題應為【題組二　參考答案】", (-3) * count, TORSALIONodeHelper.getParagraphNum(n01));
                         list.Add(re);
                     }
                     return list;

@@ -381,9 +381,9 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                     int titleDiffCount = Math.Abs(TORSALIONodeHelper.compareText(titleText, "題組三參考答案", -3).TotalScores) / 3;
                     if (titleDiffCount > 0)
                     {
-                        // The deduction scales with the length of the title the candidate typed, 3
-                        // points per character. For example, a 7-character title costs 21.
-                        ResultInfo RInfoTitleText = new ResultInfo("標題應為【題組三　參考答案】", -titleText.Length * 3, TORSALIONodeHelper.getParagraphNum(titleNode));
+                        // The deduction scales with the number of differences, 3 points per
+                        // difference. For example, 2 differences cost 6.
+                        ResultInfo RInfoTitleText = new ResultInfo("標題應為【題組三　參考答案】", -titleDiffCount * 3, TORSALIONodeHelper.getParagraphNum(titleNode));
                         result.Add(RInfoTitleText);
                     }
                     return result;

@@ -414,10 +414,9 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                     int errcount = Math.Abs(TORSALIONodeHelper.compareText(val5, "題組五參考答案", -3).TotalScores) / 3;
                     if (errcount > 0)
                     {
-                        // When any character differs, the deduction is 3 per character of the
-                        // candidate's title, not per difference. For example, a 7-character title
-                        // costs -21.
-                        ResultInfo info = new ResultInfo("標題應為【題組五　參考答案】", -1*val5.Length * 3, TORSALIONodeHelper.getParagraphNum(parnode));
+                        // When any character differs, the deduction is 3 per difference. For
+                        // example, 3 errors cost -9.
+                        ResultInfo info = new ResultInfo("標題應為【題組五　參考答案】", -1*errcount * 3, TORSALIONodeHelper.getParagraphNum(parnode));
                         Infos.Add(info);
                     }
                     break;

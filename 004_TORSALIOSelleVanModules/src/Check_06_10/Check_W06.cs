@@ -267,13 +267,12 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
 						titleCombine += titleList[index].value;
 					}
 					// compareText with -3 points per character gives a score; dividing its
-					// absolute value by 3 gives the number of mismatched characters. Any mismatch
-					// charges three points per character of the typed title. For example, an
-					// 8-character title with one wrong character costs -24.
+					// absolute value by 3 gives the number of mismatched characters. Each mismatch
+					// charges three points. For example, one missing character costs -3.
 					int count3 = Math.Abs(TORSALIONodeHelper.compareText(titleCombine, "題組六參考答案", -3).TotalScores) / 3;
 					if (count3 > 0)
 					{
-						ResultInfo temp = new ResultInfo("標題應為【題組六　參考答案】", -titleCombine.Length * 3, TORSALIONodeHelper.getParagraphNum(titleParagraph));
+						ResultInfo temp = new ResultInfo("標題應為【題組六　參考答案】", -count3 * 3, TORSALIONodeHelper.getParagraphNum(titleParagraph));
 						ResultList.Add(temp);
 					}
 					return ResultList;

@@ -356,10 +356,9 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
 
                             if (replace > 0)
                             {
-                                // The deduction scales with the length of what the candidate
-                                // typed, not with the number of errors. A 7-character title costs
-                                // -21.
-                                ResultInfo tempError = new ResultInfo("標題應為【題組七　參考答案】", -paraText.Length * 3, TORSALIONodeHelper.getParagraphNum(para));
+                                // The deduction scales with the number of changes, 3 points each.
+                                // 3 changes cost -9.
+                                ResultInfo tempError = new ResultInfo("標題應為【題組七　參考答案】", -replace * 3, TORSALIONodeHelper.getParagraphNum(para));
                                 i_Result.Add(tempError);
                             }
 

@@ -411,12 +411,11 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
 
                     // compareText scores -3 per differing character, so dividing by 3 gives a
                     // difference count, and any difference fails the title. The deduction is then
-                    // 3 per character of the title as typed. A 7-character title costs -21, the
-                    // same as a missing title.
+                    // 3 per difference. 7 differences cost -21, the same as a missing title.
                     int wordcount3 = Math.Abs(TORSALIONodeHelper.compareText(ttext, "題組八參考答案", -3).TotalScores) / 3;
                     if (wordcount3 > 0)
                     {
-                        ResultInfo res2 = new ResultInfo("標題應為【題組八　參考答案】", -(ttext.Length * 3), TORSALIONodeHelper.getParagraphNum(title));
+                        ResultInfo res2 = new ResultInfo("標題應為【題組八　參考答案】", -(wordcount3 * 3), TORSALIONodeHelper.getParagraphNum(title));
                         resList.Add(res2);
                     }
 

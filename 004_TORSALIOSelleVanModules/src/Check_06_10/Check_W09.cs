@@ -476,9 +476,9 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                         IndentationError = Math.Abs(TORSALIONodeHelper.compareText(theTitle, "題組九參考答案", -3).TotalScores) / 3;
                         if (IndentationError > 0)
                         {
-                            // Once any character differs, the deduction is the full title length ×
-                            // 3, not the number of errors. A 7-character title costs -21.
-                            ResultInfo ri = new ResultInfo("標題應為【題組九\u3000參考答案】", -theTitle.Length * 3, TORSALIONodeHelper.getParagraphNum(sdp));
+                            // Once any character differs, the deduction is the number of errors ×
+                            // 3. Two wrong characters cost -6.
+                            ResultInfo ri = new ResultInfo("標題應為【題組九\u3000參考答案】", -IndentationError * 3, TORSALIONodeHelper.getParagraphNum(sdp));
                             result.Add(ri);
                         }
                     }

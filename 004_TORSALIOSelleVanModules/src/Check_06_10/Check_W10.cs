@@ -463,10 +463,8 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                     diff = Math.Abs(TORSALIONodeHelper.compareText(str, "題組十參考答案", -3).TotalScores) / 3;
                     if (diff > 0) 
                     {
-                        // Any difference at all charges 3 points for every character the student
-                        // typed, not 3 per wrong character. A 7-character title with one error
-                        // costs -21.
-                        ResultInfo r = new ResultInfo("標題應為【題組十　參考答案】", -str.Length * 3, TORSALIONodeHelper.getParagraphNum(n));
+                        // Each difference charges 3 points. A diff of 2 costs -6.
+                        ResultInfo r = new ResultInfo("標題應為【題組十　參考答案】", -diff * 3, TORSALIONodeHelper.getParagraphNum(n));
                         ReturnValue.Add(r);
                     }
                     return ReturnValue;

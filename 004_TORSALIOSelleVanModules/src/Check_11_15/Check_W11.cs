@@ -283,10 +283,8 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                         // the number of differences. The full-width space in the title is not part
                         // of the comparison string.
                         int score = Math.Abs(TORSALIONodeHelper.compareText(strB, "題組十一參考答案", -3).TotalScores) / 3;
-                        // Any difference at all costs 3 per character of the candidate's title
-                        // rather than per difference. An 8-character title with one typo loses
-                        // -24.
-                        if (score > 0) results.Add(new ResultInfo("標題應為【題組十一　參考答案】", -strB.Length * 3, TORSALIONodeHelper.getParagraphNum(oNode10)));
+                        // Each difference costs 3. A title with one missing character loses -3.
+                        if (score > 0) results.Add(new ResultInfo("標題應為【題組十一　參考答案】", -score * 3, TORSALIONodeHelper.getParagraphNum(oNode10)));
                     }
                     return results;
                 case "q11c03-06":  //標題格式

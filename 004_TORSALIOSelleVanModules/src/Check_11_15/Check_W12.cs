@@ -404,9 +404,9 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                     int a_count_03 = Math.Abs(TORSALIONodeHelper.compareText(node_text_03, "題組十二參考答案", -3).TotalScores) / 3;
                     if (a_count_03 > 0)
                     {
-                        // Any difference charges three points for every character the candidate
-                        // typed. An 8-character title costs -24, however few characters differ.
-                        ResultInfo r27 = new ResultInfo("標題應為【題組十二\u3000參考答案】", -node_text_03.Length * 3, TORSALIONodeHelper.getParagraphNum(node_03));
+                        // Each difference charges three points. A title with one missing
+                        // character costs -3.
+                        ResultInfo r27 = new ResultInfo("標題應為【題組十二\u3000參考答案】", -a_count_03 * 3, TORSALIONodeHelper.getParagraphNum(node_03));
                         result.Add(r27);
                     }
                     

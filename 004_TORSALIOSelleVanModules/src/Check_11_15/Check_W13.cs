@@ -359,12 +359,12 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                         titleString += titleText[i].value;
                     }
                     // compareText deducts 3 per differing character, so dividing by 3 gives the
-                    // count of differences; for example, -6 becomes 2. Any difference then deducts
-                    // 3 for every character of the typed title, so an 8-character title costs -24.
+                    // count of differences; for example, -6 becomes 2. Each difference then deducts
+                    // 3, so 2 differences cost -6.
                     int points = Math.Abs(TORSALIONodeHelper.compareText(titleString, "題組十三參考答案", -3).TotalScores) / 3;
                     if (points > 0)
                     {
-                        ResultInfo rFinfo = new ResultInfo("標題應為【題組十三　參考答案】", -titleString.Length * 3, TORSALIONodeHelper.getParagraphNum(titlenode));
+                        ResultInfo rFinfo = new ResultInfo("標題應為【題組十三　參考答案】", -points * 3, TORSALIONodeHelper.getParagraphNum(titlenode));
                         returnResult.Add(rFinfo);
                     }
                     #endregion

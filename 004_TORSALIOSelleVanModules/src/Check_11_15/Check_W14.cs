@@ -332,9 +332,9 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                         int Dif_WordNum = Math.Abs(TORSALIONodeHelper.compareText(txt, "題組十四參考答案", -3).TotalScores) / 3;
                         if (Dif_WordNum > 0)
                         {
-                            // The deduction scales with the length of the typed title, not with
-                            // the number of differences. An 8-character title costs -24.
-                            ResultInfo error = new ResultInfo("標題應為【題組十四　參考答案】", -txt.Length * 3, TORSALIONodeHelper.getParagraphNum(title));
+                            // The deduction scales with the number of differences, 3 points
+                            // each. 2 differing characters cost -6.
+                            ResultInfo error = new ResultInfo("標題應為【題組十四　參考答案】", -Dif_WordNum * 3, TORSALIONodeHelper.getParagraphNum(title));
                             ResultInfoList.Add(error);
                         }
                     }

@@ -357,14 +357,13 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                         }
                         // compareText charges -3 for each difference, so dividing its absolute
                         // score by 3 gives the number of differences. When there is any
-                        // difference, the deduction is 3 per character of the title actually
-                        // typed. For example, an 8-character title costs -24, the same as the -24
-                        // for a missing title, since the expected text "題組十五參考答案" is also 8
-                        // characters.
+                        // difference, the deduction is 3 per difference. For example, 8
+                        // differences cost -24, the same as the -24 for a missing title, since the
+                        // expected text "題組十五參考答案" is also 8 characters.
                         int count = Math.Abs(TORSALIONodeHelper.compareText(t, "題組十五參考答案", -3).TotalScores) / 3;
                         if (count > 0)
                         {
-                            ResultInfo reTemp = new ResultInfo("標題應為【題組十五　參考答案】", -t.Length * 3, TORSALIONodeHelper.getParagraphNum(title));
+                            ResultInfo reTemp = new ResultInfo("標題應為【題組十五　參考答案】", -count * 3, TORSALIONodeHelper.getParagraphNum(title));
                             resultList.Add(reTemp);
                         }
                     }
