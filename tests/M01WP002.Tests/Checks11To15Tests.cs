@@ -60,6 +60,7 @@ namespace M01WP002.Tests
         }
 
         [Theory]
+        [InlineData(10)]
         [InlineData(11)]
         [InlineData(12)]
         [InlineData(13)]

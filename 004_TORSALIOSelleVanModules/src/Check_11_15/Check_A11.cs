@@ -838,10 +838,7 @@ namespace TORSALIO.SelleVan.Modules.Check_11_15
                 }
             }
 
-            // When this check passes, the method returns here and the level and size checks below
-            // are not run.
             if (tocf != 0 | tocs != 2) { infos.Add(new ResultInfo("未將目錄及圖目錄製作於同一頁，中文字型為「標楷體」，英文及數字字型為「Times New Roman」", -10, "")); }
-            else { return infos; }
 
             //檢查目錄第一層編號
             int count4 = 0;
