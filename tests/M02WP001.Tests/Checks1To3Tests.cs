@@ -24,7 +24,7 @@ namespace M02WP001.Tests
             + " xmlns:w=\"http://schemas.openxmlformats.org/wordprocessingml/2006/main\" xmlns:wp=\"http://schemas.openxmlformats.org/drawingml/2006/wordprocessingDrawing\""
             + " xmlns:wps=\"http://schemas.microsoft.com/office/word/2010/wordprocessingShape\" xmlns:pic=\"http://schemas.openxmlformats.org/drawingml/2006/picture\"";
 
-        static TORSALIONode Xml(string root, string inner)
+        internal static TORSALIONode Xml(string root, string inner)
         {
             TORSALIONode node = new TORSALIONode();
             node.AddNode(root, XmlReader.Create(new StringReader("<" + root + " " + NS + ">" + inner + "</" + root + ">")), 0);

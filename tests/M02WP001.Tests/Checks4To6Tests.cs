@@ -53,6 +53,19 @@ namespace M02WP001.Tests
             Assert.DoesNotContain(errors, e => e.Item1.StartsWith("每一筆資料記錄"));
         }
 
+        [Theory]
+        // 5-1 保留全部 94 列、以自動篩選留下「總額」≥ 10,000,000：門檻或運算子其一錯即扣分
+        [InlineData("10000000", "greaterThanOrEqual", false)]
+        [InlineData("1000000", "greaterThanOrEqual", true)]
+        [InlineData("10000000", "greaterThan", true)]
+        public void Group5AutoFilterNeedsBothThresholdAndOperator(string val, string op, bool deducted)
+        {
+            string rows = string.Concat(Enumerable.Range(1, 94).Select(r => "<row r=\"" + r + "\"><c r=\"E" + r + "\"><v>" + r + "</v></c></row>"));
+            TORSALIONode sheet = Checks1To3Tests.Xml("worksheet", "<sheetData>" + rows + "</sheetData><autoFilter ref=\"A1:E94\"><filterColumn colId=\"4\"><customFilters>"
+                + "<customFilter operator=\"" + op + "\" val=\"" + val + "\"/></customFilters></filterColumn></autoFilter>");
+            Assert.Equal(deducted, Check_S51.Check("s5101_03", sheet).Any(r => r.ErrMsg == "資料內容僅需「總額」大於10,000,000（含）的所有交易" && r.TotalScores == -50));
+        }
+
         [Fact]
         public void Group4And5ListsMissingTheirLastEntryAreDeducted()
         {
