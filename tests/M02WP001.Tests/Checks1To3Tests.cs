@@ -180,6 +180,14 @@ namespace M02WP001.Tests
             // 垂直軸沒有文字設定，圖表預設字型不是 12 點
             List<ResultInfo> s34 = Check_S34.Check("s3401_05", Chart("<c:chart><c:plotArea><c:valAx/></c:plotArea></c:chart><c:txPr><a:bodyPr/><a:p><a:pPr><a:defRPr sz=\"1000\"/></a:pPr></a:p></c:txPr>"));
             Assert.Single(s34, r => r.ErrMsg == "縱軸座標數字刻度應為12 點字型");
+
+            // 兩軸都沒有文字設定：刻度大小沿用圖表預設字型，12 點不扣、其他每軸扣一次
+            foreach (string sz in new[] { "1200", "1000" })
+            {
+                TORSALIONode axes = Chart("<c:chart><c:plotArea><c:catAx/><c:valAx/></c:plotArea></c:chart><c:txPr><a:bodyPr/><a:p><a:pPr><a:defRPr sz=\"" + sz + "\"/></a:pPr></a:p></c:txPr>");
+                foreach (List<ResultInfo> r in new[] { Check_S13.Check("s1301_06", axes), Check_W13.Check("d1301_08", null, axes, "") })
+                    Assert.Equal(sz == "1200" ? 0 : 2, r.Count(x => x.ErrMsg.EndsWith("座標數字刻度應為12 點字型")));
+            }
         }
 
         [Theory]

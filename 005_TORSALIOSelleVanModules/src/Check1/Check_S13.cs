@@ -884,11 +884,10 @@ namespace TORSALIO.SelleVan.Modules.Check1
                 int AxesYHorz1 = 0;
                 int AxesYHorz2 = 0;
 
-                // An axis with no c:txPr at all gets both the size and the italic deduction. It
-                // then falls to the chart-default size check in the else branch below.
+                // An axis with no c:txPr at all gets the italic deduction. Its size is judged
+                // by the chart-default size check in the else branch below.
                 if (stnCatAx_Txt.Count == 0)
                 {
-                    ResultInfo.Add(new ResultInfo("縱軸座標數字刻度應為12 點字型", -10, "1-3-OK=chart=AxesY=xlDialogFontProperties"));
                     ResultInfo.Add(new ResultInfo("縱軸座標數字刻度應為斜體字型", -10, "1-3-OK=chart=AxesY=xlDialogFontProperties"));
                     flagAxesYHorz = false;
                 }
@@ -973,9 +972,9 @@ namespace TORSALIO.SelleVan.Modules.Check1
                 }
                 else
                 {
-                    // Reached only when the axis formatting already failed above. It adds a size
-                    // deduction unless the chart default is 1200.
-                    if (strTXTszA != "1200")
+                    // Reached only when the axis formatting already failed above. An axis with no
+                    // c:txPr inherits the chart default, so it loses -10 unless that is 1200.
+                    if (stnCatAx_Txt.Count == 0 && strTXTszA != "1200")
                     {
                         ResultInfo.Add(new ResultInfo("縱軸座標數字刻度應為12 點字型", -10, "1-3-OK=chart=AxesY=xlDialogFontProperties"));
                     }
@@ -991,7 +990,6 @@ namespace TORSALIO.SelleVan.Modules.Check1
 
                 if (stnValAx_Txt.Count == 0)
                 {
-                    ResultInfo.Add(new ResultInfo("橫軸座標數字刻度應為12 點字型", -10, "1-3-OK=chart=AxesX=xlDialogFontProperties"));
                     ResultInfo.Add(new ResultInfo("橫軸座標數字刻度應為斜體字型", -10, "1-3-OK=chart=AxesX=xlDialogFontProperties"));
                     flagAxesXHorz = false;
                 }
@@ -1069,7 +1067,7 @@ namespace TORSALIO.SelleVan.Modules.Check1
                 }
                 else
                 {
-                    if (strTXTszA != "1200")
+                    if (stnValAx_Txt.Count == 0 && strTXTszA != "1200")
                     {
                         ResultInfo.Add(new ResultInfo("橫軸座標數字刻度應為12 點字型", -10, "1-3-OK=chart=AxesX=xlDialogFontProperties"));
                     }

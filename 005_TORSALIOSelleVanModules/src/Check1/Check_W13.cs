@@ -664,7 +664,6 @@ namespace TORSALIO.SelleVan.Modules.Check1
 
                 if (ChAm1_2.Count == 0)
                 {
-                    Result.Add(new ResultInfo("縱軸座標數字刻度應為12 點字型", -10, "")); //縱軸座標數字刻度應為12 點字型
                     Result.Add(new ResultInfo("縱軸座標數字刻度應為斜體字型", -10, "")); //縱軸座標數字刻度應為斜體字型
 
                     ch1 = false;
@@ -751,9 +750,9 @@ namespace TORSALIO.SelleVan.Modules.Check1
                 }
                 else
                 {
-                    // This runs when the axis has no usable txPr. In that case only the chart-wide
-                    // default size decides, and italic has already been penalised above.
-                    if (TmpAxTxtData != "1200")
+                    // This runs when the axis has no usable txPr. With no txPr at all only the
+                    // chart-wide default size decides, and italic has already been penalised above.
+                    if (ChAm1_2.Count == 0 && TmpAxTxtData != "1200")
                     {
                         Result.Add(new ResultInfo("縱軸座標數字刻度應為12 點字型", -10, "")); //縱軸座標數字刻度應為12 點字型
                     }
@@ -775,7 +774,6 @@ namespace TORSALIO.SelleVan.Modules.Check1
 
                 if (ChAm2X.Count == 0)
                 {
-                    Result.Add(new ResultInfo("橫軸座標數字刻度應為12 點字型", -10, ""));
                     Result.Add(new ResultInfo("橫軸座標數字刻度應為斜體字型", -10, ""));
 
                     ch2 = false;
@@ -854,7 +852,7 @@ namespace TORSALIO.SelleVan.Modules.Check1
                 }
                 else
                 {
-                    if (TmpAxTxtData != "1200")
+                    if (ChAm2X.Count == 0 && TmpAxTxtData != "1200")
                     {
                         Result.Add(new ResultInfo("橫軸座標數字刻度應為12 點字型", -10, "")); //橫軸座標數字刻度應為12 點字型
                     }
