@@ -143,6 +143,18 @@ namespace M02WP001.Tests
             Assert.Equal(correct.Length * -20, Assert.Single(grade("")).TotalScores);
         }
 
+        [Theory]
+        // 4-3 顯示單位標籤「單位：萬元」以手動配置置於圖表頂端，或移到圖表中段
+        [InlineData("0.02", false)]
+        [InlineData("0.5", true)]
+        public void Group4UnitLabelMustSitAboveTheValueAxis(string y, bool deducted)
+        {
+            TORSALIONode chart = Checks1To3Tests.Chart("<c:chart><c:plotArea><c:valAx><c:dispUnits><c:builtInUnit val=\"tenThousands\"/><c:dispUnitsLbl><c:layout><c:manualLayout>"
+                + "<c:xMode val=\"edge\"/><c:yMode val=\"edge\"/><c:x val=\"0.02\"/><c:y val=\"" + y + "\"/></c:manualLayout></c:layout><c:tx><c:rich><a:bodyPr rot=\"0\" vert=\"horz\"/>"
+                + "<a:p><a:pPr><a:defRPr sz=\"1400\"/></a:pPr><a:r><a:t>單位：萬元</a:t></a:r></a:p></c:rich></c:tx></c:dispUnitsLbl></c:dispUnits></c:valAx></c:plotArea></c:chart>");
+            Assert.Equal(deducted, Check_W43.Check("d4301_08", null, chart, "").Any(r => r.ErrMsg == "縱軸上方的「單位：萬元」應置於縱軸上方"));
+        }
+
         [Fact]
         public void Group6PicturePositionIsGraded()
         {

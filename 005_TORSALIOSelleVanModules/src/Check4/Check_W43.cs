@@ -688,9 +688,9 @@ namespace TORSALIO.SelleVan.Modules.Check4
                         if (cX == null || cY == null) resultList.Add(new ResultInfo("縱軸上方的「單位：萬元」應置於縱軸上方", -10, ""));
                         else
                         {
-                            // A layout y of 7 or more counts as not above the axis. The value is
-                            // compared as stored and is not normalised.
-                            if (Convert.ToDouble(cY.value) >= 7) resultList.Add(new ResultInfo("縱軸上方的「單位：萬元」應置於縱軸上方", -10, ""));
+                            // The layout y is a fraction of the chart height: 0.07 or more counts
+                            // as not above the axis.
+                            if (Convert.ToDouble(cY.value) >= 0.07) resultList.Add(new ResultInfo("縱軸上方的「單位：萬元」應置於縱軸上方", -10, ""));
                         }
                     }
                 }
