@@ -296,31 +296,11 @@ namespace TORSALIO.SelleVan.Modules
                                        "w:ascii", "Times New Roman", 12, -35));
 
                         /*檢測段落之間，是否皆以行距為「單行間距」的空白列間隔。*/
-                        int spacing1lineNodeNo = 0;
-                        for (int i = 0; i < pNodes.Count; i++)
-                        {
-                            // The spacer rows are counted together with the text paragraphs,
-                            // whether or not they carry paragraph properties.
-                            TORSALIONode pPr = SearchNodeByName(pNodes[i],
-                                                             "w:pPr");
-                            if (pPr != null)
-                            {
-                                spacing1lineNodeNo++;
-                            }
-
-                            if (pPr == null)
-                            {
-                                spacing1lineNodeNo++;
-                            }
-                        }
-
-                        // Both branches of the loop above add one for every w:p node, so
-                        // spacing1lineNodeNo always equals pNodes.Count. The check therefore
-                        // passes only when the document holds exactly 21 or 19 paragraphs,
-                        // counting the blank spacer rows between text paragraphs. Adding or
-                        // removing a paragraph anywhere changes the result.
-                        if (spacing1lineNodeNo != 21 &&
-                            spacing1lineNodeNo != 19)
+                        // The blank rows between text paragraphs are found and measured by
+                        // checkEmptyHeight; any such row with a line spacing of its own, or no
+                        // such row at all, gives this one deduction.
+                        if (TORSALIONodeHelper.checkEmptyHeight(rootNode,
+                                TORSALIONodeHelper.EmptyHeightType.HEIGHT_SINGLELINE).Count > 0)
                         {
                             retResultInfos.Add(new ResultInfo(
                                 "未設定所有段落之間皆以行距為「單行間距」的空白列間隔", -35, ""));

@@ -204,6 +204,22 @@ namespace M04WP160.Tests
             Assert.Equal(secondCaptioned, ec.lsQR.Single(q => q.unitId == "m02-5").ri.Count == 0);
         }
 
+        // q01-2：段落之間的空白列須為單行間距；由空白列的行距決定，不看段落總數
+        [Theory]
+        [InlineData(10, "", false)]
+        [InlineData(3, "", false)]
+        [InlineData(10, "<w:spacing w:line=\"360\" w:lineRule=\"auto\"/>", true)]
+        public void SpacerRowsMustBeSingleSpaced(int paragraphs, string spacing, bool reported)
+        {
+            string body = Docx.Para("北京紫禁城");
+            for (int i = 1; i < paragraphs; i++)
+                body += "<w:p><w:pPr>" + spacing + "</w:pPr></w:p>" + Docx.Para("第" + i + "段");
+            WordChecker ec = new WordChecker(Docx.Write(Files.Path("q01_" + paragraphs + reported + ".docx"), body));
+            ec.ComputeScores("q01", 0);
+
+            Assert.Equal(reported, ec.lsQR.Single(q => q.unitId == "q01-2").ri.Any(r => r.ErrMsg == "未設定所有段落之間皆以行距為「單行間距」的空白列間隔"));
+        }
+
         // t01-5：前三欄總寬合格時，第一欄太窄仍要報出
         [Theory]
         [InlineData(2400, 1000, false)]
