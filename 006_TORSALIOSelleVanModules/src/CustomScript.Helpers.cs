@@ -1111,16 +1111,18 @@ namespace TORSALIO.SelleVan.Modules
                                 int iCnt = 0;                        //循环标志
                                 bool IsStarted = false;
 
-                                // Only direct w:r children are counted, so text that txtPara took
-                                // from hyperlinks is not here. wtStart and wtEnd are indexes into
-                                // this run list, not character offsets.
-                                List<TORSALIONode> wrlist = item.ParaNode.subnodes.FindAll(item.ParaNode.ByName("w:r"));
+                                // The same runs as txtPara are counted: the paragraph's own w:r
+                                // children and those of its hyperlinks. wtStart and wtEnd are
+                                // indexes into this run list, not character offsets.
+                                List<TORSALIONode> wrlist = SearchNodesByName(item.ParaNode, "w:r").FindAll(n => n.ParentNode == item.ParaNode || n.ParentNode.name == "w:hyperlink" && n.ParentNode.ParentNode == item.ParaNode);
 
                                 string txt = "";
                                 for (int i3 = 0; i3 < wrlist.Count; i3++)
                                 {
                                     i2++;
-                                    List<TORSALIONode> wtlist = wrlist[i3].subnodes.FindAll(wrlist[i3].ByName("w:t"));
+                                    // A ruby run gives its base text, as in txtPara.
+                                    TORSALIONode rubyBase = SearchNodeByName(wrlist[i3], "w:rubyBase");
+                                    List<TORSALIONode> wtlist = rubyBase == null ? wrlist[i3].subnodes.FindAll(wrlist[i3].ByName("w:t")) : SearchNodesByName(rubyBase, "w:t");
                                     for (int i4 = 0; i4 < wtlist.Count; i4++)
                                     {
                                         // iCnt is the running untrimmed length, while txt keeps

@@ -62,6 +62,19 @@ namespace M04WP160.Tests
             Assert.Empty(ec.lsQR.Single(q => q.unitId == "w3102").ri);
         }
 
+        // w3109：留下的欄位名稱「班級：」整段比對；超連結與注音 (ruby) 裡的字和一般文字一樣算進段落
+        [Theory]
+        [InlineData("<w:hyperlink><w:r><w:t>班級</w:t></w:r></w:hyperlink><w:r><w:t>：</w:t></w:r>", true)]
+        [InlineData("<w:r><w:ruby><w:rt><w:r><w:t>ㄅㄢ</w:t></w:r></w:rt><w:rubyBase><w:r><w:t>班</w:t></w:r></w:rubyBase></w:ruby></w:r><w:r><w:t>級：</w:t></w:r>", true)]
+        [InlineData("<w:hyperlink><w:r><w:t>一年</w:t></w:r></w:hyperlink><w:r><w:t>班級：</w:t></w:r>", false)]
+        public void LeftCaptionWithHyperlinkOrRubyIsFound(string runs, bool reported)
+        {
+            string body = "<w:tbl><w:tblPr/><w:tr>" + Docx.Cell("101", "", "") + "</w:tr></w:tbl><w:p>" + runs + "</w:p>";
+            ExamChecker ec = new ExamChecker(Docx.Write(Files.Path("w31_caption" + runs.Length + ".docx"), body));
+            ec.ComputeScores("w31");
+            Assert.Equal(reported, ec.lsQR.Single(q => q.unitId == "w3109").ri.Any(r => r.ErrMsg == "合併列印結果中沒有資料的標籤，其欄位名稱及冒號皆刪除"));
+        }
+
         // 表格位置寫在 desc，題目列的錯誤檢視讀 location：兩者須是同一個值
         [Fact]
         public void TablePositionReachesTheErrorView()
@@ -111,6 +124,15 @@ namespace M04WP160.Tests
         {
             TORSALIONode root = Open("font_none.docx", Docx.Para("其他文字"));
             Assert.StartsWith("檢查字型 - 找不到段落", TORSALIONodeHelper.checkParagraphFont(root, "電子商務的威脅", "w:eastAsia", "標楷體", 12.5).ErrMsg);
+        }
+
+        // 段落開頭的注音 (ruby) 字也在檢查範圍內：未設粗體要報出
+        [Fact]
+        public void RubyRunBeforeTheTextIsChecked()
+        {
+            TORSALIONode root = Open("ruby.docx", "<w:p><w:r><w:ruby><w:rt><w:r><w:t>ㄉㄧㄢˋ</w:t></w:r></w:rt><w:rubyBase><w:r><w:t>電</w:t></w:r></w:rubyBase></w:ruby></w:r>"
+                + "<w:r><w:rPr><w:b/></w:rPr><w:t>子商務</w:t></w:r><w:r><w:rPr><w:b/></w:rPr><w:t>的威脅</w:t></w:r></w:p>");
+            Assert.Contains("段落應設定粗體", TORSALIONodeHelper.checkSimParagraphFormat(root, "電子商務的威脅", -10, "bold").Single().ErrMsg);
         }
 
         [Theory]
@@ -218,6 +240,19 @@ namespace M04WP160.Tests
             ec.ComputeScores("q01", 0);
 
             Assert.Equal(reported, ec.lsQR.Single(q => q.unitId == "q01-2").ri.Any(r => r.ErrMsg == "未設定所有段落之間皆以行距為「單行間距」的空白列間隔"));
+        }
+
+        // m02-9：留下的欄位名稱「姓名：」整段比對；超連結與注音 (ruby) 裡的字和一般文字一樣算進段落
+        [Theory]
+        [InlineData("<w:hyperlink><w:r><w:t>姓名</w:t></w:r></w:hyperlink><w:r><w:t>：</w:t></w:r>", true)]
+        [InlineData("<w:r><w:ruby><w:rt><w:r><w:t>ㄒㄧㄥˋ</w:t></w:r></w:rt><w:rubyBase><w:r><w:t>姓</w:t></w:r></w:rubyBase></w:ruby></w:r><w:r><w:t>名：</w:t></w:r>", true)]
+        [InlineData("<w:hyperlink><w:r><w:t>學員</w:t></w:r></w:hyperlink><w:r><w:t>姓名：</w:t></w:r>", false)]
+        public void LeftCaptionWithHyperlinkOrRubyIsFound(string runs, bool reported)
+        {
+            string body = "<w:tbl><w:tblPr/><w:tr>" + Docx.Cell("學員1", "", "") + "</w:tr></w:tbl><w:p>" + runs + "</w:p>";
+            WordChecker ec = new WordChecker(Docx.Write(Files.Path("m02_caption" + runs.Length + ".docx"), body));
+            ec.ComputeScores("m02", 0);
+            Assert.Equal(reported, ec.lsQR.Single(q => q.unitId == "m02-9").ri.Any(r => r.ErrMsg == "未刪除合併列印結果中沒有資料的標籤，其欄位名稱及冒號"));
         }
 
         // t01-5：前三欄總寬合格時，第一欄太窄仍要報出

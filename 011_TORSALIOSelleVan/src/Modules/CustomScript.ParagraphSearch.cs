@@ -179,16 +179,18 @@ namespace TORSALIO.SelleVan.Modules
                                 int wtIndex = -1;
 
                                 bool m_bFoundWT = false;
-                                // Only direct w:r children are walked, so runs inside a hyperlink
-                                // or ruby are missing from wtStart, wtEnd and strSumText.
-                                List<TORSALIO.Core.TORSALIONode> lsR = dataP.ParaNode.subnodes.FindAll(dataP.ParaNode.ByName("w:r"));
+                                // The walk takes the same runs as strValue: the paragraph's own
+                                // w:r children and those of its hyperlinks, in document order.
+                                List<TORSALIO.Core.TORSALIONode> lsR = SearchNodesByName(dataP.ParaNode, "w:r").FindAll(n => n.ParentNode == dataP.ParaNode || n.ParentNode.name == "w:hyperlink" && n.ParentNode.ParentNode == dataP.ParaNode);
                                 string strSumText = "";
                                 for (int r = 0; r < lsR.Count; r++)
                                 {
                                     // wtIndex counts runs, not w:t nodes, so wtStart and wtEnd are
-                                    // run positions among the direct w:r children.
+                                    // run positions in lsR. A ruby run gives its base text, as in
+                                    // strValue.
                                     wtIndex++;
-                                    List<TORSALIO.Core.TORSALIONode> lsWT = lsR[r].subnodes.FindAll(lsR[r].ByName("w:t"));
+                                    TORSALIO.Core.TORSALIONode rubyBase = SearchNodeByName(lsR[r], "w:rubyBase");
+                                    List<TORSALIO.Core.TORSALIONode> lsWT = rubyBase == null ? lsR[r].subnodes.FindAll(lsR[r].ByName("w:t")) : SearchNodesByName(rubyBase, "w:t");
                                     for (int z = 0; z < lsWT.Count; z++)
                                     {
                                         SumCharCount += lsWT[z].value.Length;

@@ -3381,7 +3381,9 @@ namespace TORSALIO.SelleVan.Modules
                             for (int j = 0; j < runNodes.Count; j++)
                             {
                                 runInd++;  //順序代表node陣列
-                                List<TORSALIONode> tNodes = runNodes[j].subnodes.FindAll(runNodes[j].ByName("w:t"));
+                                // A ruby run gives its base text, as in nodeText.
+                                TORSALIONode rubyBase = SearchNodeByName(runNodes[j], "w:rubyBase");
+                                List<TORSALIONode> tNodes = rubyBase == null ? runNodes[j].subnodes.FindAll(runNodes[j].ByName("w:t")) : SearchNodesByName(rubyBase, "w:t");
                                 for (int k = 0; k < tNodes.Count; k++)
                                 {
                                     numIndex += tNodes[k].value.Length;
