@@ -46,6 +46,17 @@ namespace M04EP160.Tests
             if (!centred) Assert.Contains(unit.ri, r => r.ErrMsg.Contains("水平置中對齊"));
         }
 
+        // getTotalScores 傳回各單元扣分的合計
+        [Fact]
+        public void TotalScoresSumsTheDeductions()
+        {
+            string file = Xlsx.Write(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx"), "工作表1", null, "E1=金額結清");
+            ExamChecker ec = new ExamChecker(file);
+            ec.ComputeScores("e11");
+            Assert.True(ec.getTotalScores() < 0);
+            Assert.Equal(ec.lsQR.Sum(q => q.ri.Sum(r => r.TotalScores)), ec.getTotalScores());
+        }
+
         [Fact]
         public void UnreachableFormulaSeriesIsGraded()
         {

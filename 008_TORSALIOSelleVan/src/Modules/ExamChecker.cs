@@ -351,6 +351,11 @@ namespace TORSALIO.SelleVan.Modules
                     break;
 
             }
+            // 總分：目前所有項目結果的扣分合計
+            this.TotalScores = 0;
+            foreach (QuestionResult qr in this.lsQR)
+                foreach (ResultInfo ri in qr.ri)
+                    this.TotalScores += ri.TotalScores;
         }
         /// <summary>
         /// 清除特定目錄檔案全部檔案和子目錄
