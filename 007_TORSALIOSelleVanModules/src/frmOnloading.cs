@@ -91,8 +91,8 @@ namespace TORSALIO.SelleVan.Modules
         }
 
         /// <summary>
-        /// Shown fires only on the first display. The first call therefore leaves doCheckYo to the
-        /// Shown handler, which runs after the form is visible; later calls start it directly.
+        /// Shown fires only on the first display. A call before it therefore leaves doCheckYo to the
+        /// Shown handler, which runs after the form is visible; calls after it start it directly.
         /// </summary>
         public void CheckYo()
         {
@@ -115,9 +115,9 @@ namespace TORSALIO.SelleVan.Modules
 
         private void frmOnloading_Shown(object sender, EventArgs e)
         {
+            hasShown = true;
             if (isCheckYo)
             {
-                hasShown = true;
                 qbParent.doCheckYo();
             }
         }

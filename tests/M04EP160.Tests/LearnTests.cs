@@ -72,6 +72,37 @@ namespace M04EP160.Tests
             XElement x = XElement.Parse(ModuleRun.Decode(result));
             Assert.Equal("e1201", (string)x.Descendants("item").First().Attribute("id"));
         }
+
+        // 載入畫面先以一般 Show 顯示過再隱藏(Shown 已觸發)，之後按 CHECK唷 仍會評分並顯示結果視窗。
+        [Fact]
+        public void CheckRunsAfterLoadingScreenWasShownAndHidden()
+        {
+            bool resultShown = false;
+            int stage = 0;
+            ModuleRun.Start((f, a) => new TORSALIO.SelleVan.M04EP160.M04EP160().Start(f, a),
+                new object[] { "3f09e32d-1691-460b-9b52-d56f09ea84a9", "DEMO*s01", "", "mode=demo" },
+                panel =>
+                {
+                    Review review = Application.OpenForms.OfType<Review>().FirstOrDefault();
+                    if (review != null) { review.CategoryIndex = 0; review.QuestionIndex = 1; review.Close(); return false; }
+                    ResultForm rf = Application.OpenForms.OfType<ResultForm>().FirstOrDefault();
+                    if (rf != null) { resultShown = true; Click(rf, "pbClose_Click"); return false; }
+                    if (panel == null || panel.oExcel.ActiveWorkbook == null || panel.isDoingSize) return false;
+                    ucQuestionBar1 bar = ModuleRun.Bar(panel);
+                    Form loading = (Form)typeof(ucQuestionBar1).GetField("fO", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(bar);
+                    switch (stage++)
+                    {
+                        case 0: loading.Show(); return false;
+                        case 1: loading.Hide(); Click(bar, "pbCheckYo_Click"); return false;
+                    }
+                    if (!resultShown) return false;
+                    panel.ExcelClose();
+                    panel.Close();
+                    return true;
+                });
+
+            Assert.True(resultShown);
+        }
     
 
         // 會員學習模式：開啟時向會員狀態服務取回點數與紀錄，結束時把本機紀錄送回。

@@ -81,8 +81,8 @@ namespace TORSALIO.SelleVan.Modules
         }
 
         /// <summary>
-        /// Shown fires only on a form's first display. So the first call leaves doCheckYo to the
-        /// Shown handler, and later calls run it directly.
+        /// Shown fires only on a form's first display. So a call before it leaves doCheckYo to the
+        /// Shown handler, and calls after it run it directly.
         /// </summary>
         public void CheckYo()
         {
@@ -109,9 +109,9 @@ namespace TORSALIO.SelleVan.Modules
         /// </summary>
         private void frmOnloading_Shown(object sender, EventArgs e)
         {
+            hasShown = true;
             if (isCheckYo)
             {
-                hasShown = true;
                 qbParent.doCheckYo();
             }
         }

@@ -84,8 +84,8 @@ namespace TORSALIO.SelleVan.Modules
         {
             // Set before Show so the Shown handler knows to start checking.
             isCheckYo = true;
-            // Shown fires only on the first display of a form. The first call therefore starts
-            // checking through frmOnloading_Shown, and later calls start it directly.
+            // Shown fires only on the first display of a form. A call before it therefore starts
+            // checking through frmOnloading_Shown, and calls after it start it directly.
             if (!hasShown)
                 this.Show();
             else
@@ -102,9 +102,9 @@ namespace TORSALIO.SelleVan.Modules
         }
         private void frmOnloading_Shown(object sender, EventArgs e)
         {
+            hasShown = true;
             if (isCheckYo)
             {
-                hasShown = true;
                 qbParent.doCheckYo();
             }
         }
