@@ -349,7 +349,7 @@ namespace TORSALIO.SelleVan.Modules
 
             if (ret == "") return null;
 
-            lsResponse = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(System.Convert.FromBase64String(ret), DataCryptor.getSHA256(EncodePwd)));
+            lsResponse = DataCryptor.BytesToObject<List<string>>(DataCryptor.Decrypt(System.Convert.FromBase64String(ret), DataCryptor.getSHA256(EncodePwd)));
 
             if (lsResponse.Count != 2) return null;
             return lsResponse;
@@ -548,7 +548,7 @@ namespace TORSALIO.SelleVan.Modules
                                          + " Gecko/20091102 Firefox/3.5.5");
                 client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
                 string ret = Encoding.UTF8.GetString(client.UploadData(strwebaddress, "POST", Encoding.UTF8.GetBytes(qstring)));
-                lsResponse = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(ret), DataCryptor.getSHA256(EncodePwd)));
+                lsResponse = DataCryptor.BytesToObject<List<string>>(DataCryptor.Decrypt(Convert.FromBase64String(ret), DataCryptor.getSHA256(EncodePwd)));
             }
             catch (WebException)
             {

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.IO.Compression;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Security.Cryptography;
 using System.Text;
@@ -61,6 +62,26 @@ namespace TORSALIO.Security
         {
             using (MemoryStream ms = new MemoryStream(data))
                 return new BinaryFormatter().Deserialize(ms);
+        }
+
+        // 網路回覆：只還原呼叫端要的型別 T，其他型別一律拒絕
+        public static T BytesToObject<T>(byte[] data)
+        {
+            using (MemoryStream ms = new MemoryStream(data))
+                return (T)new BinaryFormatter { Binder = new OnlyBinder(typeof(T)) }.Deserialize(ms);
+        }
+
+        private class OnlyBinder : SerializationBinder
+        {
+            private readonly Type type;
+
+            public OnlyBinder(Type type) { this.type = type; }
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (Type.GetType(typeName + ", " + assemblyName) != type) throw new SerializationException(typeName);
+                return type;
+            }
         }
 
         public static string getSHA256(string text)

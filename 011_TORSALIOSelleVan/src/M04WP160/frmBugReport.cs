@@ -100,7 +100,7 @@ namespace TORSALIO.SelleVan.M04WP160
             client.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
             string strResult = Encoding.UTF8.GetString(client.UploadData(TORSALIO.Core.ServerAddress.Of("http://bugreport.example/WebService/BugReport.aspx"), "POST", Encoding.UTF8.GetBytes(qString)));
 
-            List<string> lsRetInfo = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(strResult), DataCryptor.getSHA256(EncodePwd)));
+            List<string> lsRetInfo = DataCryptor.BytesToObject<List<string>>(DataCryptor.Decrypt(Convert.FromBase64String(strResult), DataCryptor.getSHA256(EncodePwd)));
 
             if (lsRetInfo[0].Contains("ERROR"))
             {
