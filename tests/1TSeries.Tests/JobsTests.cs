@@ -56,6 +56,8 @@ namespace _1TSeries.Tests
                     C<TextBox>(f, "tbUsername").Text = "0912345678";
                     C<TextBox>(f, "tbPassword").Text = "1234";
                     C<TextBox>(f, "tbGroupCode").Text = group;
+                    // 學號欄留著提示文字 (測試行程中 Form1_Load 在填入它之前中斷)
+                    C<TextBox>(f, "tbStudentId").Text = Ui.Get<string>(f, "sStuId");
                     Ui.Click(C<PictureBox>(f, "pbLogin"));
                     return false;
                 }
@@ -67,6 +69,7 @@ namespace _1TSeries.Tests
             Assert.IsType(menu, opened);
             Assert.Equal("memberid=M0001", ClsPublicTT.Username);
             Assert.Equal(group, ClsPublicTT.GroupCode);
+            Assert.Equal("", Env.Get("sStudentId"));   // 提示文字不當作學號送出
         }
 
         /// <summary>工作 2 的乙級選單：測驗規則沒有 sid (沒有題庫資料) 時仍載入完成，各清單空白</summary>
