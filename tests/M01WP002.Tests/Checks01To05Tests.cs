@@ -128,7 +128,7 @@ namespace M01WP002.Tests
         /// <summary>
         /// 目錄製作檔：40 段，第 1、15 段為「目錄」「圖目錄」標題，沒有目錄項目及各層標題；圖目錄樣式 af1 為標楷體
         /// </summary>
-        internal static string TocTitlesDoc(int q) =>
+        static string TocTitlesDoc(int q) =>
             WithStyles(Docx.Write(Path.Combine(Dir, "toctitles" + q + ".docx"), string.Concat(Enumerable.Range(0, 40).Select(i =>
                 Docx.P(i == 1 ? "目錄" : i == 15 ? "圖目錄" : "段落" + i))) + "<w:sectPr/>"),
                 "<w:style w:type=\"paragraph\" w:styleId=\"af1\"><w:name w:val=\"table of figures\"/><w:rPr><w:rFonts w:eastAsia=\"標楷體\"/></w:rPr></w:style>");
@@ -139,10 +139,15 @@ namespace M01WP002.Tests
         [InlineData(2)]
         [InlineData(3)]
         [InlineData(4)]
+        [InlineData(10)]
+        [InlineData(11)]
+        [InlineData(12)]
+        [InlineData(13)]
+        [InlineData(14)]
         public void TocOnOnePageStillChargesHeadingLevels(int q)
         {
             // 目錄與圖目錄在同一頁且字型無誤，但沒有「壹、」「一、」標題：第一層與第二層標題格式仍要扣分
-            string[] msgs = LoadModeTests.Messages(LoadModeTests.Grade(q, "", "", "", TocTitlesDoc(q)), "a0" + (q + 1) + "c01-07");
+            string[] msgs = LoadModeTests.Messages(LoadModeTests.Grade(q, "", "", "", TocTitlesDoc(q)), "a" + (q + 1).ToString("00") + "c01-07");
             Assert.DoesNotContain(msgs, m => m.StartsWith("資料評分過程中發生意外錯誤") || m.StartsWith("未將目錄及圖目錄製作於同一頁"));
             Assert.Contains(msgs, m => m.StartsWith("未將目錄第一層標題"));
             Assert.Contains(msgs, m => m.StartsWith("未將第二層標題"));

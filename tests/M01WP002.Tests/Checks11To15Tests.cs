@@ -59,21 +59,6 @@ namespace M01WP002.Tests
             Assert.DoesNotContain(msgs, m => m.StartsWith("資料評分過程中發生意外錯誤") || m.Contains("未在每張圖片加「圖 x」的標號"));
         }
 
-        [Theory]
-        [InlineData(10)]
-        [InlineData(11)]
-        [InlineData(12)]
-        [InlineData(13)]
-        [InlineData(14)]
-        public void TocOnOnePageStillChargesHeadingLevels(int q)
-        {
-            // 目錄與圖目錄在同一頁且字型無誤，但沒有「壹、」「一、」標題：第一層與第二層標題格式仍要扣分
-            string[] msgs = LoadModeTests.Messages(LoadModeTests.Grade(q, "", "", "", Checks01To05Tests.TocTitlesDoc(q)), "a" + (q + 1) + "c01-07");
-            Assert.DoesNotContain(msgs, m => m.StartsWith("資料評分過程中發生意外錯誤") || m.StartsWith("未將目錄及圖目錄製作於同一頁"));
-            Assert.Contains(msgs, m => m.StartsWith("未將目錄第一層標題"));
-            Assert.Contains(msgs, m => m.StartsWith("未將第二層標題"));
-        }
-
         [Fact]
         public void HalfWidthCommaIsChargedOnce()
         {
