@@ -1114,15 +1114,14 @@ namespace TORSALIO.SelleVan.Modules
                                 // The same runs as txtPara are counted: the paragraph's own w:r
                                 // children and those of its hyperlinks. wtStart and wtEnd are
                                 // indexes into this run list, not character offsets.
-                                List<TORSALIONode> wrlist = SearchNodesByName(item.ParaNode, "w:r").FindAll(n => n.ParentNode == item.ParaNode || n.ParentNode.name == "w:hyperlink" && n.ParentNode.ParentNode == item.ParaNode);
+                                List<TORSALIONode> wrlist = TORSALIONodeHelper.ParagraphRuns(item.ParaNode);
 
                                 string txt = "";
                                 for (int i3 = 0; i3 < wrlist.Count; i3++)
                                 {
                                     i2++;
                                     // A ruby run gives its base text, as in txtPara.
-                                    TORSALIONode rubyBase = SearchNodeByName(wrlist[i3], "w:rubyBase");
-                                    List<TORSALIONode> wtlist = rubyBase == null ? wrlist[i3].subnodes.FindAll(wrlist[i3].ByName("w:t")) : SearchNodesByName(rubyBase, "w:t");
+                                    List<TORSALIONode> wtlist = TORSALIONodeHelper.RunTextNodes(wrlist[i3]);
                                     for (int i4 = 0; i4 < wtlist.Count; i4++)
                                     {
                                         // iCnt is the running untrimmed length, while txt keeps

@@ -181,7 +181,7 @@ namespace TORSALIO.SelleVan.Modules
                                 bool m_bFoundWT = false;
                                 // The walk takes the same runs as strValue: the paragraph's own
                                 // w:r children and those of its hyperlinks, in document order.
-                                List<TORSALIO.Core.TORSALIONode> lsR = SearchNodesByName(dataP.ParaNode, "w:r").FindAll(n => n.ParentNode == dataP.ParaNode || n.ParentNode.name == "w:hyperlink" && n.ParentNode.ParentNode == dataP.ParaNode);
+                                List<TORSALIO.Core.TORSALIONode> lsR = TORSALIONodeHelper.ParagraphRuns(dataP.ParaNode);
                                 string strSumText = "";
                                 for (int r = 0; r < lsR.Count; r++)
                                 {
@@ -189,8 +189,7 @@ namespace TORSALIO.SelleVan.Modules
                                     // run positions in lsR. A ruby run gives its base text, as in
                                     // strValue.
                                     wtIndex++;
-                                    TORSALIO.Core.TORSALIONode rubyBase = SearchNodeByName(lsR[r], "w:rubyBase");
-                                    List<TORSALIO.Core.TORSALIONode> lsWT = rubyBase == null ? lsR[r].subnodes.FindAll(lsR[r].ByName("w:t")) : SearchNodesByName(rubyBase, "w:t");
+                                    List<TORSALIO.Core.TORSALIONode> lsWT = TORSALIONodeHelper.RunTextNodes(lsR[r]);
                                     for (int z = 0; z < lsWT.Count; z++)
                                     {
                                         SumCharCount += lsWT[z].value.Length;

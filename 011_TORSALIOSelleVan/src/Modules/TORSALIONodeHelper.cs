@@ -2999,6 +2999,19 @@ namespace TORSALIO.SelleVan.Modules
 
             return torsaLio;
         }
+        /// <summary>段落的文字 run：段落本身的 w:r 與其超連結裡的 w:r，依文件順序</summary>
+        internal static List<TORSALIONode> ParagraphRuns(TORSALIONode paragraph)
+        {
+            return SearchNodesByName(paragraph, "w:r").FindAll(n => n.ParentNode == paragraph || n.ParentNode.name == "w:hyperlink" && n.ParentNode.ParentNode == paragraph);
+        }
+
+        /// <summary>run 的 w:t；注音 (ruby) run 取其 rubyBase 的字</summary>
+        internal static List<TORSALIONode> RunTextNodes(TORSALIONode run)
+        {
+            TORSALIONode rubyBase = SearchNodeByName(run, "w:rubyBase");
+            return rubyBase == null ? run.subnodes.FindAll(run.ByName("w:t")) : SearchNodesByName(rubyBase, "w:t");
+        }
+
         internal static List<TORSALIONode> SearchNodesByName(TORSALIONode StartNode, string NodeName)
         {
             if (StartNode == null) return new List<TORSALIONode>();
@@ -3382,8 +3395,7 @@ namespace TORSALIO.SelleVan.Modules
                             {
                                 runInd++;  //順序代表node陣列
                                 // A ruby run gives its base text, as in nodeText.
-                                TORSALIONode rubyBase = SearchNodeByName(runNodes[j], "w:rubyBase");
-                                List<TORSALIONode> tNodes = rubyBase == null ? runNodes[j].subnodes.FindAll(runNodes[j].ByName("w:t")) : SearchNodesByName(rubyBase, "w:t");
+                                List<TORSALIONode> tNodes = RunTextNodes(runNodes[j]);
                                 for (int k = 0; k < tNodes.Count; k++)
                                 {
                                     numIndex += tNodes[k].value.Length;
