@@ -30,6 +30,8 @@ namespace M04PP00.Tests
             QuestionResult unit = ec.lsQR.Find(QuestionResult.byUnitIt("q01-2"));
             Assert.Equal(right, unit.ri.Count == 0);
             if (!right) Assert.Contains(unit.ri, r => r.ErrMsg.Contains("關於長灘島") && r.TotalScores == -35 && r.location == "Slides=7");
+            // getTotalScores 傳回各單元扣分的合計
+            Assert.Equal(ec.lsQR.Sum(q => q.ri.Sum(r => r.TotalScores)), ec.getTotalScores());
         }
 
         // 010：p1101 要求以大綱新增的投影片（介紹、何謂、常見）。
@@ -46,6 +48,8 @@ namespace M04PP00.Tests
             PP160.QuestionResult unit = ec.lsQR.Find(PP160.QuestionResult.byUnitIt("p1101"));
             Assert.Equal(right, unit.ri.Count == 0);
             if (!right) Assert.Contains(unit.ri, r => r.ErrMsg.Contains("ODF.txt") && r.TotalScores == -10);
+            // getTotalScores 傳回各單元扣分的合計
+            Assert.Equal(ec.lsQR.Sum(q => q.ri.Sum(r => r.TotalScores)), ec.getTotalScores());
         }
     }
 

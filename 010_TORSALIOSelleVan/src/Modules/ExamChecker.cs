@@ -316,7 +316,11 @@ namespace TORSALIO.SelleVan.Modules
                 default:
                     break;
             }
-
+            // 總分：目前所有項目結果的扣分合計
+            TotalScores = 0;
+            foreach (QuestionResult qr in lsQR)
+                foreach (ResultInfo ri in qr.ri)
+                    TotalScores += ri.TotalScores;
         }
 
 
