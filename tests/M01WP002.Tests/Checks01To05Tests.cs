@@ -153,6 +153,18 @@ namespace M01WP002.Tests
             Assert.Contains(msgs, m => m.StartsWith("未將第二層標題"));
         }
 
+        [Theory]
+        [InlineData(3, "在現今的各種傳輸媒體網路中，電話網路乃是全世界遍佈最廣的傳輸網路")]
+        public void WrongFontInLastBodyParagraphIsChargedOnce(int q, string text)
+        {
+            // 題組四、五：本文最後一段的中文字為標楷體，這一段只扣一次
+            string doc = WithStyles(Docx.Write(Path.Combine(Dir, "w0" + (q + 1) + "last.docx"), Docx.P(text, "<w:rFonts w:eastAsia=\"標楷體\"/>") + "<w:sectPr/>"), "");
+
+            string[] msgs = LoadModeTests.Messages(LoadModeTests.Grade(q, "", "", doc, ""), "q0" + (q + 1) + "c03-01");
+
+            Assert.Single(msgs, m => m.StartsWith("段落【" + text.Substring(0, 10)));
+        }
+
         [Fact]
         public void PictureWithoutOutlineHasNoBorder()
         {

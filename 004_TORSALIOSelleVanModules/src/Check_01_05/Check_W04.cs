@@ -213,10 +213,6 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                     ResultInfo pinfo07 = TORSALIONodeHelper.checkParagraphFont(rootNode, "在現今的各種傳輸媒體網路中，電話網路乃是全世界遍佈最廣的傳輸網路，亦是連線上網最方便的途徑，因之如何在電話網路上提供高速的傳輸速率，成為最熱門的研發標的。ADSL（非對稱數位用戶迴路）在此需求下應運而生，其透過一條一般電話線路，同時提供一般的電話與高速數據傳輸的服務，為網路族帶來無限的希望。", "w:eastAsia", "細明體&新細明體", 12, -5);
                     results.Add(pinfo07);
                     #endregion
-                    #region 查全文-檢查中英文數字內容, 文數12
-                    ResultInfo pinfo08 = TORSALIONodeHelper.checkParagraphFont(rootNode, "在現今的各種傳輸媒體網路中，電話網路乃是全世界遍佈最廣的傳輸網路，亦是連線上網最方便的途徑，因之如何在電話網路上提供高速的傳輸速率，成為最熱門的研發標的。ADSL（非對稱數位用戶迴路）在此需求下應運而生，其透過一條一般電話線路，同時提供一般的電話與高速數據傳輸的服務，為網路族帶來無限的希望。", "w:eastAsia", "細明體&新細明體", 12, -5);
-                    results.Add(pinfo08);
-                    #endregion
                     break;
                 #endregion
 
