@@ -155,6 +155,7 @@ namespace M01WP002.Tests
 
         [Theory]
         [InlineData(3, "在現今的各種傳輸媒體網路中，電話網路乃是全世界遍佈最廣的傳輸網路")]
+        [InlineData(4, "此外，最近有一種新型的過濾技術檢查動態的資料封包狀態（state）")]
         public void WrongFontInLastBodyParagraphIsChargedOnce(int q, string text)
         {
             // 題組四、五：本文最後一段的中文字為標楷體，這一段只扣一次

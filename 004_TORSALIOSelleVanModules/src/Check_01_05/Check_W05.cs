@@ -226,8 +226,6 @@ namespace TORSALIO.SelleVan.Modules.Check_01_05
                         Infos.Add(info);
                         info = TORSALIONodeHelper.checkParagraphFont(rootNode, "此外，最近有一種新型的過濾技術檢查動態的資料封包狀態（state），這種名為狀態檢驗（statefull inspection）的技術在查驗高層通訊協定的同時，順便將過往交通的狀態記錄下來。由於有了狀態的記錄，防火牆系統可以分辨出哪些是從企業外發出的通訊服務要求，而哪些是回應企業內發出通訊服務的返回資料。", "w:eastAsia", "細明體&新細明體", 12, -5);
                         Infos.Add(info);
-                        info = TORSALIONodeHelper.checkParagraphFont(rootNode, "此外，最近有一種新型的過濾技術檢查動態的資料封包狀態（state），這種名為狀態檢驗（statefull inspection）的技術在查驗高層通訊協定的同時，順便將過往交通的狀態記錄下來。由於有了狀態的記錄，防火牆系統可以分辨出哪些是從企業外發出的通訊服務要求，而哪些是回應企業內發出通訊服務的返回資料。", "w:eastAsia", "細明體&新細明體", 12, -5);
-                        Infos.Add(info);
                     }
                     break;
                 case "q05c03-02":
