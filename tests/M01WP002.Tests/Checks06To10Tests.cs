@@ -49,6 +49,24 @@ namespace M01WP002.Tests
             Assert.DoesNotContain(item.Elements("errmsg"), e => ((string)e.Attribute("value")).StartsWith("未將目錄及圖目錄製作於同一頁"));
         }
 
+        [Theory]
+        [InlineData("<w:sz w:val=\"24\"/>", false)]
+        [InlineData("", true)]
+        public void FigureEntriesNeedSizeOnlyWhenStyleLacksIt(string af1Size, bool charged)
+        {
+            // 題組八：第二層標題無誤，圖目錄項目（第 21、22 段）本身未設大小；樣式 af1 為 12 點時不扣分，未設大小時扣分
+            string body = string.Concat(Enumerable.Range(0, 30).Select(i => Docx.P(
+                i == 8 ? "一、網路資金" : i == 9 ? "二、電子商務" : i == 10 ? "一、網路實體層"
+                : i == 21 ? "圖 1：IEEE Spectrum ranking [1]" : i == 22 ? "圖 2：TIOBE程式語言熱門趨向 [2]" : "第" + i + "段")));
+            string c = Checks01To05Tests.WithStyles(Docx.Write(Path.Combine(Dir, "a08fig.docx"), body + "<w:sectPr/>"),
+                "<w:style w:type=\"paragraph\" w:styleId=\"23\"><w:pPr><w:ind w:left=\"640\"/></w:pPr><w:rPr><w:sz w:val=\"28\"/></w:rPr></w:style>"
+                + "<w:style w:type=\"paragraph\" w:styleId=\"af1\"><w:rPr>" + af1Size + "</w:rPr></w:style>");
+
+            string[] msgs = LoadModeTests.Messages(LoadModeTests.Grade(7, "", "", "", c), "a08c01-07");
+
+            Assert.Equal(charged, msgs.Any(m => m.StartsWith("未將第二層標題")));
+        }
+
         [Fact]
         public void LinkBeforeTextDoesNotShiftCheckedRuns()
         {

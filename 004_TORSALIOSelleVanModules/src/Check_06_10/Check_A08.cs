@@ -831,12 +831,12 @@ namespace TORSALIO.SelleVan.Modules.Check_06_10
                 tagReturnValue6++;
             }
             TORSALIONode styleTypeAf = TORSALIONodeHelper.SearchNodeByAttrVal(stylesXMLRoot, "w:style", "w:styleId", "af1");
-            TORSALIONode szOfSameELementTypeAf = TORSALIONodeHelper.SearchNodeByName(styleTypeAf, "w:sz");
+            TORSALIONode szOfSameELementTypeAf = TORSALIONodeHelper.SearchNodeByAttrVal(styleTypeAf, "w:sz", "w:val", "24");
             TORSALIONode szOfIt0Af = TORSALIONodeHelper.SearchNodeByAttrVal(pNodeTargetPNode[21], "w:sz", "w:val", "24");
             TORSALIONode szOfIt1Af = TORSALIONodeHelper.SearchNodeByAttrVal(pNodeTargetPNode[22], "w:sz", "w:val", "24");
-            // When style "af1" sets any size, paragraphs 21 and 22 must each carry size 24
-            // half-points (12 pt).
-            if (szOfSameELementTypeAf != null)
+            // Paragraphs 21 and 22 must each carry size 24 half-points (12 pt) when the style
+            // "af1" lacks it.
+            if (szOfSameELementTypeAf == null)
             {
                 if( szOfIt0Af == null || szOfIt1Af == null)
                 {
