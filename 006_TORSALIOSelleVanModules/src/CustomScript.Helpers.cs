@@ -143,8 +143,7 @@ namespace TORSALIO.SelleVan.Modules
 
                     bool isFindFont = false;
 
-                    // Here the first w:rFonts carrying ce decides the result at once, and later
-                    // w:rFonts are not read.
+                    // Every w:rFonts carrying ce must match, and having none fails.
                     for (int i = 0; i < lstFont.Count; i++)
                     {
                         for (int i2 = 0; i2 < lstFont[i].attributes.Count; i2++)
@@ -167,8 +166,7 @@ namespace TORSALIO.SelleVan.Modules
                                         if (lstFont[i].attributes[i2].value == strFont)
                                         {
                                             isFind =true;
-                                            
-                                            return true;
+                                            break;
                                         }
                                     }               
                                     
@@ -177,8 +175,6 @@ namespace TORSALIO.SelleVan.Modules
                                 else{
 
                                     if (lstFont[i].attributes[i2].value != fontName) return false;
-                                    
-                                    return true;
                                 }
                             }
                         }
@@ -188,6 +184,8 @@ namespace TORSALIO.SelleVan.Modules
                     {
                         return false;
                     }
+
+                    return true;
                 }
                 else
                 {

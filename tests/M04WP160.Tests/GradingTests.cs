@@ -75,6 +75,19 @@ namespace M04WP160.Tests
             Assert.Equal(reported, ec.lsQR.Single(q => q.unitId == "w3109").ri.Any(r => r.ErrMsg == "合併列印結果中沒有資料的標籤，其欄位名稱及冒號皆刪除"));
         }
 
+        // w1103：標題每個 run 的中文字型都要判斷，第一個 run 正確而後面的 run 用錯字型仍要扣分
+        [Theory]
+        [InlineData("標楷體", false)]
+        [InlineData("新細明體", true)]
+        public void TitleFontOfEveryRunIsChecked(string laterFont, bool reported)
+        {
+            string body = "<w:p><w:r><w:rPr><w:rFonts w:eastAsia=\"標楷體\"/><w:sz w:val=\"48\"/></w:rPr><w:t>技術問題</w:t></w:r>"
+                + "<w:r><w:rPr><w:rFonts w:eastAsia=\"" + laterFont + "\"/><w:sz w:val=\"48\"/></w:rPr><w:t>回應</w:t></w:r></w:p>";
+            ExamChecker ec = new ExamChecker(Docx.Write(Files.Path("w11_title" + reported + ".docx"), body));
+            ec.ComputeScores("w11");
+            Assert.Equal(reported, ec.lsQR.Single(q => q.unitId == "w1103").ri.Any(r => r.ErrMsg.StartsWith("【技術問題回應】中文字型格式不正確")));
+        }
+
         // 表格位置寫在 desc，題目列的錯誤檢視讀 location：兩者須是同一個值
         [Fact]
         public void TablePositionReachesTheErrorView()
@@ -240,6 +253,19 @@ namespace M04WP160.Tests
             ec.ComputeScores("q01", 0);
 
             Assert.Equal(reported, ec.lsQR.Single(q => q.unitId == "q01-2").ri.Any(r => r.ErrMsg == "未設定所有段落之間皆以行距為「單行間距」的空白列間隔"));
+        }
+
+        // q02-4：標題每個 run 的中文字型都要判斷，第一個 run 正確而後面的 run 用錯字型仍要扣分
+        [Theory]
+        [InlineData("微軟正黑體", false)]
+        [InlineData("新細明體", true)]
+        public void TitleFontOfEveryRunIsChecked(string laterFont, bool reported)
+        {
+            string body = "<w:p><w:r><w:rPr><w:rFonts w:eastAsia=\"微軟正黑體\"/><w:sz w:val=\"36\"/></w:rPr><w:t>休閒飲品</w:t></w:r>"
+                + "<w:r><w:rPr><w:rFonts w:eastAsia=\"" + laterFont + "\"/><w:sz w:val=\"36\"/></w:rPr><w:t>：咖啡</w:t></w:r></w:p>";
+            WordChecker ec = new WordChecker(Docx.Write(Files.Path("q02_title" + reported + ".docx"), body));
+            ec.ComputeScores("q02", 0);
+            Assert.Equal(reported, ec.lsQR.Single(q => q.unitId == "q02-4").ri.Any(r => r.ErrMsg.StartsWith("【休閒飲品：咖啡】中文字型格式不正確")));
         }
 
         // m02-9：留下的欄位名稱「姓名：」整段比對；超連結與注音 (ruby) 裡的字和一般文字一樣算進段落

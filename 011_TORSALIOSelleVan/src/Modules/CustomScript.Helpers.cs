@@ -508,9 +508,8 @@ namespace TORSALIO.SelleVan.Modules
                             if (ce.ToLower() == rFontsNodes[i].attributes[j].name.ToLower())
                             {
                                 Found = true;
-                                // A font list separated by '&' passes when the first matching
-                                // attribute holds any listed name; only that first matching
-                                // attribute is judged.
+                                // A font list separated by '&' passes when every matching
+                                // attribute holds one of the listed names.
                                 if (fontName.Contains("&"))
                                 {
                                     string[] allFontNames = fontName.Split('&');
@@ -521,8 +520,7 @@ namespace TORSALIO.SelleVan.Modules
                                         if (rFontsNodes[i].attributes[j].value == fn)
                                         {
                                             InSet = true;
-                                            return true;
-                                            //判別完成直接return，不用再跑迴圈等其它KEY語系
+                                            break;
                                         }
 
                                     }
@@ -531,7 +529,6 @@ namespace TORSALIO.SelleVan.Modules
                                 else
                                 {
                                     if (rFontsNodes[i].attributes[j].value != fontName) return false; //不在清單內，Return False
-                                    return true;
                                 }
                             }
                         }
@@ -541,6 +538,7 @@ namespace TORSALIO.SelleVan.Modules
                     { //KEY都沒找到 也是FALSE
                         return false;
                     }
+                    return true;
                 }
                 else
                 {   // 找不到文字 return true
@@ -572,8 +570,8 @@ namespace TORSALIO.SelleVan.Modules
                 }
             }
             if (fontName == "NOFONT") return true;
-            // Unlike the direct-formatting path, every matching w:rFonts attribute must hold an
-            // allowed font, not just the first.
+            // As in the direct-formatting path, every matching w:rFonts attribute must hold an
+            // allowed font.
             List<TORSALIONode> allRFontsNodes = SearchNodesByName(paramNode, "w:rFonts"); //其它設定方式見範本2-5
             bool RFound = false;
             for (int i = 0; i < allRFontsNodes.Count; i++)
