@@ -663,8 +663,19 @@ namespace _1TSeries
                     str += UrlEncode(temp);
                     wc.Headers.Add("User-Agent", "Mozilla/5.0 (Windows; U; Windows NT 5.2; zh-TW; rv:1.9.1.5) Gecko/20091102 Firefox/3.5.5");
                     wc.Headers.Add("Content-Type", "application/x-www-form-urlencoded");
-                    string srcFile = Encoding.UTF8.GetString(wc.UploadData(ClsPublic.web_sso + "IDChecker.aspx", "POST", Encoding.UTF8.GetBytes(str)));
-                    List<string> response = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(srcFile.Substring(7)), DataCryptor.getSHA256(EncodePwd_SSO)));
+                    List<string> response;
+                    try
+                    {
+                        string srcFile = Encoding.UTF8.GetString(wc.UploadData(ClsPublic.web_sso + "IDChecker.aspx", "POST", Encoding.UTF8.GetBytes(str)));
+                        response = (List<string>)DataCryptor.BytesToObject(DataCryptor.Decrypt(Convert.FromBase64String(srcFile.Substring(7)), DataCryptor.getSHA256(EncodePwd_SSO)));
+                    }
+                    catch
+                    {
+                        System.Windows.Forms.MessageBox.Show(ClsPublic.str_Internet_problem, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        lbMsg.Text = "";
+                        pbLogin.Enabled = true;
+                        return;
+                    }
                     if (response[0].ToUpper().StartsWith("ERROR"))
                     {
                         System.Windows.Forms.MessageBox.Show(ClsPublic.getSplitVal(response[0]), "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);

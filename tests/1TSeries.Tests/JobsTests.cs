@@ -72,6 +72,31 @@ namespace _1TSeries.Tests
             Assert.Equal("", Env.Get("sStudentId"));   // 提示文字不當作學號送出
         }
 
+        /// <summary>工作 2 的單一登入網址不回應：顯示網路連線異常的訊息，登入鈕恢復可按</summary>
+        [Fact]
+        public void OnlineLogin_SignInUnanswered_ShowsConnectionMessage()
+        {
+            var ui = new Ui();
+            bool enabled = false;
+            string sso = (string)Env.Get("web_sso");
+            try
+            {
+                Env.Set("web_sso", "http://127.0.0.1:1/");   // 沒有服務的連接埠
+                ui.Run(() => Application.Run(new Form1()), f =>
+                {
+                    C<TextBox>(f, "tbUsername").Text = "0912345678";
+                    C<TextBox>(f, "tbPassword").Text = "1234";
+                    C<TextBox>(f, "tbGroupCode").Text = "C0001";
+                    Ui.Click(C<PictureBox>(f, "pbLogin"));
+                    enabled = C<PictureBox>(f, "pbLogin").Enabled;
+                    return true;
+                });
+            }
+            finally { Env.Set("web_sso", sso); }
+            Assert.Equal(Env.Get("str_Internet_problem"), ui.Messages.Single());
+            Assert.True(enabled);
+        }
+
         /// <summary>工作 2 的乙級選單：測驗規則沒有 sid (沒有題庫資料) 時仍載入完成，各清單空白</summary>
         [Fact]
         public void MenuB_OpensWithoutStep()
