@@ -619,25 +619,13 @@ namespace _1TSeries
                     DialogResult rst = System.Windows.Forms.MessageBox.Show("是否需要直接替您關閉所有office文件？", "關閉office文件", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
                     if (rst == DialogResult.Yes)
                     {
-                        for (int i = 0; i < Process.GetProcessesByName("winword").Length; i++)
-                        {
-                            Process p = (Process)Process.GetProcessesByName("winword").GetValue(i);
+                        foreach (Process p in Process.GetProcessesByName("winword"))
                             p.Kill();
-                            i--;
-                        }
-                        for (int i = 0; i < Process.GetProcessesByName("excel").Length; i++)
-                        {
-                            Process p = (Process)Process.GetProcessesByName("excel").GetValue(i);
+                        foreach (Process p in Process.GetProcessesByName("excel"))
                             p.Kill();
-                            i--;
-                        }
 
-                        for (int i = 0; i < Process.GetProcessesByName("powerpnt").Length; i++)
-                        {
-                            Process p = (Process)Process.GetProcessesByName("powerpnt").GetValue(i);
+                        foreach (Process p in Process.GetProcessesByName("powerpnt"))
                             p.Kill();
-                            i--;
-                        }
                         bOpenOffice = true;
                     }
                 }
@@ -727,25 +715,13 @@ namespace _1TSeries
                     DialogResult rst = System.Windows.Forms.MessageBox.Show("是否需要直接替您關閉所有office文件？", "關閉office文件", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
                     if (rst == DialogResult.Yes)
                     {
-                        for (int i = 0; i < Process.GetProcessesByName("winword").Length; i++)
-                        {
-                            Process p = (Process)Process.GetProcessesByName("winword").GetValue(i);
+                        foreach (Process p in Process.GetProcessesByName("winword"))
                             p.Kill();
-                            i--;
-                        }
-                        for (int i = 0; i < Process.GetProcessesByName("excel").Length; i++)
-                        {
-                            Process p = (Process)Process.GetProcessesByName("excel").GetValue(i);
+                        foreach (Process p in Process.GetProcessesByName("excel"))
                             p.Kill();
-                            i--;
-                        }
 
-                        for (int i = 0; i < Process.GetProcessesByName("powerpnt").Length; i++)
-                        {
-                            Process p = (Process)Process.GetProcessesByName("powerpnt").GetValue(i);
+                        foreach (Process p in Process.GetProcessesByName("powerpnt"))
                             p.Kill();
-                            i--;
-                        }
                         bOpenOffice = true;
                     }
                 }

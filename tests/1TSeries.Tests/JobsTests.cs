@@ -97,6 +97,44 @@ namespace _1TSeries.Tests
             Assert.True(enabled);
         }
 
+        /// <summary>工作 2 時 Word 開著：考生同意關閉後，Word 行程關一次 (關閉後還列著的不再關)，登入照常開啟選單</summary>
+        [Fact]
+        public void OnlineLogin_ClosesOpenWordOnce()
+        {
+            // 名為 winword 的行程；它的父行程 (sh 的 read) 放行前不收回它，被關掉後仍列在行程中
+            string word = Path.Combine(Env.Dir, "winword");
+            File.Copy("/bin/sleep", word, true);
+            Process sh = Process.Start(new ProcessStartInfo("sh", "-c '\"" + word + "\" 60 & read x; wait'") { UseShellExecute = false, RedirectStandardInput = true });
+            for (int i = 0; i < 50 && Process.GetProcessesByName("winword").Length == 0; i++) Thread.Sleep(100);
+            var ui = new Ui();
+            Form opened = null;
+            bool killed;
+            try
+            {
+                ui.Run(() => Application.Run(new Form1()), f =>
+                {
+                    if (f is Form1)
+                    {
+                        C<TextBox>(f, "tbUsername").Text = "0912345678";
+                        C<TextBox>(f, "tbPassword").Text = "1234";
+                        C<TextBox>(f, "tbGroupCode").Text = "C0001";
+                        Ui.Click(C<PictureBox>(f, "pbLogin"));
+                        return false;
+                    }
+                    opened = f;
+                    return true;
+                });
+            }
+            finally
+            {
+                sh.StandardInput.WriteLine();
+                killed = sh.WaitForExit(10000);   // sh 的 wait 立即返回，只在 winword 已被關掉時
+            }
+            Assert.Contains("是否需要直接替您關閉所有office文件？", ui.Messages);
+            Assert.IsType<frmTestMenuC>(opened);
+            Assert.True(killed);
+        }
+
         /// <summary>工作 2 的乙級選單：測驗規則沒有 sid (沒有題庫資料) 時仍載入完成，各清單空白</summary>
         [Fact]
         public void MenuB_OpensWithoutStep()
