@@ -159,7 +159,7 @@ namespace TORSALIO.SelleVan.Modules
 
                 string newFile = Encoding.UTF8.GetString(newFileData);
 
-                string[] newsubversion = newFile.Split(new[] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
+                string[] newsubversion = newFile.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries);
 
                 string vervison = "";
                 if (newsubversion.Count() > 0)

@@ -91,8 +91,8 @@ namespace StandIns
             return Payload.Write(UpdatePwd, TORSALIO.SelleVan.Modules.UPBAP001.CryptorEngine.Encrypt(cfg, true));
         }
 
-        /// <summary>The latest product version, first line of the version file.</summary>
+        /// <summary>The latest product version, first line of the version file (written on Windows: lines end with CR LF).</summary>
         [Route("1version.txt")]
-        static string VersionFile(HttpListenerRequest req, string body) => (string)StandInData.Root.Element("update").Attribute("version") + "\n";
+        static string VersionFile(HttpListenerRequest req, string body) => (string)StandInData.Root.Element("update").Attribute("version") + "\r\n";
     }
 }

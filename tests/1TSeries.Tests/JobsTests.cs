@@ -346,11 +346,13 @@ namespace _1TSeries.Tests
         }
 
         /// <summary>
-        /// 工作 8：執行 1TSeries.exe，背景的更新檢查向替身取得更新設定、下載更新程式、讀版本檔，
-        /// 替身提供較新版本時寫下 new.md 並亮起新版本按鈕
+        /// 工作 8：執行 1TSeries.exe，背景的更新檢查向替身取得更新設定、下載更新程式、讀版本檔 (Windows 換行)，
+        /// 替身提供較新版本時寫下 new.md 並亮起新版本按鈕；與程式的檔案版本相同時都不做
         /// </summary>
-        [Fact]
-        public void UpdateCheck_NewerVersionLightsButton()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void UpdateCheck_NewerVersionLightsButton(bool newer)
         {
             // 程式資料夾的複本，設定檔指向測試用的替身連接埠
             string src = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar);
@@ -365,20 +367,32 @@ namespace _1TSeries.Tests
             }
             File.Copy(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile, Path.Combine(app, "1TSeries.exe.config"), true);
 
+            // 替身的版本：data.xml 的 (較新)，或 1TSeries.exe 自己的檔案版本
+            XElement data = StandInData.Root;
+            if (!newer) data.Element("update").SetAttributeValue("version", FileVersionInfo.GetVersionInfo(Path.Combine(app, "1TSeries.exe")).FileVersion);
+            string dataFile = StandInData.DataFile;
+            int versionReads = WebServer.ReceivedOn("1version.txt").Count;
             var psi = new ProcessStartInfo("mono", "1TSeries.exe") { WorkingDirectory = app, UseShellExecute = false };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            using (Process p = Process.Start(psi))
+            try
             {
-                Stopwatch sw = Stopwatch.StartNew();
-                while (!File.Exists(Path.Combine(app, "new.md")) && sw.ElapsedMilliseconds < 60000) Thread.Sleep(200);
-                Thread.Sleep(1000);
-                Ui.Shot("job8-new-version");
-                try { p.Kill(); } catch { }
+                StandInData.DataFile = Path.Combine(Env.Dir, "data.xml");
+                data.Save(StandInData.DataFile);
+                using (Process p = Process.Start(psi))
+                {
+                    // 等到 new.md 寫下，或 (版本相同時) 替身送出版本檔後再等比對結果
+                    Stopwatch sw = Stopwatch.StartNew();
+                    while (!File.Exists(Path.Combine(app, "new.md")) && (newer || WebServer.ReceivedOn("1version.txt").Count == versionReads) && sw.ElapsedMilliseconds < 60000) Thread.Sleep(200);
+                    Thread.Sleep(newer ? 1000 : 3000);
+                    Ui.Shot("job8-new-version-" + newer);
+                    try { p.Kill(); } catch { }
+                }
             }
-            Assert.True(File.Exists(Path.Combine(app, "new.md")));
+            finally { StandInData.DataFile = dataFile; }
+            Assert.Equal(newer, File.Exists(Path.Combine(app, "new.md")));
             Assert.True(File.Exists(Path.Combine(app, "UPDATE.exe")));
             Assert.NotEmpty(WebServer.ReceivedOn("getUpdateConfig.aspx"));
-            Assert.NotEmpty(WebServer.ReceivedOn("1version.txt"));
+            Assert.True(WebServer.ReceivedOn("1version.txt").Count > versionReads);
         }
     }
 }
