@@ -21,6 +21,15 @@ namespace _1TSeries.Tests
 
         static T C<T>(Form f, string name) => Ui.Get<T>(f, name);
 
+        /// <summary>線上登入：帳號、密碼、測評碼填好後按登入</summary>
+        static void SignIn(Form f, string group)
+        {
+            C<TextBox>(f, "tbUsername").Text = "0912345678";
+            C<TextBox>(f, "tbPassword").Text = "1234";
+            C<TextBox>(f, "tbGroupCode").Text = group;
+            Ui.Click(C<PictureBox>(f, "pbLogin"));
+        }
+
         /// <summary>工作 1：登入視窗開啟，單機/多機頁籤切換兩種版面</summary>
         [Fact]
         public void Start_TabsSwitchLayouts()
@@ -53,12 +62,9 @@ namespace _1TSeries.Tests
                 if (f is Form1)
                 {
                     Ui.Click(C<PictureBox>(f, "pbLogin"));   // 欄位空白
-                    C<TextBox>(f, "tbUsername").Text = "0912345678";
-                    C<TextBox>(f, "tbPassword").Text = "1234";
-                    C<TextBox>(f, "tbGroupCode").Text = group;
                     // 學號欄留著提示文字 (測試行程中 Form1_Load 在填入它之前中斷)
                     C<TextBox>(f, "tbStudentId").Text = Ui.Get<string>(f, "sStuId");
-                    Ui.Click(C<PictureBox>(f, "pbLogin"));
+                    SignIn(f, group);
                     return false;
                 }
                 opened = f;
@@ -84,10 +90,7 @@ namespace _1TSeries.Tests
                 Env.Set("web_sso", "http://127.0.0.1:1/");   // 沒有服務的連接埠
                 ui.Run(() => Application.Run(new Form1()), f =>
                 {
-                    C<TextBox>(f, "tbUsername").Text = "0912345678";
-                    C<TextBox>(f, "tbPassword").Text = "1234";
-                    C<TextBox>(f, "tbGroupCode").Text = "C0001";
-                    Ui.Click(C<PictureBox>(f, "pbLogin"));
+                    SignIn(f, "C0001");
                     enabled = C<PictureBox>(f, "pbLogin").Enabled;
                     return true;
                 });
@@ -115,10 +118,7 @@ namespace _1TSeries.Tests
                 {
                     if (f is Form1)
                     {
-                        C<TextBox>(f, "tbUsername").Text = "0912345678";
-                        C<TextBox>(f, "tbPassword").Text = "1234";
-                        C<TextBox>(f, "tbGroupCode").Text = "C0001";
-                        Ui.Click(C<PictureBox>(f, "pbLogin"));
+                        SignIn(f, "C0001");
                         return false;
                     }
                     opened = f;
@@ -207,10 +207,7 @@ namespace _1TSeries.Tests
             {
                 if (f is Form1)
                 {
-                    C<TextBox>(f, "tbUsername").Text = "0912345678";
-                    C<TextBox>(f, "tbPassword").Text = "1234";
-                    C<TextBox>(f, "tbGroupCode").Text = "C0001";
-                    Ui.Click(C<PictureBox>(f, "pbLogin"));
+                    SignIn(f, "C0001");
                     return false;
                 }
                 if (f is frmTestMenuC m)
